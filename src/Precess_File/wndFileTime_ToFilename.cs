@@ -1,0 +1,443 @@
+using System;
+using System.Linq;
+
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Navigation;
+using System.Windows.Threading;
+
+namespace EasyNamer.Precess_File
+{
+    /// <summary>
+    /// wndFileTime_ToFilename.xaml에 대한 상호 작용 논리
+    /// </summary>
+    public partial class wndFileTime_ToFilename : Window
+    {
+        MainWindow _Main_Window;
+
+        public string _Prefix_String_DateTime;
+        public string _Prefix_String_Index;
+
+        public bool _Is_Display_Filename;
+
+
+
+
+        public wndFileTime_ToFilename(MainWindow main_window)
+        {
+            // Both prefixes start empty, so a record never stores null strings.
+            _Prefix_String_DateTime = "";
+            _Prefix_String_Index = "";
+
+            InitializeComponent();
+
+            this._Main_Window = main_window;
+        }
+
+
+
+
+        /// <summary>
+        /// Handles the Loaded event of the Window control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void Window_Loaded(object e, RoutedEventArgs o)
+        {
+            Init_Comboboxes();
+            Init_String_Controllers();
+            txtPrefix_Index.Focus();
+
+
+            // Collapses the filename-related controls to match the unchecked default, since no
+            // checkbox event fired.
+            SetGui();
+
+        }
+
+
+
+
+        /// <summary>
+        /// Handles the Click event of the btCreate control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void btCreate_Click(object e, RoutedEventArgs o)
+        {
+            // The mode is set by cbDateTime_Kind whenever its selection changes, including the
+            // default set on load. Each branch then reads the matching time: creation time for
+            // Creation_DateTime, last-write time for Modify_DateTime.
+            if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode == Data.FileTimeToFilenameMode.Creation_DateTime )
+            {
+                //---< Data >--------------------------------------------------------
+                EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode = Data.FileTimeToFilenameMode.Creation_DateTime;
+                // Both prefixes are read from the text boxes at click time. The date-time prefix
+                // is read even when its box is collapsed, so a value typed earlier still travels
+                // into the call and the record.
+                this._Prefix_String_DateTime = txtPrefix_DateTime.Text;
+                this._Prefix_String_Index = txtPrefix_Index.Text;
+
+
+                // The format is passed as the combo box index, not the format string, so the
+                // callee's meaning of each index must match the item order built in
+                // Init_Comboboxes.
+                this._Main_Window.__Function_FileInfo.Translate_FileCreationTime_ToFilename( this._Is_Display_Filename,
+                                                                                             this._Prefix_String_DateTime, this._Prefix_String_Index, this._Main_Window,
+                                                                                             cbDateTime_OutputFormat.SelectedIndex );
+            }
+            else if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode == Data.FileTimeToFilenameMode.Modify_DateTime)
+            {
+                //---< Data >--------------------------------------------------------
+                EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode = Data.FileTimeToFilenameMode.Modify_DateTime;
+                this._Prefix_String_DateTime = txtPrefix_DateTime.Text;
+                this._Prefix_String_Index = txtPrefix_Index.Text;
+
+
+                this._Main_Window.__Function_FileInfo.Translate_FileLastWriteTime_ToFilename( this._Is_Display_Filename,
+                                                                                              this._Prefix_String_DateTime, this._Prefix_String_Index, this._Main_Window,
+                                                                                              cbDateTime_OutputFormat.SelectedIndex );
+            }//if~else
+
+
+
+
+            //---< Record >------------------------------------------
+            if(EasyNamer.Data.Curr_State._Work_Record_OnOff == EasyNamer.Data.WorkRecordOnOff.On)
+            {
+                EasyNamer.Etc.Record.OneRecord w_tmpData = new Etc.Record.OneRecord();
+                w_tmpData._Record_Kind = EasyNamer.Data.RecordKind.FileTime_ToFilename;
+                w_tmpData.Is_Display_Filename = _Is_Display_Filename;
+                w_tmpData._FileTime_ToFilename_Mode = EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode;
+                // The location comes from shared state set by cbDateTime_Location, not from this
+                // dialog's own fields.
+                w_tmpData._FileTime_ToFilename_Location = EasyNamer.Data.Curr_State._FileTimeToFilename_Location;
+                // Replay reads these strings by position: the date-time prefix goes first and the
+                // index prefix second. Swapping the two Adds swaps them on replay.
+                w_tmpData._String_List.Add(_Prefix_String_DateTime);
+                w_tmpData._String_List.Add(_Prefix_String_Index);
+                // Only the index is recorded, so inserting or reordering entries in the format
+                // list changes what an old record replays.
+                w_tmpData._Int_List.Add(cbDateTime_OutputFormat.SelectedIndex);
+
+                this._Main_Window.__Record_Data._Record_List.Add(w_tmpData);
+            }
+
+
+
+
+
+
+            //---< Save History >--------------------------------------
+            Etc.Modify_History.OneModifyHistory w_tmpData2 = new Etc.Modify_History.OneModifyHistory();
+            // The history entry is saved even when work recording is off. Only the replay record
+            // depends on _Work_Record_OnOff.
+            w_tmpData2._Kind = EasyNamer.Data.Language_Str._Member2_Modify_History_Popup_Member6;
+            w_tmpData2._Title = EasyNamer.Data.Language_Str._FileInfo_Functions_String23;
+            // The description follows the same mode that chose the translation above, so the
+            // history text matches the time that was written.
+            if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode ==Data.FileTimeToFilenameMode.Creation_DateTime)
+            {
+                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileInfo_Functions_String16;
+            }
+            else if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode == Data.FileTimeToFilenameMode.Modify_DateTime)
+            {
+                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileInfo_Functions_String20;
+            }
+
+            this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(w_tmpData2);
+            this._Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
+
+
+
+
+            //---< Data >-------------------------------------------------------------------
+            this._Main_Window.__Function_FileInfo._Dest_FileTime_PureName_List.Clear();
+            this._Main_Window.__Function_FileInfo._Dest_FileTime_Extension_List.Clear();
+            this._Main_Window.__Function_FileInfo._DuplicateValue_FileTimeString_List.Clear();
+            this._Main_Window.__Function_FileInfo._DuplicateCount_FileTimeString_List.Clear();
+            this._Main_Window.__Function_FileInfo._Ori_Index_List.Clear();
+
+
+            // Setting DialogResult is valid only when the window was opened with ShowDialog.
+            this.DialogResult = true;
+            this.Close();
+        }
+
+
+
+
+        /// <summary>
+        /// Handles the Click event of the btCancel control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void btCancel_Click(object e, RoutedEventArgs o)
+        {
+            this.DialogResult = false;
+            this.Close();
+        }
+
+
+
+
+
+
+        /// <summary>
+        /// Handles the Click event of the btCreateOutputFormat control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void btCreateOutputFormat_Click(object e, RoutedEventArgs o)
+        {
+            Etc.Date_OutputFormat.wndDateTime_OutputFormat wndDateTime_OutputFormat = new Etc.Date_OutputFormat.wndDateTime_OutputFormat();
+            wndDateTime_OutputFormat.ShowDialog();
+        }
+
+
+
+
+        /// <summary>
+        /// Handles the TextChanged event of the txtPrefix_Index control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="TextChangedEventArgs"/> instance containing the event data.</param>
+        private void txtPrefix_Index_TextChanged(object e, TextChangedEventArgs o)
+        {
+            // The characters checked here cannot appear in a Windows file name. The whole text is
+            // discarded rather than just the bad character.
+            if ( Filename_IlledCharacters( txtPrefix_Index.Text) == true)
+            {
+                MessageBox.Show(EasyNamer.Data.Language_Str._String03, EasyNamer.Data.Language_Str._String04, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                // Clearing the text raises TextChanged again. An empty string holds none of the
+                // characters, so the handler stops there.
+                txtPrefix_Index.Text = "";
+                txtPrefix_Index.Focus();
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Handles the KeyUp event of the Window control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="KeyEventArgs"/> instance containing the event data.</param>
+        private void Window_KeyUp(object e, KeyEventArgs o)
+        {
+            if (o.Key == Key.Return)
+            {
+                // Enter anywhere in the window runs the same path as the OK button, record and
+                // history included.
+                btCreate_Click(new object(), new RoutedEventArgs());
+            }
+
+            if (o.Key == Key.Escape)
+            {
+                btCancel_Click(new object(), new RoutedEventArgs());
+            }//if
+        }
+
+
+
+
+        /// <summary>
+        /// Handles the RequestNavigate event of the linkHowTo control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="RequestNavigateEventArgs"/> instance containing the event data.</param>
+        private void linkHowTo_RequestNavigate(object e, RequestNavigateEventArgs o)
+        {
+            System.Diagnostics.Process.Start("https://howto.example/221565529816");
+        }
+
+
+
+
+        /// <summary>
+        /// Handles the SelectionChanged event of the cbDateTime_Kind control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
+        private void cbDateTime_Kind_SelectionChanged(object e, SelectionChangedEventArgs o)
+        {
+            if (cbDateTime_Kind.SelectedIndex == 0)
+            {
+                EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode = Data.FileTimeToFilenameMode.Creation_DateTime;
+                return;
+            }
+            if (cbDateTime_Kind.SelectedIndex == 1)
+            {
+                EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode = Data.FileTimeToFilenameMode.Modify_DateTime;
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Handles the SelectionChanged event of the cbDateTime_Location control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
+        private void cbDateTime_Location_SelectionChanged(object e, SelectionChangedEventArgs o)
+        {
+            if (cbDateTime_Location.SelectedIndex == 0)
+            {
+                EasyNamer.Data.Curr_State._FileTimeToFilename_Location = Data.FileTimeToFilenameLocation.Before;
+                return;
+            }
+            if (cbDateTime_Location.SelectedIndex == 1)
+            {
+                EasyNamer.Data.Curr_State._FileTimeToFilename_Location = Data.FileTimeToFilenameLocation.After;
+                return;
+            }
+        }
+        /// <summary>
+        /// Handles the SelectionChanged event of the cbDate_OutputFormat control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
+        private void cbDate_OutputFormat_SelectionChanged(object e, SelectionChangedEventArgs o)
+        {
+            // Index 13 is the last entry, the language-string item added after the fixed formats.
+            // The extra button shows only for it, so the item must stay at that position.
+            if (cbDateTime_OutputFormat.SelectedIndex == 13)
+            {
+                btCreateOutputFormat.Visibility = Visibility.Visible;
+            }
+            else
+            {
+                btCreateOutputFormat.Visibility = Visibility.Collapsed;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Handles the Checked event of the chkDisplay_Filename control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void chkDisplay_Filename_Checked(object e, RoutedEventArgs o)
+        {
+            this._Is_Display_Filename = true;
+            SetGui();
+        }
+
+        /// <summary>
+        /// Handles the Unchecked event of the chkDisplay_Filename control.
+        /// </summary>
+        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
+        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void chkDisplay_Filename_Unchecked(object e, RoutedEventArgs o)
+        {
+            this._Is_Display_Filename = false;
+            SetGui();
+        }
+
+
+
+
+        /// <summary>
+        /// Inits the comboboxes.
+        /// </summary>
+        private void Init_Comboboxes()
+        {
+            // The item order fixes the indexes: 0 maps to creation time and 1 to last-write time
+            // in cbDateTime_Kind_SelectionChanged. The same rule holds for Before and After in the
+            // location box.
+            cbDateTime_Kind.Items.Add( EasyNamer.Data.Language_Str._FileInfo_Functions_String17);
+            cbDateTime_Kind.Items.Add( EasyNamer.Data.Language_Str._FileInfo_Functions_String21);
+
+            cbDateTime_Location.Items.Add( EasyNamer.Data.Language_Str._FileInfo_Functions_String18);
+            cbDateTime_Location.Items.Add( EasyNamer.Data.Language_Str._FileInfo_Functions_String19);
+
+            
+            // Each position in this array is the index passed to the translation call and stored
+            // in records. Add new formats only before the final item, and update the index 13
+            // check when you do.
+            String[] w_Item_Names = new string[] { "yyyy-MM-dd", "yyyy/MM/dd", "yyyy년MM월dd일", "yy-MM-dd", "yy/MM/dd", "yy년MM월dd일", "yyyyMMdd",
+                                                   "hh:mm:ss", "tt hh.mm.ss", "yyyy-MM-dd hh:mm:ss", "yyyy년MM월dd일 hh시mm분ss초",
+                                                   "yyyyMMdd_hhmmss", "yyyyMMdd_tthhmmss",
+                                                   EasyNamer.Data.Language_Str._FileInfo_Functions_String07};
+
+            for (int i = 0; i < w_Item_Names.Length; i++)
+            {
+                cbDateTime_OutputFormat.Items.Add(w_Item_Names[i]);
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Inits the string controllers.
+        /// </summary>
+        private void Init_String_Controllers()
+        {
+            // Setting these indexes raises SelectionChanged, which writes the defaults into the
+            // shared Curr_State mode and location. This must run after Init_Comboboxes, or the
+            // indexes point at no item.
+            cbDateTime_Kind.SelectedIndex = 0;
+            cbDateTime_Location.SelectedIndex = 1;
+            // The default is index 12, "yyyyMMdd_tthhmmss".
+            cbDateTime_OutputFormat.SelectedIndex = 12;
+            // A CheckBox already starts unchecked, so this raises no Unchecked event. That is why
+            // Window_Loaded calls SetGui itself.
+            chkDisplay_Filename.IsChecked = false;
+        }
+
+
+
+
+        /// <summary>
+        /// Sets the GUI.
+        /// </summary>
+        private void SetGui()
+        {
+            // The location choice and date-time prefix matter only when the file name is kept, so
+            // they are shown only in that case.
+            if (_Is_Display_Filename == true)
+            {
+                cbDateTime_Location.Visibility = Visibility.Visible;
+                this.tbMessage1.Visibility = Visibility.Visible;
+                txtPrefix_DateTime.Visibility = Visibility.Visible;
+            }
+            else if (_Is_Display_Filename == false)
+            {
+                cbDateTime_Location.Visibility = Visibility.Collapsed;
+                this.tbMessage1.Visibility = Visibility.Collapsed;
+                txtPrefix_DateTime.Visibility = Visibility.Collapsed;
+            }
+        }
+
+
+
+
+
+
+        /// <summary>
+        /// Filenames the illed characters.
+        /// </summary>
+        /// <param name="rec_Message">The rec_ message.</param>
+        /// <returns>br_Is_Illed_Character</returns>
+        private bool Filename_IlledCharacters(string rec_Message)
+        {
+            // A string matches if it contains any one of these characters. An empty string returns
+            // false.
+            String[] w_IlledCharacters = new String[] { "\\", "/", ":", "*", "?", "\"", "<", ">", "|" };
+
+            for (int i = 0; i < w_IlledCharacters.Length; i++)
+            {
+                if (rec_Message.Contains(w_IlledCharacters[i]) == true)
+                {
+                    return true;
+                }
+            }//for
+
+            return false;
+        }
+    }
+}
