@@ -6,6 +6,8 @@ namespace EasyNamer.Data
     /// </summary>
     public class Curr_State
     {
+        public static string _APP_NAME = "EasyNamer";
+
         /// <summary>
         /// Stays true once set unless the code that reads it clears it.
         /// </summary>

@@ -62,7 +62,7 @@ namespace EasyNamer.Etc
         /// </summary>
         private void wndProgress_ContentRendered(object sender, EventArgs e)
         {
-            if (_ProgressBar_DataSource == ProgressBarDataSource.FromFileDialog)
+            if (_ProgressBar_DataSource == ProgressBarDataSource.FromCommon)
                 Rename_File();
             else if (_ProgressBar_DataSource == ProgressBarDataSource.FromExcel)
                 Rename_File_FromExcel();

@@ -51,7 +51,7 @@ namespace EasyNamer.Etc
         /// </summary>
         void wndProgress_RenameSrc_ContentRendered(object sender, EventArgs e)
         {
-            if (_ProgressBar_DataSource == ProgressBarDataSource.FromFileinfos)
+            if (_ProgressBar_DataSource == ProgressBarDataSource.FromCommon)
             {
                 Rename_File();
                 return;

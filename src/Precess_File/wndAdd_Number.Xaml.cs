@@ -468,7 +468,7 @@ namespace EasyNamer.Precess_File
             int _FileCount = 0, _StartNum = 0;
             int _FileCountDigit = 0, _EndFileNumDigit = 0;
 
-            if (Curr_State._Modify_Mode == ModifyMode.All)
+            if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
             {
                 _FileCount = _main_window._FileInfo_List._ALSADEX_FileInfo_List.Count;
             }
@@ -557,7 +557,7 @@ namespace EasyNamer.Precess_File
         {
             // In All mode every loaded file is counted. Otherwise only the rows selected in lvName
             // are counted.
-            if (Curr_State._Modify_Mode == ModifyMode.All)
+            if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
             {
                 return _main_window._FileInfo_List._ALSADEX_FileInfo_List.Count;
             }

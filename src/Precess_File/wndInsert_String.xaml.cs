@@ -90,7 +90,7 @@ namespace EasyNamer.Precess_File
             //작업 기록
             if (Curr_State._Work_Record_OnOff == WorkRecordOnOff.On)
             {
-                Record.OneRecord _Record = new Record.OneRecord();
+                Etc.Record.OneRecord _Record = new Etc.Record.OneRecord();
                 _Record._Record_Kind = RecordKind.Insert_String;
                 _Record._Insert_Kind = this.InsKind;
                 // The index is recorded for every insert kind, so in the auto modes the hidden

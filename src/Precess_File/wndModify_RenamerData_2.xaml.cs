@@ -98,7 +98,7 @@ namespace EasyNamer.Precess_File
         {
             _Is_Cancel = false;
 
-            Modify_History.OneModifyHistory Curr_Modify_History = new Modify_History.OneModifyHistory();
+            Etc.Modify_History.OneModifyHistory Curr_Modify_History = new Etc.Modify_History.OneModifyHistory();
             Curr_Modify_History._Kind = "파일개별수정";
             Curr_Modify_History._Title = "파일 이름 개별 수정[일괄]";
             Curr_Modify_History._Contents = "파일 이름 수정";

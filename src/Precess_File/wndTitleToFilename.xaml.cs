@@ -40,13 +40,13 @@ namespace EasyNamer.Precess_File
             // handling.
             if (Curr_State._Work_Record_OnOff == WorkRecordOnOff.On)
             {
-                Record.OneRecord current_record = new Record.OneRecord();
+                Etc.Record.OneRecord current_record = new Etc.Record.OneRecord();
                 current_record._Record_Kind = RecordKind.TitleToFilename;
                 current_record._Title_To_Filename = Curr_State._Title_ToFilename;
                 _MainWindow.__Record_Data._Record_List.Add(current_record);
             }
 
-            Modify_History.OneModifyHistory Curr_Modify_History = new Modify_History.OneModifyHistory();
+            Etc.Modify_History.OneModifyHistory Curr_Modify_History = new Etc.Modify_History.OneModifyHistory();
             Curr_Modify_History._Kind = "파일개별수정";
             Curr_Modify_History._Title = "메타데이터 타이틀 To 파일이름";
             Curr_Modify_History._Contents = "메타데이터 타이틀명 To 파일명";

@@ -39,7 +39,7 @@ namespace EasyNamer.ProcessFile_2
             try
             {
                 StringBuilder sb = new StringBuilder();
-                if (Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -89,7 +89,7 @@ namespace EasyNamer.ProcessFile_2
             {
                 StringBuilder sb = new StringBuilder();
 
-                if (Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -133,7 +133,7 @@ namespace EasyNamer.ProcessFile_2
             {
                 StringBuilder sb = new StringBuilder();
 
-                if (Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -178,7 +178,7 @@ namespace EasyNamer.ProcessFile_2
                 string dest_path_filename = "";
                 StringBuilder sb = new StringBuilder();
 
-                if (Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -234,7 +234,7 @@ namespace EasyNamer.ProcessFile_2
                 string right_side_filename = "";
                 string new_filename = "";
 
-                if (Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -315,7 +315,7 @@ namespace EasyNamer.ProcessFile_2
                 string right_side_filename = "";
                 string new_filename = "";
 
-                if (Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -386,7 +386,7 @@ namespace EasyNamer.ProcessFile_2
                 string right_side_filename = "";
                 string new_filename = "";
 
-                if(Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if(Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -432,7 +432,7 @@ namespace EasyNamer.ProcessFile_2
                 string regex_applied_filename = "";
                 string right_side_filename = "";
 
-                if (Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -578,7 +578,7 @@ namespace EasyNamer.ProcessFile_2
         }
 
         string Extract_Number_From_String(string src, NumIncreaseLocation increaseLocation)
-        {   // increaseLocation :  처음 IncreaseForefront, 아니면 마지막 숫자
+        {   // increaseLocation :  처음 First, 아니면 마지막 숫자
             // These fields are shared state for Combine_Num_With_String, which reads them after
             // this call. The class is therefore not reentrant across files.
             cacheStr = "";      // 초기화
@@ -609,7 +609,7 @@ namespace EasyNamer.ProcessFile_2
                 }
             }
 
-            if (increaseLocation == NumIncreaseLocation.IncreaseForefront)
+            if (increaseLocation == NumIncreaseLocation.First)
             {
                 if (splitedStrList.Count > 0)
                     return splitedStrList[0];
@@ -673,7 +673,7 @@ namespace EasyNamer.ProcessFile_2
 
         string Combine_Num_With_String(string src, string num_inc_or_dec, NumIncreaseLocation increaseLocation)
         {
-            if (increaseLocation == NumIncreaseLocation.IncreaseForefront)
+            if (increaseLocation == NumIncreaseLocation.First)
             {
                 // This relies on splitedStrIdx and splitedStrList still holding the split of this
                 // same src from the last Extract_Number_From_String call. Any other extraction in

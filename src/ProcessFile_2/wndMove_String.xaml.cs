@@ -4,16 +4,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Navigation;
 
-using s = EasyNamer.String_Management;
-using word = EasyNamer.WordDoc;
 using data = EasyNamer.Data;
 using precess_file = EasyNamer.Precess_File;
-using process_file_before_1 = EasyNamer.ProcessFile_1;
 using process_file_before_2 = EasyNamer.ProcessFile_2;
-using condition = EasyNamer.Etc.Condition;
-using kind = EasyNamer.Etc.Kind;
-using original_file = EasyNamer.Etc.OriginalFile;
-using title = EasyNamer.Etc.Title;
 
 namespace EasyNamer.ProcessFile_2
 {

@@ -65,7 +65,7 @@ namespace EasyNamer.ProcessFile_2
 			// so anything that reads the record later relies on that position.
 			if (Curr_State._Work_Record_OnOff == WorkRecordOnOff.On)
 			{
-				Record.OneRecord oneRecord = new Record.OneRecord();
+				Etc.Record.OneRecord oneRecord = new Etc.Record.OneRecord();
 				oneRecord._Record_Kind = RecordKind.Translate_String;
 				oneRecord._String_List.Add(this._Src_Language);
 				oneRecord._String_List.Add(this._Dest_Language);
@@ -73,7 +73,7 @@ namespace EasyNamer.ProcessFile_2
 				oneRecord._String_List.Add(this._Client_Secret);
 				this._Main_Window.__Record_Data._Record_List.Add(oneRecord);
 			}
-			Modify_History.OneModifyHistory oneModifyHistory = new Modify_History.OneModifyHistory();
+			Etc.Modify_History.OneModifyHistory oneModifyHistory = new Etc.Modify_History.OneModifyHistory();
 			oneModifyHistory._Kind = "이름변경";
 			oneModifyHistory._Title = "텍스트 통번역 사용";
 			oneModifyHistory._Contents = "입력한 문자열(text)를 RapidAPI를 통해 번역합니다.";

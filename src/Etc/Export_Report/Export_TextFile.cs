@@ -45,7 +45,7 @@ namespace EasyNamer.Etc.Export_Report
                     sw.WriteLine(Program_Setting.Dest_Saving_Path);                        //5. Destination Directory
 
                     // If the modify mode is neither value, only the header is written.
-                    if (Curr_State._Modify_Mode == ModifyMode.Modify_Whole_File_Pattern)
+                    if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                     {
                         for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                         {

@@ -1,5 +1,4 @@
 using EasyNamer.Data;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,11 +12,7 @@ using System.Windows.Forms;
 using WK.Libraries.BetterFolderBrowserNS;
 using System.Diagnostics;
 using System.Windows.Threading;
-using EasyNamer.Etc.Parameter;
 using EasyNamer.Etc.Record;
-using EasyNamer.Etc.Work;
-using EasyNamer.Etc.Template;
-using CompareFileDate;
 
 namespace EasyNamer.Etc.Record
 {
@@ -102,7 +97,7 @@ namespace EasyNamer.Etc.Record
                             // text was supplied; an unlisted method adds nothing.
                             case RecordKind.Add_LastString: // 끝에 추가
                                 // 사용자가 입력한 문자열을 추가하는 경우
-                                if (_Main_Window.__Record_Data._Record_List[i]._Add_String_Method == AddStringMethod.Add_ByInput)
+                                if (_Main_Window.__Record_Data._Record_List[i]._Add_String_Method == AddStringMethod.Input_Direct)
                                 {
                                     // Typed text is appended directly from the first stored
                                     // string.
@@ -123,7 +118,7 @@ namespace EasyNamer.Etc.Record
                             case RecordKind.Insert_String:                                      
 
                                 // 특정 위치에 삽입
-                                if (_Main_Window.__Record_Data._Record_List[i]._Insert_Kind == InsertKind.Insert_ByInput)
+                                if (_Main_Window.__Record_Data._Record_List[i]._Insert_Kind == InsertKind.Insert_Direct)
                                 {
                                     // The position comes from the first stored integer and the
                                     // text from the first stored string.
@@ -148,7 +143,7 @@ namespace EasyNamer.Etc.Record
                             case RecordKind.Move_String:                                        
 
                                 // 특정 위치에서 현재 위치로 이동
-                                if (_Main_Window.__Record_Data._Record_List[i]._MoveStrinf_Kind == MoveStringKind.ByInput)
+                                if (_Main_Window.__Record_Data._Record_List[i]._MoveStrinf_Kind == MoveStringKind.Standard_Digit)
                                 {
                                     // All three stored integers are passed in stored order.
                                     _Main_Window.__Function_FileInfo.Move_String(_Main_Window.__Record_Data._Record_List[i]._Int_List[0], 
@@ -205,9 +200,9 @@ namespace EasyNamer.Etc.Record
                             // >> 구간 삭제
                             case RecordKind.Delete_Location:                
 
-                                // Insert and Reverse pick two different delete routines with the
-                                // same two stored positions; any other count mode skips the step.
-                                if (_Main_Window.__Record_Data._Record_List[i]._Standard_Count == StandardCount.Insert)
+                                // Right and Reverse pick two different delete routines with the
+                                // same two stored positions.
+                                if (_Main_Window.__Record_Data._Record_List[i]._Standard_Count == StandardCount.Right)
                                 {
                                     _Main_Window.__Function_FileInfo.Delete_Location_WithoutExtension_1(_Main_Window.__Record_Data._Record_List[i]._Int_List[0],
                                         _Main_Window.__Record_Data._Record_List[i]._Int_List[1], _Main_Window);
@@ -296,7 +291,7 @@ namespace EasyNamer.Etc.Record
 
                                 // Only the two listed time modes do anything; any other stored
                                 // mode leaves the names unchanged.
-                                if (Curr_State._FileTime_ToFilename_Mode == FileTimeToFilenameMode.Create_DateTime)
+                                if (Curr_State._FileTime_ToFilename_Mode == FileTimeToFilenameMode.Creation_DateTime)
                                 {
                                     _Main_Window.__Function_FileInfo.Translate_FileCreationTime_ToFilename(
                                         _Main_Window.__Record_Data._Record_List[i].Is_Display_Filename, _Main_Window.__Record_Data._Record_List[i]._String_List[0],

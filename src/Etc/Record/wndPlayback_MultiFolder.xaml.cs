@@ -220,7 +220,7 @@ namespace EasyNamer.Etc.Record
                         {
                             // An insert record whose kind matches none of these three branches
                             // changes nothing.
-                            if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Insert_Kind == InsertKind.Insert_BeforeCount)
+                            if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Insert_Kind == InsertKind.Insert_Direct)
                             {
                                 this.mWndPlayback._Main_Window.__Function_FileInfo.Insert_String_IntoLocation(
                                                     this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._String_List[0],
@@ -245,9 +245,9 @@ namespace EasyNamer.Etc.Record
                     // 문자열 옮김
                     case RecordKind.Move_String:
                         {
-                            // Standard_Count uses three integers, while Standard_Char uses two
+                            // Standard_Digit uses three integers, while Standard_Char uses two
                             // integers and a string; any other kind is skipped.
-                            if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._MoveStrinf_Kind == MoveStringKind.Standard_Count)
+                            if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._MoveStrinf_Kind == MoveStringKind.Standard_Digit)
                             {
                                 this.mWndPlayback._Main_Window.__Function_FileInfo.Move_String(
                                                     this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Int_List[0],
@@ -332,9 +332,9 @@ namespace EasyNamer.Etc.Record
                     // 파일명 자름 ( StandardCount 0 )
                     case RecordKind.Delete_Location:
                         {
-                            // Normal and Reverse select between the two location-cut methods, and
+                            // Right and Reverse select between the two location-cut methods, and
                             // each receives the same pair of integers.
-                            if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Standard_Count == StandardCount.Normal)
+                            if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Standard_Count == StandardCount.Right)
                             {
                                 this.mWndPlayback._Main_Window.__Function_FileInfo.Delete_Location_WithoutExtension_1(
                                                 this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Int_List[0],
@@ -465,7 +465,7 @@ namespace EasyNamer.Etc.Record
                             Curr_State._FileTime_ToFilename_Mode = this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._FileTime_ToFilename_Mode;
                             // Creation time and last-write time use separate methods; any other
                             // mode leaves the names as they are.
-                            if (Curr_State._FileTime_ToFilename_Mode == FileTimeToFilenameMode.Create_DateTime)
+                            if (Curr_State._FileTime_ToFilename_Mode == FileTimeToFilenameMode.Creation_DateTime)
                             {
                                 this.mWndPlayback._Main_Window.__Function_FileInfo.Translate_FileCreationTime_ToFilename(
                                                             this.mWndPlayback._Main_Window.__Record_Data._Record_List[i].Is_Display_Filename,
