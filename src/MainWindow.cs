@@ -148,7 +148,7 @@ namespace EasyNamer
         {
             // The loop index i is used three ways: as the index into the Hot_Key lists, as the
             // value compared against ShortCutKeyType, and as the argument to
-            // back_Select_ModifierKey_Type. _Enable_List and _NormalKey_List must therefore have
+            // Get_ModifierKey_Combi. _Enable_List and _NormalKey_List must therefore have
             // at least _Total_Hotkey_Count entries, in the same order as the enum values. If the
             // enum and the lists get out of step, a key is bound to the wrong action rather than
             // failing.
@@ -161,10 +161,10 @@ namespace EasyNamer
                 {
                     // The key string is converted before the switch, so every enabled index pays
                     // for the conversion, including indices that fall through to default.
-                    var keyUsed = back_Convert_KeyString_into_KeyEnum(Hot_Key._NormalKey_List[i]);
+                    var keyUsed = Get_PreKey_Of_KeyTwins(Hot_Key._NormalKey_List[i]);
                     // The modifier is looked up by slot index, not by key string. The modifier
                     // setting for slot i must stay paired with key string i.
-                    var modifierKey = back_Select_ModifierKey_Type(i);
+                    var modifierKey = Get_ModifierKey_Combi(i);
                     // The casts on each case label turn the enum into plain ints. Adding an enum
                     // member without a matching case here lets that slot fall into default, so it
                     // is silently never bound.
@@ -697,5 +697,82 @@ namespace EasyNamer
                 }
             }
         }
+        /// <summary>
+        /// 핫키를 바꾼 뒤 다시 연결: 기존 연결을 풀고 현재 Hot_Key 목록으로 다시 등록한다.
+        /// </summary>
+        private void Connect_HotKey_With_Command()
+        {
+            Release_HotKeys();
+            Register_HotKeys();
+        }
+
+        /// <summary>
+        /// Register_HotKeys (via Connect_HotKey_With_Command) already adds the key gestures and
+        /// their CommandBindings, so nothing is left to do for the keys here.
+        /// </summary>
+        private void Load_CommandRoutedEvent_ForKey()
+        {
+        }
+
+        /// <summary>
+        /// No hotkey slot has a mouse gesture, so there is nothing to bind for the mouse.
+        /// </summary>
+        private void Load_CommandRoutedEvent_ForMouse()
+        {
+        }
+
+        /// <summary>
+        /// 핫키 명령 처리: 각 슬롯은 같은 기능의 버튼 클릭 처리기를 그대로 부른다.
+        /// </summary>
+        private void AddFile_Executed(object sender, ExecutedRoutedEventArgs e) { btAddFile_Click(sender, e); }
+        private void AddFolder_Executed(object sender, ExecutedRoutedEventArgs e) { btAddFolder1_Click(sender, e); }
+        private void Undo_Executed(object sender, ExecutedRoutedEventArgs e) { btUndo_Click(sender, e); }
+        private void Redo_Executed(object sender, ExecutedRoutedEventArgs e) { btRedo_Click(sender, e); }
+        private void Up_Executed(object sender, ExecutedRoutedEventArgs e) { btUp_Click(sender, e); }
+        private void Down_Executed(object sender, ExecutedRoutedEventArgs e) { btDown_Click(sender, e); }
+        private void SortList_Executed(object sender, ExecutedRoutedEventArgs e) { btSort_Click(sender, e); }
+        private void SelectedDelete_Executed(object sender, ExecutedRoutedEventArgs e) { btDeleteOne_Click(sender, e); }
+        private void OpenSavingFolder_Executed(object sender, ExecutedRoutedEventArgs e) { btOpen_SavingFolder_Click(sender, e); }
+        private void Exit_Executed(object sender, ExecutedRoutedEventArgs e) { btExit_Click(sender, e); }
+        private void BtReplace_String_Executed(object sender, ExecutedRoutedEventArgs e) { btReplace_String_Click(sender, e); }
+        private void BtAdd_Start_String_Executed(object sender, ExecutedRoutedEventArgs e) { btAdd_Start_String_Click(sender, e); }
+        private void BtAdd_Last_String_Executed(object sender, ExecutedRoutedEventArgs e) { btAdd_Last_String_Click(sender, e); }
+        private void BtDelete_All_String_Executed(object sender, ExecutedRoutedEventArgs e) { btDelete_String_Click(sender, e); }
+        private void BtDelete_Range_String1_Executed(object sender, ExecutedRoutedEventArgs e) { btDelete_Range_String1_Click(sender, e); }
+        private void BtDelete_Range_String2_Executed(object sender, ExecutedRoutedEventArgs e) { btDelete_Range_String2_Click(sender, e); }
+        private void BtSplit_String_Executed(object sender, ExecutedRoutedEventArgs e) { btSplit_String_Click(sender, e); }
+        private void BtAdd_Number_Executed(object sender, ExecutedRoutedEventArgs e) { btAdd_Number_Click(sender, e); }
+        private void BtChangeUpperLowerCase_Executed(object sender, ExecutedRoutedEventArgs e) { btChangeUpperLowerCase_Click(sender, e); }
+        private void BtChangeLocation_Executed(object sender, ExecutedRoutedEventArgs e) { btChangeLocation_Click(sender, e); }
+        private void BtLanguage_Translate_Executed(object sender, ExecutedRoutedEventArgs e) { btLnaguage_Translatie_Click(sender, e); }
+        private void BtTitleToFilename_Executed(object sender, ExecutedRoutedEventArgs e) { btTitleToFilename_Click(sender, e); }
+        private void BtAdd_Folder_Before_Executed(object sender, ExecutedRoutedEventArgs e) { btAdd_Folder_Before_Click(sender, e); }
+        private void BtAdd_Folder_After_Executed(object sender, ExecutedRoutedEventArgs e) { btAdd_Folder_After_Click(sender, e); }
+        private void BtAdd_Extension_Executed(object sender, ExecutedRoutedEventArgs e) { btAdd_Extension_Click(sender, e); }
+        private void BtModify_Extension_Executed(object sender, ExecutedRoutedEventArgs e) { btModify_Extension_Click(sender, e); }
+        private void BtDelete_Extension_Executed(object sender, ExecutedRoutedEventArgs e) { btDelete_Extension_Click(sender, e); }
+        private void BtModify_Direct_Executed(object sender, ExecutedRoutedEventArgs e) { btModify_Direct_Click(sender, e); }
+        private void BtLoadFromExcel_Executed(object sender, ExecutedRoutedEventArgs e) { btLoadFromExcel_Click(sender, e); }
+        private void BtLoadFromTxt_Executed(object sender, ExecutedRoutedEventArgs e) { btLoadFromTxt_Click(sender, e); }
+        private void btInsert_String_Executed(object sender, ExecutedRoutedEventArgs e) { btInsert_String_Click(sender, e); }
+        private void btDateTime_ToFilename_Executed(object sender, ExecutedRoutedEventArgs e) { btDateTime_ToFilename_Click(sender, e); }
+        private void AddFolder_2_Executed(object sender, ExecutedRoutedEventArgs e) { btAddFolder2_Click(sender, e); }
+        private void AddFolder_3_Executed(object sender, ExecutedRoutedEventArgs e) { btAddFolder3_Click(sender, e); }
+        private void btNum_ToDigitNum_Executed(object sender, ExecutedRoutedEventArgs e) { btNum_ToDigitNum_Click(sender, e); }
+        private void btMove_String_Executed(object sender, ExecutedRoutedEventArgs e) { btMove_String_Click(sender, e); }
+        private void Faverite_1_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_1(sender, e); }
+        private void Faverite_2_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_2(sender, e); }
+        private void Faverite_3_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_3(sender, e); }
+        private void Faverite_4_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_4(sender, e); }
+        private void Faverite_5_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_5(sender, e); }
+        private void Faverite_6_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_6(sender, e); }
+        private void Faverite_7_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_7(sender, e); }
+        private void Faverite_8_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_8(sender, e); }
+        private void Faverite_9_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_9(sender, e); }
+        private void Faverite_10_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_10(sender, e); }
+        private void btIncrease_Number_Executed(object sender, ExecutedRoutedEventArgs e) { btIncrease_Number_Click(sender, e); }
+        private void btProcess_Space_Executed(object sender, ExecutedRoutedEventArgs e) { btProcess_Space_Click(sender, e); }
+        private void btRegular_Expression_Executed(object sender, ExecutedRoutedEventArgs e) { btRegularExpression_Click(sender, e); }
+        private void BtModify_Direct_2_Executed(object sender, ExecutedRoutedEventArgs e) { btModify_Direct_2_Click(sender, e); }
     }
 }

@@ -7,6 +7,78 @@ namespace EasyNamer.Etc.ShortCutKey
         Alt,
         Shift
     }
+
+    /// <summary>
+    /// HotKey.txt stores these by name (Enum.Parse), so the spelling of a member must not change.
+    /// </summary>
+    public enum NormalKey
+    {
+        Number_0, Number_1, Number_2, Number_3, Number_4,
+        Number_5, Number_6, Number_7, Number_8, Number_9,
+        A, B, C, D, E, F, G, H, I, J, K, L, M,
+        N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        F1, F2, F3, F4, F5, F6, F7, F8, F9, F10, F11, F12,
+        Insert, Home, End, Delete,
+    }
+
+    /// <summary>
+    /// One member per hotkey slot; the value is the slot index into Hot_Key's lists.
+    /// </summary>
+    public enum ShortCutKeyType
+    {
+        Shortcut_AddFile,
+        Shortcut_AddFolder,
+        Shortcut_Undo,
+        Shortcut_Redo,
+        Shortcut_Up,
+        Shortcut_Down,
+        Shortcut_SortList,
+        Shortcut_SelectedDelete,
+        Shortcut_AllDelete,
+        Shortcut_OpenSavingFolder,
+        Shortcut_Run,
+        Shortcut_Exit,
+        Shortcut_BtReplace_String,
+        Shortcut_BtAdd_Start_String,
+        Shortcut_BtAdd_Last_String,
+        Shortcut_BtDelete_All_String,
+        Shortcut_BtDelete_Range_String1,
+        Shortcut_BtDelete_Range_String2,
+        Shortcut_BtSplit_String,
+        Shortcut_BtAdd_Number,
+        Shortcut_BtChangeUpperLowerCase,
+        Shortcut_BtChangeLocation,
+        Shortcut_BtLanguage_Translate,
+        Shortcut_BtTitleToFilename,
+        Shortcut_BtAdd_Folder_Before,
+        Shortcut_BtAdd_Folder_After,
+        Shortcut_BtAdd_Extension,
+        Shortcut_BtModify_Extension,
+        Shortcut_BtDelete_Extension,
+        Shortcut_BtModify_Direct,
+        Shortcut_BtLoadFromExcel,
+        Shortcut_BtLoadFromTxt,
+        Shortcut_btInsert_String,
+        Shortcut_btDateTime_ToFilename,
+        Shortcut_AddFolder_2,
+        Shortcut_AddFolder_3,
+        Shortcut_btNum_ToDigitNum,
+        Shortcut_btMove_String,
+        Shortcut_Faverite_1,
+        Shortcut_Faverite_2,
+        Shortcut_Faverite_3,
+        Shortcut_Faverite_4,
+        Shortcut_Faverite_5,
+        Shortcut_Faverite_6,
+        Shortcut_Faverite_7,
+        Shortcut_Faverite_8,
+        Shortcut_Faverite_9,
+        Shortcut_Faverite_10,
+        Shortcut_btIncrease_Number,
+        Shortcut_btProcess_Space,
+        Shortcut_btRegular_Expression,
+        Shortcut_BtModify_Direct_2,
+    }
 }
 
 namespace EasyNamer.Data
@@ -247,5 +319,18 @@ namespace EasyNamer.Data
     {
         Off,
         On,
+    }
+
+    public enum ERROR_CAUSE
+    {
+        NO_FILE,
+        READONLY,
+        OTHERS,
+    }
+
+    public enum InitState
+    {
+        NotReady,
+        Ready,
     }
 }

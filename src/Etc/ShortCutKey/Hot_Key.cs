@@ -1,8 +1,4 @@
-using EasyNamer.Etc.KeyDetect;
-using EasyNamer.Etc.KeyDetect.GlobalHook;
 using EasyNamer.Etc.ShortCutKey;
-using EasyNamer.Etc.Translate;
-using EasyNamer.UI.Main;
 using System.Collections.Generic;
 
 
