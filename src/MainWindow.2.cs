@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Media.Imaging;
 
 namespace EasyNamer
 {
@@ -18,7 +20,7 @@ namespace EasyNamer
         /// Each handler opens a modal edit dialog and updates the list only when it returns true,
         /// so a cancelled dialog leaves no undo step and no redraw.
         /// </summary>
-        private void FileName_Delete_String(object sneder, RoutedEventArgs e)
+        private void btDelete_String_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndDelete_String wnd = new Precess_File.wndDelete_String(this);
             bool? b = wnd.ShowDialog();
@@ -37,7 +39,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Delete_Location(object sneder, RoutedEventArgs e)
+        private void btDelete_Range_String1_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndDelete_Location wnd = new Precess_File.wndDelete_Location(this);
 
@@ -51,7 +53,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Delete_Sequence(object sneder, RoutedEventArgs e)
+        private void btDelete_Range_String2_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndDelete_Sequence wnd = new Precess_File.wndDelete_Sequence(this);
 
@@ -65,7 +67,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Split_String(object sneder, RoutedEventArgs e)
+        private void btSplit_String_Click(object sneder, RoutedEventArgs e)
         {
             ProcessFile_2.wndSplit_String wnd = new ProcessFile_2.wndSplit_String(this);
 
@@ -79,7 +81,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Precess_Space(object sneder, RoutedEventArgs e)
+        private void btProcess_Space_Click(object sneder, RoutedEventArgs e)
         {
             ProcessFile_2.wndProcess_Space wnd = new ProcessFile_2.wndProcess_Space(this);
 
@@ -93,7 +95,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Add_Number(object sneder, RoutedEventArgs e)
+        private void btAdd_Number_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndAdd_Number wnd = new Precess_File.wndAdd_Number(this);
 
@@ -107,7 +109,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Increase_Number(object sneder, RoutedEventArgs e)
+        private void btIncrease_Number_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndIncrease_Number wnd = new Precess_File.wndIncrease_Number(this);
 
@@ -121,7 +123,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Translate_String(object sneder, RoutedEventArgs e)
+        private void btLnaguage_Translatie_Click(object sneder, RoutedEventArgs e)
         {
             ProcessFile_2.wndTranslate_String wnd = new ProcessFile_2.wndTranslate_String(this);
 
@@ -135,7 +137,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_RegExp(object sneder, RoutedEventArgs e)
+        private void btRegularExpression_Click(object sneder, RoutedEventArgs e)
         {
             ProcessFile_2.wndRegularExpression wnd = new ProcessFile_2.wndRegularExpression(this);
 
@@ -149,7 +151,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Change_UpperLowerCase(object sneder, RoutedEventArgs e)
+        private void btChangeUpperLowerCase_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndChangeUpperLowerCase wnd = new Precess_File.wndChangeUpperLowerCase(this);
 
@@ -163,7 +165,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Change_Location(object sneder, RoutedEventArgs e)
+        private void btChangeLocation_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndChange_Location wnd = new Precess_File.wndChange_Location(this);
 
@@ -177,7 +179,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_Title_ToFilename(object sneder, RoutedEventArgs e)
+        private void btTitleToFilename_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndTitleToFilename wnd = new Precess_File.wndTitleToFilename(this);
 
@@ -191,7 +193,7 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_FileTime_ToFileName(object sneder, RoutedEventArgs e)
+        private void btDateTime_ToFilename_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndFileTime_ToFilename wnd = new Precess_File.wndFileTime_ToFilename(this);
 
@@ -205,7 +207,82 @@ namespace EasyNamer
             }
         }
 
-        private void FileName_ChangeToDigitNum(object sneder, RoutedEventArgs e)
+        /// <summary>
+        /// Writes each target's current name, without extension, into the file's Title property.
+        /// The list itself does not change.
+        /// </summary>
+        private void btFilenameToTitle_Click(object sneder, RoutedEventArgs e)
+        {
+            try
+            {
+                foreach (Data.ALSADEX_FileInfo fileInfo in _FileInfo_List._ALSADEX_FileInfo_List)
+                {
+                    if (Data.Curr_State._Modify_Mode == Data.ModifyMode.Modify_RegionFile && !lvName.SelectedItems.Contains(fileInfo)) { continue; }
+
+                    string title = Path.GetFileNameWithoutExtension(fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension);
+                    Precess_File.Title_Property.Set_Title(fileInfo.Ori_Path_Filename, title);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Puts each target photo's taken date in front of its name, in the file-time job's default
+        /// format. Files without a taken date keep their name.
+        /// </summary>
+        private void btPhotoTakenDateTime_ToFilename_Click(object sneder, RoutedEventArgs e)
+        {
+            try
+            {
+                foreach (Data.ALSADEX_FileInfo fileInfo in _FileInfo_List._ALSADEX_FileInfo_List)
+                {
+                    if (Data.Curr_State._Modify_Mode == Data.ModifyMode.Modify_RegionFile && !lvName.SelectedItems.Contains(fileInfo)) { continue; }
+
+                    string dateTaken = null;
+                    try
+                    {
+                        using (FileStream stream = new FileStream(fileInfo.Ori_Path_Filename, FileMode.Open, FileAccess.Read))
+                        {
+                            BitmapMetadata metadata = BitmapFrame.Create(stream, BitmapCreateOptions.DelayCreation, BitmapCacheOption.None).Metadata as BitmapMetadata;
+                            if (metadata != null) { dateTaken = metadata.DateTaken; }
+                        }
+                    }
+                    catch (NotSupportedException)
+                    {
+                        // 사진이 아닌 파일 - 촬영 날짜 없음
+                    }
+
+                    DateTime takenTime;
+                    if (!DateTime.TryParse(dateTaken, out takenTime)) { continue; }
+
+                    string dest_path_filename = fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension;
+                    fileInfo.Dest_Pure_Filename = takenTime.ToString("yyyyMMdd_tthhmmss") + "_" + Path.GetFileNameWithoutExtension(dest_path_filename);
+                    fileInfo.Dest_Filename_Extension = fileInfo.Dest_Pure_Filename + Path.GetExtension(dest_path_filename);
+                    fileInfo.Dest_Path_Filename = fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+
+            /// 수정 기록
+            Etc.Modify_History.OneModifyHistory HistData = new Etc.Modify_History.OneModifyHistory();
+            HistData._Kind = "작업이력";
+            HistData._Title = "사진 촬영날짜를 파일명으로";
+            HistData._Contents = "사진을 찍은 날짜를 파일명 앞에 추가하였습니다.";
+            _Wnd_Modify_History.Save_OneModifyHistory_ToList(HistData);
+            _Wnd_Modify_History.Output_ModifyHistory_ToListbox();
+
+            Refresh_Listview_Data();
+            _UndoRedo_Manager.Save_CurrWork(_FileInfo_List);        /// 호출 위치가 중요함
+            _UndoRedo_Manager.Regulate_Enable_OfControl(this);
+        }
+
+        private void btNum_ToDigitNum_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndChange_ToDigitNum wnd = new Precess_File.wndChange_ToDigitNum(this);
             bool? b = wnd.ShowDialog();
@@ -221,7 +298,7 @@ namespace EasyNamer
 
         #region << Folder >>
 
-        private void Folder_Add_FolderName_Before(object sneder, RoutedEventArgs e)
+        private void btAdd_Folder_Before_Click(object sneder, RoutedEventArgs e)
         {
             // Folder operations have no dialog and cannot be cancelled, so recording, history and
             // the undo snapshot always run after the edit.
@@ -251,7 +328,7 @@ namespace EasyNamer
             _UndoRedo_Manager.Regulate_Enable_OfControl(this);
         }
 
-        private void Folder_Add_FolderName_After(object sneder, RoutedEventArgs e)
+        private void btAdd_Folder_After_Click(object sneder, RoutedEventArgs e)
         {
             __Function_FileInfo.Add_FolderName_ToLast(this);
 
@@ -282,7 +359,7 @@ namespace EasyNamer
 
         #region << Extension >>
 
-        private void Extension_Add(object sneder, RoutedEventArgs e)
+        private void btAdd_Extension_Click(object sneder, RoutedEventArgs e)
         {
             Precess_File.wndAdd_Extension wnd = new Precess_File.wndAdd_Extension(this);
 
@@ -296,7 +373,7 @@ namespace EasyNamer
             }
         }
 
-        private void Extension_Modify(object sneder, RoutedEventArgs e)
+        private void btModify_Extension_Click(object sneder, RoutedEventArgs e)
         {
             EasyNamer.Precess_File.wndModify_Extension wnd = new Precess_File.wndModify_Extension(this);
 
@@ -314,7 +391,7 @@ namespace EasyNamer
         /// Deleting extensions runs without a dialog, so it always produces a history entry and an
         /// undo step.
         /// </summary>
-        private void Extension_Delete(object sneder, RoutedEventArgs e)
+        private void btDelete_Extension_Click(object sneder, RoutedEventArgs e)
         {
             __Function_FileInfo.Delete_Extension(this);
 
@@ -347,7 +424,7 @@ namespace EasyNamer
         /// The dialog works on the selected row, so the index is stored in a field for it before it
         /// opens. A value below zero means nothing is selected or the list is empty.
         /// </summary>
-        private void etc_rename(object sneder, RoutedEventArgs e)
+        private void btModify_Direct_Click(object sneder, RoutedEventArgs e)
         {
             _SelectedIndex_OfListview = lvName.SelectedIndex;
             if (_SelectedIndex_OfListview < 0)
@@ -369,11 +446,11 @@ namespace EasyNamer
         }
 
         /// <summary>
-        /// Like etc_rename, but this dialog can change several rows. It lists the names it
+        /// Like btModify_Direct_Click, but this dialog can change several rows. It lists the names it
         /// overwrote in _Temp_OriDest_PathFilename and their offsets from the selected row in
         /// _Temp_OriDest_Index, with matching positions in the two lists.
         /// </summary>
-        private void etc_rename_2(object sneder, RoutedEventArgs e)
+        private void btModify_Direct_2_Click(object sneder, RoutedEventArgs e)
         {
             _SelectedIndex_OfListview = lvName.SelectedIndex;
             if (_SelectedIndex_OfListview < 0)
@@ -426,6 +503,16 @@ namespace EasyNamer
             popMenu1.IsOpen = false;
         }
 
+        private void MenuItemMouseLeave(object sneder, RoutedEventArgs e)
+        {
+            popMenu1.IsOpen = false;
+        }
+
+        private void MenuItemClick(object sneder, RoutedEventArgs e)
+        {
+            popMenu1.IsOpen = false;
+        }
+
         #endregion
 
         #endregion
@@ -437,14 +524,14 @@ namespace EasyNamer
         /// These import dialogs receive the list itself, not the window. Their return value is not
         /// checked, and no undo snapshot is taken here.
         /// </summary>
-        private void OpenYourFile(object sneder, RoutedEventArgs e)
+        private void btLoadFromTxt_Click(object sneder, RoutedEventArgs e)
         {
             /// 텍스트 가져오기
             Precess_File.wndLoadFromTxt wnd = new Precess_File.wndLoadFromTxt(_FileInfo_List);
             wnd.ShowDialog();
         }
 
-        private void OpenFromExcel(object sneder, RoutedEventArgs e)
+        private void btLoadFromExcel_Click(object sneder, RoutedEventArgs e)
         {
             /// 엑셀 가져오기
             Precess_File.wndLoadFromExcel wnd = new Precess_File.wndLoadFromExcel(_FileInfo_List);
@@ -459,7 +546,7 @@ namespace EasyNamer
         }
 
 
-        private void MenuHelp(object sneder, RoutedEventArgs e)
+        private void btHowTo_Click(object sneder, RoutedEventArgs e)
         {
             try
             {
@@ -489,12 +576,12 @@ namespace EasyNamer
         #endregion
 
         #region << MainCommand >>
-        private void NameChange_Mode(object sneder, RoutedEventArgs e)
+        private void rbModify_AllFile_Checked(object sneder, RoutedEventArgs e)
         {
             Data.Curr_State._Modify_Mode = Data.ModifyMode.Modify_AllFile;
         }
 
-        private void NameChange_RegionFile(object sneder, RoutedEventArgs e)
+        private void rbModify_RegionFile_Checked(object sneder, RoutedEventArgs e)
         {
             Data.Curr_State._Modify_Mode = Data.ModifyMode.Modify_RegionFile;
         }
@@ -509,7 +596,7 @@ namespace EasyNamer
         /// Settings are saved here only if an earlier write did not succeed. The recent-record file
         /// is written on every close.
         /// </summary>
-        private void Window_Closed(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (_Is_Setting_Write_Success == false)
             { __Program_Setting_IO.Save_Option_OfProgram(); }
@@ -537,11 +624,11 @@ namespace EasyNamer
 
         #region << Double Click >>
 
-        private void LvName_Mouse_DoubleClick(object sender, MouseButtonEventArgs e)
+        private void lvName_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             // The double-click reuses the rename handler. The sender and arguments are
-            // placeholders, since etc_rename ignores them.
-            etc_rename(new object(), new RoutedEventArgs());
+            // placeholders, since btModify_Direct_Click ignores them.
+            btModify_Direct_Click(new object(), new RoutedEventArgs());
         }
 
         #endregion
@@ -552,7 +639,7 @@ namespace EasyNamer
         /// Sorting takes two passes. The first switch moves the clicked column's sort state
         /// forward, and the second sorts the list by that new state.
         /// </summary>
-        void ListViewHeader_Sort(object sneder, RoutedEventArgs e)
+        void GridViewColumnHeader_Click(object sneder, RoutedEventArgs e)
         {
             GridViewColumnHeader ViewColumHeader = e.OriginalSource as GridViewColumnHeader;
 
@@ -576,8 +663,8 @@ namespace EasyNamer
 
                     // From the unsorted state, the first click sorts the file name column in
                     // descending order, and the next click sorts it in ascending order.
-                    if (_Sorting_By_FileName == Data.SortKind.Non_Sorted) { _Sorting_By_FileName = Data.SortKind.Dsc_ByName; }   /// 미정렬 상태 내림차순 정렬
-                    else if (_Sorting_By_FileName == Data.SortKind.Dsc_ByName) { _Sorting_By_FileName = Data.SortKind.Asc_ByName; }
+                    if (_Curr_SortKind == Data.SortKind.Asc_ByName) { _Curr_SortKind = Data.SortKind.Dsc_ByName; }   /// 미정렬 상태 내림차순 정렬
+                    else if (_Curr_SortKind == Data.SortKind.Dsc_ByName) { _Curr_SortKind = Data.SortKind.Asc_ByName; }
                     break;
 
 
@@ -585,30 +672,30 @@ namespace EasyNamer
                 case "수정명":
                     // The other columns only switch between ascending and descending, so their
                     // fields must start in one of those two states for a click to have any effect.
-                    if (_Sorting_By_Modify == Data.SortKind.Asc_ByModifyName) { _Sorting_By_Modify = Data.SortKind.Dsc_ByModifyName; }
-                    else if (_Sorting_By_Modify == Data.SortKind.Dsc_ByModifyName) { _Sorting_By_Modify = Data.SortKind.Asc_ByModifyName; }
+                    if (_SortKind_Name == Data.SortKind.Asc_ByModifyName) { _SortKind_Name = Data.SortKind.Dsc_ByModifyName; }
+                    else if (_SortKind_Name == Data.SortKind.Dsc_ByModifyName) { _SortKind_Name = Data.SortKind.Asc_ByModifyName; }
                     break;
 
 
                 /// 경로(디렉토리)명으로 정렬하기
                 case "경로":
-                    if (_Sorting_By_Directory == Data.SortKind.Asc_ByPath) { _Sorting_By_Directory = Data.SortKind.Dsc_ByPath; }
-                    else if (_Sorting_By_Directory == Data.SortKind.Dsc_ByPath) { _Sorting_By_Directory = Data.SortKind.Asc_ByPath; }
+                    if (_SortKind_Path == Data.SortKind.Asc_ByPath) { _SortKind_Path = Data.SortKind.Dsc_ByPath; }
+                    else if (_SortKind_Path == Data.SortKind.Dsc_ByPath) { _SortKind_Path = Data.SortKind.Asc_ByPath; }
                     break;
 
                 case "생성시간":
-                    if (_Sorting_By_CreationTime == Data.SortKind.Asc_CreationTime) { _Sorting_By_CreationTime = Data.SortKind.Dsc_CreationTime; }
-                    else if (_Sorting_By_CreationTime == Data.SortKind.Dsc_CreationTime) { _Sorting_By_CreationTime = Data.SortKind.Asc_CreationTime; }
+                    if (_SortKind_CreationTime == Data.SortKind.Asc_CreationTime) { _SortKind_CreationTime = Data.SortKind.Dsc_CreationTime; }
+                    else if (_SortKind_CreationTime == Data.SortKind.Dsc_CreationTime) { _SortKind_CreationTime = Data.SortKind.Asc_CreationTime; }
                     break;
 
                 case "마지막수정시간":
-                    if (_Sorting_By_LastWriteTime == Data.SortKind.Asc_LastWriteTime) { _Sorting_By_LastWriteTime = Data.SortKind.Dsc_LastWriteTime; }
-                    else if (_Sorting_By_LastWriteTime == Data.SortKind.Dsc_LastWriteTime) { _Sorting_By_LastWriteTime = Data.SortKind.Asc_LastWriteTime; }
+                    if (_SortKind_Modified_Time == Data.SortKind.Asc_LastWriteTime) { _SortKind_Modified_Time = Data.SortKind.Dsc_LastWriteTime; }
+                    else if (_SortKind_Modified_Time == Data.SortKind.Dsc_LastWriteTime) { _SortKind_Modified_Time = Data.SortKind.Asc_LastWriteTime; }
                     break;
 
                 case "파일크기":
-                    if (_Sorting_By_FileSize == Data.SortKind.Asc_FileSize) { _Sorting_By_FileSize = Data.SortKind.Dsc_FileSize; }
-                    else if (_Sorting_By_FileSize == Data.SortKind.Dsc_FileSize) { _Sorting_By_FileSize = Data.SortKind.Asc_FileSize; }
+                    if (_SortKind_FileSize == Data.SortKind.Asc_FileSize) { _SortKind_FileSize = Data.SortKind.Dsc_FileSize; }
+                    else if (_SortKind_FileSize == Data.SortKind.Dsc_FileSize) { _SortKind_FileSize = Data.SortKind.Asc_FileSize; }
                     break;
                 #endregion
 
@@ -620,30 +707,30 @@ namespace EasyNamer
                 #region << Folder Indexing Sorting >>
                 /// 파일명으로 정렬하기
                 case "파일명":
-                    __Function_FileInfo.Sort_List_WithHumNum(_Sorting_By_FileName, _FileInfo_List);
+                    __Function_FileInfo.Sort_List_WithHumNum(_Curr_SortKind, _FileInfo_List);
                     break;
 
 
                 /// 수정명으로 정렬하기
                 case "수정명":
-                    __Function_FileInfo.Sort_List_WithHumNum(_Sorting_By_Modify, _FileInfo_List);
+                    __Function_FileInfo.Sort_List_WithHumNum(_SortKind_Name, _FileInfo_List);
                     break;
 
                 /// 경로(디렉토리)명으로 정렬하기
                 case "경로":
-                    __Function_FileInfo.Sort_List_WithHumNum(_Sorting_By_Directory, _FileInfo_List);
+                    __Function_FileInfo.Sort_List_WithHumNum(_SortKind_Path, _FileInfo_List);
                     break;
 
                 case "생성시간":
-                    __Function_FileInfo.Sort_List_WithHumNum(_Sorting_By_CreationTime, _FileInfo_List);
+                    __Function_FileInfo.Sort_List_WithHumNum(_SortKind_CreationTime, _FileInfo_List);
                     break;
 
                 case "마지막수정시간":
-                    __Function_FileInfo.Sort_List_WithHumNum(_Sorting_By_LastWriteTime, _FileInfo_List);
+                    __Function_FileInfo.Sort_List_WithHumNum(_SortKind_Modified_Time, _FileInfo_List);
                     break;
 
                 case "파일크기":
-                    __Function_FileInfo.Sort_List_WithHumNum(_Sorting_By_FileSize, _FileInfo_List);
+                    __Function_FileInfo.Sort_List_WithHumNum(_SortKind_FileSize, _FileInfo_List);
                     break;
                 #endregion
             }
@@ -671,7 +758,7 @@ namespace EasyNamer
             Data.Program_Setting.Is_Open_SavinfFolder = chkSavingFolder_Open.IsChecked.Value;
         }
 
-        private void stkMode_RenName_IsEnable_Checked(object sneder, RoutedEventArgs e)
+        private void chkRenameSrcFile_Directly_Checked(object sneder, RoutedEventArgs e)
         {
             // The guard skips these handlers while settings are still being loaded, when setting
             // the check state from the saved options would also fire them.
@@ -689,7 +776,7 @@ namespace EasyNamer
             Data.Curr_State._Is_Rename_SrcFile = Data.IsRenameSrcFile.No;
         }
 
-        private void stkMode_RenName_IsEnable_Unchecked(object sneder, RoutedEventArgs e)
+        private void chkRenameSrcFile_Directly_Unchecked(object sneder, RoutedEventArgs e)
         {
             if (_Is_Setting_Read_Success == false) { return; }
 
@@ -710,7 +797,7 @@ namespace EasyNamer
 
         #region << toppanel open&close >>
 
-        private void MenuOpen_TopMenu(object sneder, RoutedEventArgs e)
+        private void chkTopMenu_Visibile_Checked(object sneder, RoutedEventArgs e)
         {
             if (_Is_Setting_Read_Success == false) { return; }
 
@@ -720,7 +807,7 @@ namespace EasyNamer
             Data.Curr_State._Is_TopMenu_Visible = true;
         }
 
-        private void MenuClose_TopMenu(object sneder, RoutedEventArgs e)
+        private void chkTopMenu_Visibile_Unchecked(object sneder, RoutedEventArgs e)
         {
             if (_Is_Setting_Read_Success == false) { return; }
 

@@ -1,4 +1,3 @@
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Syncfusion.Licensing;
 using System;
 using System.IO;
@@ -460,20 +459,20 @@ namespace EasyNamer
         /// 새 파일리스트를 보여줌으로써 정보의 초기화됨.
         /// WPF Style로 여러곳에서 사용하는 코드이므로 제일 먼저 작성한다.
         /// </summary>
-        private void Add_NewFileList_ByFileOpen(object sender, RoutedEventArgs e)
+        private void btAddFile_Click(object sender, RoutedEventArgs e)
         {
             // 대화상자에서 파일이 선택되면 하단부로 진행한다.
-            if (wpiX6Htqtw.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            if (dlgFile.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {
                 // Only Cancel stops here; any other dialog result goes ahead and reads FileNames.
                 return;
             }
 
             // 리스트에 탐색된 파일정보 추가 -> 정보 초기화(새리스트 보여지는 효과)
-            Add_NewFileInfo_ToList(wpiX6Htqtw.FileNames);
+            Add_NewFileInfo_ToList(dlgFile.FileNames);
 
             // 선택한 파일이 있는 디렉토리가 다음번에 초기 진입하는 디렉토리가 되도록 한다. - 편의성 증진
-            Data.Program_Setting.Src_File_Path = Path.GetDirectoryName(wpiX6Htqtw.FileNames[0]);
+            Data.Program_Setting.Src_File_Path = Path.GetDirectoryName(dlgFile.FileNames[0]);
 
             // 버튼 On/Off
             Enable_Controls_Off();
@@ -484,8 +483,8 @@ namespace EasyNamer
             // 수정히스토리 출력
             Etc.Modify_History.OneModifyHistory tempHistory = new Etc.Modify_History.OneModifyHistory();
             // The history entry is written after the list has been rebuilt and before the undo
-            // snapshot, which keeps the history and undo steps in step for mnuUndo_Click and
-            // mnuRedo_Click.
+            // snapshot, which keeps the history and undo steps in step for btUndo_Click and
+            // btRedo_Click.
             tempHistory._Kind = "새로변경";
             tempHistory._Title = "파일 선택함";
             tempHistory._Contents = "파일 선택 대화상자를 이용해 새롭게 파일을 선택했으니 기존 변경은 초기화되었음.";
@@ -507,10 +506,10 @@ namespace EasyNamer
         /// 새 파일리스트를 보여줌으로써 정보의 초기화됨.
         /// WPF Style로 여러곳에서 사용하는 코드이므로 제일 먼저 작성한다.
         /// </summary>
-        private void Add_NewFolder_ByFolderBrowse1(object sender, RoutedEventArgs e)
+        private void btAddFolder1_Click(object sender, RoutedEventArgs e)
         {
             //대화상자에서 폴더가 선택되면 하단부로 진행한다.
-            if (SCZXhFH4Dd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dlgFolder_Src.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // Directory.GetFiles reads only the top level of the folder, so files in
                 // subfolders are not added, and subfolders themselves are not listed.
@@ -518,13 +517,13 @@ namespace EasyNamer
 
 
                 // 대상 폴더하에 있는 모든 파일의 정보를 읽는다 
-                tempPaths_Files = Directory.GetFiles(SCZXhFH4Dd.SelectedPath);
+                tempPaths_Files = Directory.GetFiles(dlgFolder_Src.SelectedPath);
 
                 // 파일 리스트에 추가
                 Add_NewFileInfo_ToList(tempPaths_Files);
 
                 // 대상 폴더하에 있는 선택된 폴더에 대한 정보를 갱신함
-                Data.Program_Setting.Src_Folder_Path = SCZXhFH4Dd.SelectedPath;
+                Data.Program_Setting.Src_Folder_Path = dlgFolder_Src.SelectedPath;
 
                 // 버튼 On/Off
                 Enable_Controls_Off();
@@ -556,7 +555,7 @@ namespace EasyNamer
                     // and the string list holds that one path.
                     Etc.Record.OneRecord oneRecord = new Etc.Record.OneRecord();
                     oneRecord._Int_List.Add(1);
-                    oneRecord._String_List.Add(SCZXhFH4Dd.SelectedPath);
+                    oneRecord._String_List.Add(dlgFolder_Src.SelectedPath);
                     __Record_Data._Record_List.Add(oneRecord);
                 }
             }
@@ -568,10 +567,10 @@ namespace EasyNamer
         /// 새 파일리스트를 보여줌으로써 정보의 초기화됨.
         /// WPF Style로 여러곳에서 사용하는 코드이므로 제일 먼저 작성한다.
         /// </summary>
-        private void Add_NewFolder_ByFolderBrowse2(object sender, RoutedEventArgs e)
+        private void btAddFolder3_Click(object sender, RoutedEventArgs e)
         {
             //대화상자에서 폴더가 선택되면 하단부로 진행한다.
-            if (VQSXHeYHyZ.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dlgFolder_Src_New.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // Each chosen folder goes to Add_NewFileInfo_ToList through its own call, one call
                 // per folder, in the order the dialog returns them.
@@ -579,10 +578,10 @@ namespace EasyNamer
 
                 // When several folders are picked, Src_Folder_Path is not updated here, unlike the
                 // single-folder handler.
-                for (int i = 0; i < VQSXHeYHyZ.SelectedPaths.Length; i++)
+                for (int i = 0; i < dlgFolder_Src_New.SelectedPaths.Length; i++)
                 {
                     // 대상 폴더하에 있는 모든 파일의 정보를 읽는다 
-                    tempPaths_Files = Directory.GetFiles(VQSXHeYHyZ.SelectedPaths[i]);
+                    tempPaths_Files = Directory.GetFiles(dlgFolder_Src_New.SelectedPaths[i]);
 
                     // 파일 리스트에 추가
                     Add_NewFileInfo_ToList(tempPaths_Files);
@@ -618,10 +617,10 @@ namespace EasyNamer
                     // N, followed by N paths in the string list; for example, 3 folders give
                     // Int_List [3] and three strings.
                     Etc.Record.OneRecord oneRecord = new Etc.Record.OneRecord();
-                    oneRecord._Int_List.Add(VQSXHeYHyZ.SelectedPaths.Length);
-                    for (int i = 0; i < VQSXHeYHyZ.SelectedPaths.Length; i++)
+                    oneRecord._Int_List.Add(dlgFolder_Src_New.SelectedPaths.Length);
+                    for (int i = 0; i < dlgFolder_Src_New.SelectedPaths.Length; i++)
                     {
-                        oneRecord._String_List.Add(VQSXHeYHyZ.SelectedPaths[i]);
+                        oneRecord._String_List.Add(dlgFolder_Src_New.SelectedPaths[i]);
                     }
                     __Record_Data._Record_List.Add(oneRecord);
                 }
@@ -633,7 +632,7 @@ namespace EasyNamer
         /// FolderBrowser_CheckBox.dll을 참조하고 이 dll은 FolderBrowser_CheckBox project에서 참조를 위한 dll을 생성
         /// 대상 폴더를 선택하면 하부폴더를 checkbox로 보여줌.
         /// </summary>
-        private void Add_NewFolder_ByFolderBrowse3(object sender, RoutedEventArgs e)
+        private void btAddFolder2_Click(object sender, RoutedEventArgs e)
         {
             // This dialog is owned by this window. It returns full file paths that have already
             // been gathered from the checked subfolders, so no Directory.GetFiles call is made
@@ -671,7 +670,7 @@ namespace EasyNamer
         /// <summary>
         /// 리스트를 초기화 한다. 선택한 파일/폴더가 비워진다. 새 리스트를 보여준다.
         /// </summary>
-        private void Clear_All_FileInfo_InList(object sender, RoutedEventArgs e)
+        private void btOriginally_Click(object sender, RoutedEventArgs e)
         {
             // 현재 파일리스트의 수가 0이면 의미없음..
             if (_FileInfo_List._Ori_ALSADEX_FileInfo_List.Count <= 0)
@@ -718,7 +717,7 @@ namespace EasyNamer
         /// <summary>
         /// Undo - 이전으로 돌아가기
         /// </summary>
-        private void mnuUndo_Click(object sender, RoutedEventArgs e)
+        private void btUndo_Click(object sender, RoutedEventArgs e)
         {
             // The undo manager restores the list and refreshes lvName itself; the history window
             // is then stepped back separately, and the two must move together.
@@ -736,7 +735,7 @@ namespace EasyNamer
         /// <summary>
         /// Redo - 다시하기
         /// </summary>
-        private void mnuRedo_Click(object sender, RoutedEventArgs e)
+        private void btRedo_Click(object sender, RoutedEventArgs e)
         {
             // The mirror of Undo: the list is restored first, then the button states, then the
             // history window, so all three stay aligned.

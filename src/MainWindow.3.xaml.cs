@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.IO;
-using Shell32;
 using System.Windows.Interop;
 using System.Diagnostics;
 
@@ -24,14 +23,8 @@ using System.Linq;
 
 
 
-using EasyNamer.ExtensionMethods;
 using EasyNamer.Data;
 using EasyNamer.Etc;
-using EasyNamer.Etc.Clipboard;
-using EasyNamer.Etc.Command;
-using EasyNamer.Etc.Save_Precess_Info;
-using EasyNamer.Etc.Select_Folder;
-using EasyNamer.Etc.Win32;
 using EasyNamer.Etc.Update;
 using EasyNamer.Precess_File;
 using EasyNamer.Etc.Undo_Redo;
@@ -47,7 +40,7 @@ namespace EasyNamer
         /// Moves the first selected item one place up in the working list. The list view is rebuilt
         /// from that list afterwards, so the list, not the view, is the source of order.
         /// </summary>
-        private void BtMoveUp_Click(object sender, RoutedEventArgs e)
+        private void btUp_Click(object sender, RoutedEventArgs e)
         {
             if (lvName.Items.Count <= 0)
                 return;
@@ -121,7 +114,7 @@ namespace EasyNamer
         /// This mirrors the move up. The first selected item moves one place down in the working
         /// list.
         /// </summary>
-        private void BtMoveDown_Click(object sender, RoutedEventArgs e)
+        private void btDown_Click(object sender, RoutedEventArgs e)
         {
             if (lvName.Items.Count <= 0)
                 return;
@@ -179,7 +172,7 @@ namespace EasyNamer
 
 
 
-        private void BtSorting_Click(object sender, RoutedEventArgs e)
+        private void btSort_Click(object sender, RoutedEventArgs e)
         {
             wndSort wndSort = new wndSort(this);
 
@@ -207,7 +200,7 @@ namespace EasyNamer
         /// Deletes every selected item from both the original list and the working list at the same
         /// index. Both lists must stay the same length and aligned by position.
         /// </summary>
-        private void BtDeleteSelectedItem_Click(object sender, RoutedEventArgs e)
+        private void btDeleteOne_Click(object sender, RoutedEventArgs e)
         {
             if (lvName.Items.Count <= 0)
                 return;
@@ -217,9 +210,9 @@ namespace EasyNamer
 
             // The count is taken once, before the loop, because each removal and refresh changes
             // the selection.
-            NOICOIfvso = lvName.SelectedItems.Count;
+            _SelectedItems_Count = lvName.SelectedItems.Count;
 
-            for (int i = 0; i < NOICOIfvso; i++)
+            for (int i = 0; i < _SelectedItems_Count; i++)
             {
                 // Each pass removes the item at the view's current SelectedIndex after the last
                 // refresh, not a fixed list of indexes.
@@ -244,7 +237,7 @@ namespace EasyNamer
 
                 // Only after the last removal is the selection placed again. It goes to the same
                 // position, or to the new last item when the old position is now past the end.
-                if (i == NOICOIfvso - 1)
+                if (i == _SelectedItems_Count - 1)
                 {
                     if (_SelectedIndex_OfListview >= lvName.Items.Count)
                         lvName.SelectedIndex = lvName.Items.Count - 1;
@@ -323,13 +316,20 @@ namespace EasyNamer
             Output_FileCount();
         }
 
+        /// <summary>
+        /// There is no separate search view; the list view is refreshed.
+        /// </summary>
+        private void BtSearch_Click()
+        {
+            Refresh_Listview_Data();
+        }
 
 
 
 
 
 
-        private void Menu_btOpenFolder_Click(object sender, RoutedEventArgs e)
+        private void btOpen_SavingFolder_Click(object sender, RoutedEventArgs e)
         {
             // The trailing backslash makes the path a folder, which the shell opens in Explorer.
             Process.Start(Program_Setting.Dest_Saving_Path + "\\");
@@ -438,6 +438,25 @@ namespace EasyNamer
             BtExecuteModify_Click(new object(), new RoutedEventArgs());
         }
 
+        /// <summary>
+        /// After an in-place rename each row's new name becomes its original, so the list points
+        /// at the renamed files. The failure list stays on the progress window.
+        /// </summary>
+        private void Save_SuccessFileList_And_Refresh()
+        {
+            Sync_DestinationInfo_With_SourceInfo();
+
+            OneModifyHistory oneModifyHistory = new OneModifyHistory();
+
+            oneModifyHistory._Kind = "작업이력";
+            oneModifyHistory._Title = "변경 저장";
+            oneModifyHistory._Contents = "변경된 이름으로 원본 파일의 이름을 바꾸었습니다.";
+
+            _Wnd_Modify_History.Save_OneModifyHistory_ToList(oneModifyHistory);
+            _Wnd_Modify_History.Output_ModifyHistory_ToListbox();
+
+            Refresh_Listview_Data();
+        }
 
 
 
@@ -445,7 +464,8 @@ namespace EasyNamer
 
 
 
-        private void BtOpenMouseMover_Click(object sender, RoutedEventArgs e)
+
+        private void btRenameFolder_Click(object sender, RoutedEventArgs e)
         {
             // A helper program is launched only if it sits next to the executable. Otherwise the
             // user is told where to place it.
@@ -461,7 +481,7 @@ namespace EasyNamer
             }
         }
 
-        private void BtOpenMapkeyToMouse_Click(object sender, RoutedEventArgs e)
+        private void btCreate_Folder_Click(object sender, RoutedEventArgs e)
         {
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\mapkeyToMouse.exe"))
             {
@@ -476,7 +496,7 @@ namespace EasyNamer
         }
 
 
-        private void BtOpenMapkeyToKeybd_Click(object sender, RoutedEventArgs e)
+        private void btRename_MP3_Click(object sender, RoutedEventArgs e)
         {
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\mapkeyToKeybd.exe"))
             {
@@ -490,7 +510,7 @@ namespace EasyNamer
             }
         }
 
-        private void BtOpenMapkeyToCombin_Click(object sender, RoutedEventArgs e)
+        private void btRename_Photo_Click(object sender, RoutedEventArgs e)
         {
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\mapkeyToCombin.exe"))
             {
@@ -510,7 +530,7 @@ namespace EasyNamer
         /// The auto file is written first and its path is passed to the runner. If the runner fails
         /// to start, the file still exists.
         /// </summary>
-        private void BtOpenAutoFile_Click(object sender, RoutedEventArgs e)
+        private void btRealtime_File_Rename_Click(object sender, RoutedEventArgs e)
         {
             // An empty working list is rejected before any file is written.
             if (_FileInfo_List._ALSADEX_FileInfo_List.Count <= 0)
@@ -536,7 +556,7 @@ namespace EasyNamer
 
 
 
-        private void BtOpenVirtual_Numpad_Click(object sender, RoutedEventArgs e)
+        private void BtExportExcel_Modify_Click(object sender, RoutedEventArgs e)
         {
             if (_FileInfo_List._ALSADEX_FileInfo_List.Count <= 0)
             {
@@ -564,7 +584,7 @@ namespace EasyNamer
 
 
 
-        private void Menu_btOpenSwitchMain_Click(object sender, RoutedEventArgs e)
+        private void btExit_Click(object sender, RoutedEventArgs e)
         {
             // This closes the whole application, not just this window.
             System.Windows.Application.Current.Shutdown();
@@ -573,31 +593,31 @@ namespace EasyNamer
 
 
 
-        private void BtAppendLiveWallpaperSubject_Click(object sender, RoutedEventArgs e)
+        private void btCopy_SrcFilename_ToClipboard__Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.ProcessFile_2.wndCopy_Filename_ToClipboard wnd = new EasyNamer.ProcessFile_2.wndCopy_Filename_ToClipboard(this);
             wnd.ShowDialog();
         }
 
-        private void BtBackUpFileAndCopyFile_File_Click(object sender, RoutedEventArgs e)
+        private void btZip_Rename_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.ProcessFile_2.wndZip_Rename wnd = new EasyNamer.ProcessFile_2.wndZip_Rename();
             wnd.ShowDialog();
         }
 
-        private void BtMoveFile1_Click(object sender, RoutedEventArgs e)
+        private void btMoveFile_ToFolder_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.ProcessFile_2.wndMoveFile_ToFolder wnd = new EasyNamer.ProcessFile_2.wndMoveFile_ToFolder();
             wnd.ShowDialog();
         }
 
-        private void BtMoveFile3_Click(object sender, RoutedEventArgs e)
+        private void btMoveFile_ToSameFolder_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.ProcessFile_2.wndMoveFile_ToFolder3 wnd = new EasyNamer.ProcessFile_2.wndMoveFile_ToFolder3(this);
             wnd.ShowDialog();
         }
 
-        private void BtMoveFile2_Click(object sender, RoutedEventArgs e)
+        private void btMoveFile_ToFolder2_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.ProcessFile_2.wndMoveFile_ToFolder2 wnd = new EasyNamer.ProcessFile_2.wndMoveFile_ToFolder2();
             wnd.ShowDialog();
@@ -610,14 +630,14 @@ namespace EasyNamer
 
 
 
-        private void btIni_Click(object sender, RoutedEventArgs e)
+        private void btOption_Click(object sender, RoutedEventArgs e)
         {
             wndOption_Edit wndOption = new wndOption_Edit();
             wndOption.ShowDialog();
         }
 
 
-        private void btHotKey_Click(object sender, RoutedEventArgs e)
+        private void btShortcut_MainMenu_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.Etc.ShortCutKey.wndShortcut_Edit wndShortcut_Edit = new EasyNamer.Etc.ShortCutKey.wndShortcut_Edit(this);
 
@@ -649,13 +669,13 @@ namespace EasyNamer
 
 
 
-        private void btEasyNamerFolder_Click(object sender, RoutedEventArgs e)
+        private void btOpen_SettingFolder_Click(object sender, RoutedEventArgs e)
         {
             Process.Start(Program_Setting.Basic_DataFolder_Path + "\\");
         }
 
 
-        private void btRefresh_Click(object sender, RoutedEventArgs e)
+        private void btInitialize_AllSettings_Click(object sender, RoutedEventArgs e)
         {
             //이지네이머가 관리하는 데이터 폴더를 지우고 새로고침
             if (System.Windows.MessageBox.Show(
@@ -676,7 +696,7 @@ namespace EasyNamer
                         System.Windows.MessageBox.Show("새로고침이 완료되었습니다.");
 
                         //정상적으로 종료되었다는 표시
-                        KpKCoidijJ = true;
+                        _Is_Setting_Write_Success = true;
 
                         // The app shuts down after the delete, and the folder is rebuilt on the
                         // next start. A failed delete skips the shutdown.
@@ -696,7 +716,7 @@ namespace EasyNamer
 
 
 
-        private void btCalculate_Click(object sender, RoutedEventArgs e)
+        private void btCalculateStringNum_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.Etc.Calculate_StringNum.wndCalculate_StringNumber wndCalculate_StringNumber = new EasyNamer.Etc.Calculate_StringNum.wndCalculate_StringNumber(this);
             wndCalculate_StringNumber.Show();
@@ -704,7 +724,7 @@ namespace EasyNamer
 
 
 
-        private void BtRibbon_ModifyHistory_Click(object sender, RoutedEventArgs e)
+        private void btModifyHistory_Click(object sender, RoutedEventArgs e)
         {
             _Wnd_Modify_History.Show();
         }
@@ -712,13 +732,13 @@ namespace EasyNamer
 
 
 
-        private void BtModifyHistory_Record_Click(object sender, RoutedEventArgs e)
+        private void btRecord_Work_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.Etc.Record.wndRecord wndRecord = new EasyNamer.Etc.Record.wndRecord(this);
             wndRecord.Show();
         }
 
-        private void BtModifyHistory_Playback_Click(object sender, RoutedEventArgs e)
+        private void btPlayback_Work_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.Etc.Record.wndPlayback wndPlayback = new EasyNamer.Etc.Record.wndPlayback(this);
             wndPlayback.Show();
@@ -731,7 +751,7 @@ namespace EasyNamer
         /// 재생창을 숨기면 재생 실패 항목의 리스트박스에 바로 표시할 수 가 없음.
         /// 재생창 안의 리스트박스에는 재생실패 확인하여 항목 색상을 바꾸는 코드가 들어있음.
         /// </summary>
-        private void RibbonGallery_SelectionChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        private void mnuRecentRecord_2_SelectionChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
             // The window is shown before it is filled in, so failures can be coloured in its list
             // while playback runs.
@@ -754,14 +774,14 @@ namespace EasyNamer
 
 
 
-        private void BtExportReport_Click(object sender, RoutedEventArgs e)
+        private void btExport_ToTextFile_Click(object sender, RoutedEventArgs e)
         {
             var wndETR = new EasyNamer.Etc.Export_Report.wndExportReport(_FileInfo_List);
 
             wndETR.ShowDialog();
         }
 
-        private void BtToExcelFilenameFromFolder_Click(object sender, RoutedEventArgs e)
+        private void btExport_Filename_ToReport_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.Etc.Export_Report.wndExport_Filename_InFolder wnd = new EasyNamer.Etc.Export_Report.wndExport_Filename_InFolder();
             wnd.ShowDialog();
@@ -778,9 +798,21 @@ namespace EasyNamer
 
 
 
-        private void BtHomepage_Help_Click(object sender, RoutedEventArgs e)
+        private void btHomepage_Click(object sender, RoutedEventArgs e)
         {
             Process.Start("http://homepage.example/");
+        }
+
+        private void btBugReport_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                Process.Start("mailto:contact@mail.example");
+            }
+            catch (Exception ex)
+            {
+                System.Windows.MessageBox.Show(ex.ToString());
+            }
         }
 
         private void BtAbout_Help_Click(object sender, RoutedEventArgs e)
@@ -790,7 +822,7 @@ namespace EasyNamer
 
 
 
-        private void BtUpdate_Help_Click(object sender, RoutedEventArgs e)
+        private void btUpdateInfo_Click(object sender, RoutedEventArgs e)
         {
             var wnd = new Etc.Update.wndUpdateInfo(__Check_Update._Update_Html);
 
@@ -799,22 +831,22 @@ namespace EasyNamer
 
 
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void btProgramInfo_Click(object sender, RoutedEventArgs e)
         {
             var wnd = new EasyNamer.Etc.wndProgram_Info();
             wnd.ShowDialog();
         }
 
 
-        private void btFolderBrowseSavingPath_Click(object sender, RoutedEventArgs e)
+        private void btDetermine_SavingFolder_Click(object sender, RoutedEventArgs e)
         {
             // The browser opens at the current saving path. The setting changes only when the user
             // confirms with OK.
-            r5MXD9Um0L.SelectedPath = Program_Setting.Dest_Saving_Path;
+            dlgFolder_Dest.SelectedPath = Program_Setting.Dest_Saving_Path;
 
-            if (r5MXD9Um0L.ShowDialog() == Forms.DialogResult.OK)
+            if (dlgFolder_Dest.ShowDialog() == Forms.DialogResult.OK)
             {
-                Program_Setting.Dest_Saving_Path = r5MXD9Um0L.SelectedPath;
+                Program_Setting.Dest_Saving_Path = dlgFolder_Dest.SelectedPath;
 
                 txtSavingPath.Text = Program_Setting.Dest_Saving_Path;
             }
@@ -822,7 +854,7 @@ namespace EasyNamer
 
 
 
-        private void BtRemoveNumFromAllFilename_Click(object sender, RoutedEventArgs e)
+        private void btReplace_String_Click(object sender, RoutedEventArgs e)
         {
            wndReplace_FileName_String wndReplace = new wndReplace_FileName_String(this);
             // Every text edit dialog follows the same pattern. The view is refreshed and undo is
@@ -844,7 +876,7 @@ namespace EasyNamer
 
 
 
-        private void BtAddStartString_Click(object sender, RoutedEventArgs e)
+        private void btAdd_Start_String_Click(object sender, RoutedEventArgs e)
         {
             wndAdd_StartString wndAdd_StartString = new wndAdd_StartString(this);
 
@@ -857,7 +889,7 @@ namespace EasyNamer
             }
         }
 
-        private void BtAddLastString_Click(object sender, RoutedEventArgs e)
+        private void btAdd_Last_String_Click(object sender, RoutedEventArgs e)
         {
             wndAdd_LastString wndAdd_LastString = new wndAdd_LastString(this);
 
@@ -870,7 +902,7 @@ namespace EasyNamer
             }
         }
 
-        private void BtInsertString_Click(object sender, RoutedEventArgs e)
+        private void btInsert_String_Click(object sender, RoutedEventArgs e)
         {
             wndInsert_String wndInsert_String = new wndInsert_String(this);
 
@@ -884,7 +916,7 @@ namespace EasyNamer
         }
 
 
-        private void BtMouseMove_Click(object sender, RoutedEventArgs e)
+        private void btMove_String_Click(object sender, RoutedEventArgs e)
         {
             EasyNamer.ProcessFile_2.wndMove_String wndMove_String = new EasyNamer.ProcessFile_2.wndMove_String(this);
 

@@ -1,5 +1,4 @@
 using ExcelDataReader;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
 using System.IO;
 using System.Linq;
@@ -32,10 +31,10 @@ namespace EasyNamer
 
         #region ■■■■■ [Window Manual Modify] ■■■■■
 
-        private void btShow_Side_Menu_Click(object sender, RoutedEventArgs e)
+        private void chkSideMenu_Visible_Checked(object sender, RoutedEventArgs e)
         {
-            // Does nothing until IsRCeukq0c holds a non-default value.
-            if (IsRCeukq0c == default)
+            // Does nothing until _Is_Setting_Read_Success holds a non-default value.
+            if (_Is_Setting_Read_Success == default)
             {
                 return;
             }
@@ -49,9 +48,9 @@ namespace EasyNamer
             Curr_State._Is_SideMenu_Visible = true;
         }
 
-        private void btHide_Side_Menu_Click(object sender, RoutedEventArgs e)
+        private void chkSideMenu_Visible_Unchecked(object sender, RoutedEventArgs e)
         {
-            if (IsRCeukq0c == default)
+            if (_Is_Setting_Read_Success == default)
             {
                 return;
             }
@@ -79,17 +78,17 @@ namespace EasyNamer
         {
             if (Program_Setting.Src_File_Path == "")
             {
-                wpiX6Htqtw.InitialDirectory = @"d:\";
+                dlgFile.InitialDirectory = @"d:\";
             }
             else
             {
                 if (Directory.Exists(Program_Setting.Src_File_Path))
                 {
-                    wpiX6Htqtw.InitialDirectory = Program_Setting.Src_File_Path;
+                    dlgFile.InitialDirectory = Program_Setting.Src_File_Path;
                 }
                 else
                 {
-                    wpiX6Htqtw.InitialDirectory = @"d:\";
+                    dlgFile.InitialDirectory = @"d:\";
                     // The setting itself is also reset, so the stale path is not offered again.
                     Program_Setting.Src_File_Path = @"d:\";
                 }
@@ -97,17 +96,17 @@ namespace EasyNamer
 
             if (Program_Setting.Src_Folder_Path == "")
             {
-                SCZXhFH4Dd.SelectedPath = @"d:\";
+                dlgFolder_Src.SelectedPath = @"d:\";
             }
             else
             {
                 if (Directory.Exists(Program_Setting.Src_Folder_Path))
                 {
-                    SCZXhFH4Dd.SelectedPath = Program_Setting.Src_Folder_Path;
+                    dlgFolder_Src.SelectedPath = Program_Setting.Src_Folder_Path;
                 }
                 else
                 {
-                    SCZXhFH4Dd.SelectedPath = @"d:\";
+                    dlgFolder_Src.SelectedPath = @"d:\";
                     // The stale folder setting is replaced, as with the file path above.
                     Program_Setting.Src_Folder_Path = @"d:\";
                 }
@@ -117,14 +116,14 @@ namespace EasyNamer
             if (Program_Setting.Dest_Saving_Path == "")
             {
                 txtSavingPath.Text = @"d:\";
-                r5MXD9Um0L.SelectedPath = @"d:\";
+                dlgFolder_Dest.SelectedPath = @"d:\";
             }
             else
             {
                 if (Directory.Exists(Program_Setting.Dest_Saving_Path))
                 {
                     txtSavingPath.Text = Program_Setting.Dest_Saving_Path;
-                    r5MXD9Um0L.SelectedPath = Program_Setting.Dest_Saving_Path;
+                    dlgFolder_Dest.SelectedPath = Program_Setting.Dest_Saving_Path;
                 }
 
                 // For the saving path, only the controls fall back to d:\.
@@ -132,7 +131,7 @@ namespace EasyNamer
                 if (!Directory.Exists(Program_Setting.Dest_Saving_Path))
                 {
                     txtSavingPath.Text = @"d:\";
-                    r5MXD9Um0L.SelectedPath = @"d:\";
+                    dlgFolder_Dest.SelectedPath = @"d:\";
                 }
             }
 
@@ -193,9 +192,6 @@ namespace EasyNamer
                 colMiddleLeft.Width = new GridLength(1, GridUnitType.Pixel);
                 colMiddleRight.Width = new GridLength(1, GridUnitType.Pixel);
             }
-
-            // Runs last, after the controls above have been set from the saved state.
-            __Record_Data.Output_RecentFile_ToMenuCombobox(this);
         }
 
         #endregion ■■■■■ [대화 상자 초기 상황 설정] ■■■■■
@@ -208,8 +204,8 @@ namespace EasyNamer
         /// </summary>
         private void Initialize_of_Dialog_OpenBrowser()
         {
-            VQSXHeYHyZ.Title = "Select Folder of Search";
-            VQSXHeYHyZ.Multiselect = true;
+            dlgFolder_Src_New.Title = "Select Folder of Search";
+            dlgFolder_Src_New.Multiselect = true;
         }
 
         #endregion ■■■■■ [대화 상자 초기 환경 설정] ■■■■■
@@ -222,9 +218,9 @@ namespace EasyNamer
         /// </summary>
         private void Initialize_of_Column_Width()
         { 
-            if (Curr_State._Is_Setting_CreationTime == false) { xgAXgONQu4.Width = 0; }
-            if (Curr_State._Is_Setting_LastWriteTime == false) { dqvXiKERnU.Width = 0; }
-            if (Curr_State._Is_Setting_FileSize == false) { zxOXPb9GoW.Width = 0; }
+            if (Curr_State._Is_Setting_CreationTime == false) { gvcColumn4.Width = 0; }
+            if (Curr_State._Is_Setting_LastWriteTime == false) { gvcColumn5.Width = 0; }
+            if (Curr_State._Is_Setting_FileSize == false) { gvcColumn6.Width = 0; }
         }
 
         private void Initialize_of_Listview()
@@ -531,8 +527,8 @@ namespace EasyNamer
         {
             // The count shown is the working list's, so it changes with deletions made in the
             // view.
-            GtfCuNbcVL = _FileInfo_List._ALSADEX_FileInfo_List.Count;
-            tbFileCount.Text = GtfCuNbcVL.ToString() + "파일";
+            _File_Count = _FileInfo_List._ALSADEX_FileInfo_List.Count;
+            tbFileCount.Text = _File_Count.ToString() + "파일";
         }
 
         #endregion ■■■■■ [회수된 파일의 수를 TEXT 출력] ■■■■■

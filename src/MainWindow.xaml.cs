@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Collections.Generic;
 
-using Microsoft.WindowsAPICodePack.Shell;
 using WK.Libraries.BetterFolderBrowserNS;
 using Syncfusion.Licensing;
 using Microsoft.Win32;
@@ -37,88 +36,6 @@ namespace EasyNamer
 
         /// <summary>ListView에서 선택된 것의 Index를 기록</summary>
         public int _SelectedIndex_OfListview = new int();
-
-        #region 바로가기 관련
-        //----------------------------------------
-        public static RoutedCommand Shortcut_AddFile = new RoutedCommand();
-        /// <summary>실행 ctrl + shift + a</summary>
-        public static RoutedCommand Shortcut_AddFolder = new RoutedCommand();
-        /// <summary>실행 ctrl + Z </summary>
-        public static RoutedCommand Shortcut_Undo = new RoutedCommand();
-        /// <summary>Redo 실행 ctrl + Y </summary>
-        public static RoutedCommand Shortcut_Redo = new RoutedCommand();
-        /// <summary>Up 실행 </summary>
-        public static RoutedCommand Shortcut_Up = new RoutedCommand();
-        /// <summary>Down 실행 </summary>
-        public static RoutedCommand Shortcut_Down = new RoutedCommand();
-        /// <summary>리스트 정렬 실행 ctrl + s </summary>
-        public static RoutedCommand Shortcut_SortList = new RoutedCommand();
-        /// <summary>선택 항목 삭제 ctrl + r </summary>
-        public static RoutedCommand Shortcut_SelectedDelete = new RoutedCommand();
-        /// <summary>전체 삭제 shift + x </summary>
-        public static RoutedCommand Shortcut_AllDelete = new RoutedCommand();
-        /// <summary>출력 폴더 열기 기능 ctrl + w </summary>
-        public static RoutedCommand Shortcut_OpenSavingFolder = new RoutedCommand();
-        /// <summary>쉬프트 + 엔터</summary>
-        public static RoutedCommand Shortcut_Run = new RoutedCommand();
-        /// <summary>ctrl + w</summary>
-        public static RoutedCommand Shortcut_Exit = new RoutedCommand();
-        //----------
-        public static RoutedCommand Shortcut_BtReplace_String = new RoutedCommand();
-        /// <summary>
-        /// Commands for the naming-edit buttons. The hotkeys bound to them are set in the hotkey
-        /// setup steps in the constructor.
-        /// </summary>
-        public static RoutedCommand Shortcut_BtAdd_Start_String = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtAdd_Last_String = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtDelete_All_String = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtDelete_Range_String1 = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtDelete_Range_String2 = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtSplit_String = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtAdd_Number = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtChangeUpperLowerCase = new RoutedCommand();
-        /// <summary>문자열 위치 변경</summary>
-        public static RoutedCommand Shortcut_BtChangeLocation = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtLanguage_Translate = new RoutedCommand();
-        /// <summary>제목에서 파일이름으로</summary>
-        public static RoutedCommand Shortcut_BtTitleToFilename = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtAdd_Folder_Before = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtAdd_Folder_After = new RoutedCommand();
-        /// <summary>확장자 붙이기</summary>
-        public static RoutedCommand Shortcut_BtAdd_Extension = new RoutedCommand();
-        /// <summary>확장자 변경</summary>
-        public static RoutedCommand Shortcut_BtModify_Extension = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtDelete_Extension = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtModify_Direct = new RoutedCommand();
-        /// <summary>Excel 불러오기</summary>
-        public static RoutedCommand Shortcut_BtLoadFromExcel = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtLoadFromTxt = new RoutedCommand();
-        /// <summary>문자열 위치 삽입</summary>
-        public static RoutedCommand Shortcut_btInsert_String = new RoutedCommand();
-        /// <summary>날짜 시간 추가</summary>
-        public static RoutedCommand Shortcut_btDateTime_ToFilename = new RoutedCommand();
-        /// <summary>스마트 폴더 추가</summary>
-        public static RoutedCommand Shortcut_AddFolder_2 = new RoutedCommand();
-        public static RoutedCommand Shortcut_AddFolder_3 = new RoutedCommand();
-        /// <summary>숫자를 숫자 자릿수로 표현</summary>
-        public static RoutedCommand Shortcut_btNum_ToDigitNum = new RoutedCommand();
-        public static RoutedCommand Shortcut_btMove_String = new RoutedCommand();
-        public static RoutedCommand Shortcut_btIncrease_Number = new RoutedCommand();
-        public static RoutedCommand Shortcut_btProcess_Space = new RoutedCommand();
-        public static RoutedCommand Shortcut_btRegular_Expression = new RoutedCommand();
-        public static RoutedCommand Shortcut_BtModify_Direct_2 = new RoutedCommand();
-        //----------
-        public static RoutedCommand Shortcut_Faverite_1 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_2 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_3 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_4 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_5 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_6 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_7 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_8 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_9 = new RoutedCommand();
-        public static RoutedCommand Shortcut_Faverite_10 = new RoutedCommand();
-        #endregion
 
         #region 메서드 포인터 변수
         /// <summary>Eyecover 체크 클래스에 대한 포인터</summary>
@@ -191,6 +108,18 @@ namespace EasyNamer
         /// Set when a hotkey has been changed.
         /// </summary>
         public bool _Is_Modified_Hotkey = false;
+        /// <summary>설정 파일 쓰기 성공 (초기화 후 종료 시 다시 저장하지 않음)</summary>
+        bool _Is_Setting_Write_Success = false;
+        /// <summary>설정 읽기 완료 (ContentRendered에서 true)</summary>
+        bool _Is_Setting_Read_Success = false;
+        /// <summary>수정기록 종류</summary>
+        string _Kind_FolderData = "폴더";
+        /// <summary>트레이 아이콘</summary>
+        System.Windows.Forms.NotifyIcon _NotifyIcon;
+        /// <summary>선택된 항목 수</summary>
+        int _SelectedItems_Count = 0;
+        /// <summary>파일 수</summary>
+        int _File_Count = 0;
 
         /// <summary>
         /// Helper objects and dialogs are created before InitializeComponent, so they already exist
@@ -326,6 +255,82 @@ namespace EasyNamer
                 // rebuilt.
                 _Wnd_Modify_History.Hide();
             }
+        }
+        /// <summary>
+        /// 메인창 첫 화면 출력 후 - 저장된 설정을 컨트롤에 반영
+        /// </summary>
+        void Window_ContentRendered(object sender, EventArgs e)
+        {
+            // The settings were read in Window_Loaded. The flag is set first, so the check box
+            // handlers fired by the restore below also show or hide their controls.
+            _Is_Setting_Read_Success = true;
+
+            Initialize_of_Dialog_Default_Setting();
+            Initialize_of_Dialog_OpenBrowser();
+            Initialize_of_Column_Width();
+        }
+        /// <summary>
+        /// 내부 사용 변수 초기화
+        /// </summary>
+        void Intinitialize_InnerVariables_InStructer()
+        {
+            _Work_State = Work_State.Unknown;
+            _Curr_SortKind = SortKind.Asc_ByName;
+        }
+        /// <summary>
+        /// 이벤트 메서드, 알고리즘 연결
+        /// </summary>
+        void Attach_MethodPointer_AndEvent()
+        {
+            // 단축키 연결 및 툴팁 출력
+            Register_HotKeys();
+            Output_Hotkey_Info_To_ToolTip();
+
+            // 업데이트 알림 (창이 활성화될 때마다)
+            this.Activated += Window_Activated;
+        }
+        /// <summary>
+        /// 창 크기 초기화 - 화면 작업 영역보다 크면 작업 영역에 맞춘다.
+        /// </summary>
+        void Wnd_Size_Initialize()
+        {
+            if (this.Width > SystemParameters.WorkArea.Width) { this.Width = SystemParameters.WorkArea.Width; }
+            if (this.Height > SystemParameters.WorkArea.Height) { this.Height = SystemParameters.WorkArea.Height; }
+        }
+        /// <summary>
+        /// 설정 파일 점검 - 다른 곳에서 점검하지 않는 기능설정 파일의 버전을 확인한다.
+        /// </summary>
+        void Do_AduitSettingFiles()
+        {
+            __Program_Setting_IO.Check_Version_OfFunctionFile();
+        }
+        /// <summary>
+        /// 최근 매크로 기록을 메뉴에 출력
+        /// </summary>
+        void Display_RecentRecord()
+        {
+            __Record_Data.Output_RecentFile_ToMenuCombobox(this);
+        }
+        /// <summary>
+        /// 작업 전에는 편집 버튼을 끄고, 작업이 있으면 켠다.
+        /// </summary>
+        void Activate_UserInput()
+        {
+            if (_Work_State == Work_State.Null)
+            {
+                Disable_Controls_On();
+            }
+            else
+            {
+                Enable_Controls_Off();
+            }
+        }
+        /// <summary>
+        /// 파일 정보 리스트를 리스트뷰에 연결
+        /// </summary>
+        void Update_FileInfo_GV()
+        {
+            Initialize_of_Listview();
         }
         /// <summary>
         /// 메인창 활성화 - 자료 갱신
