@@ -439,11 +439,19 @@ namespace EasyNamer
         }
 
         /// <summary>
-        /// After an in-place rename each row's new name becomes its original, so the list points
-        /// at the renamed files. The failure list stays on the progress window.
+        /// After an in-place rename the list keeps only the files that were renamed (each stands
+        /// under its new name in its folder), and each row's new name becomes its original.
         /// </summary>
         private void Save_SuccessFileList_And_Refresh()
         {
+            for (int i = _FileInfo_List._ALSADEX_FileInfo_List.Count - 1; i >= 0; i--)
+            {
+                if (!File.Exists(_FileInfo_List._Ori_ALSADEX_FileInfo_List[i].Ori_Path + "\\" + _FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension))
+                {
+                    _FileInfo_List._ALSADEX_FileInfo_List.RemoveAt(i);
+                    _FileInfo_List._Ori_ALSADEX_FileInfo_List.RemoveAt(i);
+                }
+            }
             Sync_DestinationInfo_With_SourceInfo();
 
             OneModifyHistory oneModifyHistory = new OneModifyHistory();
@@ -456,6 +464,7 @@ namespace EasyNamer
             _Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
             Refresh_Listview_Data();
+            Output_FileCount();
         }
 
 

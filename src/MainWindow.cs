@@ -704,6 +704,7 @@ namespace EasyNamer
         {
             Release_HotKeys();
             Register_HotKeys();
+            Output_Hotkey_Info_To_ToolTip();
         }
 
         /// <summary>

@@ -39,17 +39,6 @@ namespace EasyNamer.Etc.ShortCutKey
         {
             dgHotkey.CommitEdit(DataGridEditingUnit.Row, true);
 
-            // A KeyGesture with a digit or letter key (Number_0 … Z) needs Ctrl or Alt; otherwise
-            // Register_HotKeys throws when it binds the slot.
-            foreach (Hotkey_Row row in _Row_List)
-            {
-                if (row.Enable && row.Key < NormalKey.F1 && !row.Ctrl && !row.Alt)
-                {
-                    MessageBox.Show(row.Name + " : " + row.Key + " needs Ctrl or Alt.");
-                    return;
-                }
-            }
-
             for (int i = 0; i < _Row_List.Count; i++)
             {
                 Hotkey_Row row = _Row_List[i];
