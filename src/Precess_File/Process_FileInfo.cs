@@ -272,6 +272,11 @@ namespace EasyNamer.Precess_File
                 case AddNumberKind.Num_Odd_Minus:
                 case AddNumberKind.Num_Even_Minus:  step = -2; break;
             }
+            // 홀수/짝수: 시작 번호가 맞지 않으면 진행 방향으로 한 칸 옮겨 시작한다.
+            bool odd_kind = Curr_State._AddNumber_Kind == AddNumberKind.Num_Odd || Curr_State._AddNumber_Kind == AddNumberKind.Num_Odd_Minus;
+            bool even_kind = Curr_State._AddNumber_Kind == AddNumberKind.Num_Even || Curr_State._AddNumber_Kind == AddNumberKind.Num_Even_Minus;
+            if ((odd_kind && start_num % 2 == 0) || (even_kind && start_num % 2 != 0))
+                start_num += step / 2;
 
             Apply_ToName(main_window, (k, fileinfo, name) =>
             {
