@@ -65,6 +65,20 @@ namespace EasyNamer.Tests
         }
 
         [Fact]
+        public void Sort_List_Descending_ByOtherKey_KeepsListOrderForEqualKeys()
+        {
+            FileInfo_List fileinfo_list = Make_List("a.txt", "b.txt", "c.txt", "d.txt");
+            long[] sizes = { 5, 9, 5, 1 };
+            for (int i = 0; i < sizes.Length; i++)
+                fileinfo_list._ALSADEX_FileInfo_List[i].Ori_FileSize_Num = sizes[i];
+
+            new Process_FileInfo().Sort_List_WithHumNum(SortKind.Dsc_FileSize, fileinfo_list);
+
+            Assert.Equal(new[] { "b.txt", "a.txt", "c.txt", "d.txt" }, Names(fileinfo_list._ALSADEX_FileInfo_List));
+            Assert.Equal(new[] { "b.txt", "a.txt", "c.txt", "d.txt" }, Names(fileinfo_list._Ori_ALSADEX_FileInfo_List));
+        }
+
+        [Fact]
         public void Modify_Directly_ChangesOnlyThatRowsDestName()
         {
             FileInfo_List fileinfo_list = Make_List("a.txt", "b.txt", "c.txt");
