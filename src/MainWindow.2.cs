@@ -215,10 +215,9 @@ namespace EasyNamer
         {
             try
             {
-                foreach (Data.ALSADEX_FileInfo fileInfo in _FileInfo_List._ALSADEX_FileInfo_List)
+                foreach (int i in __Function_FileInfo.Get_Target_Index(this))
                 {
-                    if (Data.Curr_State._Modify_Mode == Data.ModifyMode.Modify_RegionFile && !lvName.SelectedItems.Contains(fileInfo)) { continue; }
-
+                    Data.ALSADEX_FileInfo fileInfo = _FileInfo_List._ALSADEX_FileInfo_List[i];
                     string title = Path.GetFileNameWithoutExtension(fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension);
                     Precess_File.Title_Property.Set_Title(fileInfo.Ori_Path_Filename, title);
                 }
@@ -237,10 +236,9 @@ namespace EasyNamer
         {
             try
             {
-                foreach (Data.ALSADEX_FileInfo fileInfo in _FileInfo_List._ALSADEX_FileInfo_List)
+                foreach (int i in __Function_FileInfo.Get_Target_Index(this))
                 {
-                    if (Data.Curr_State._Modify_Mode == Data.ModifyMode.Modify_RegionFile && !lvName.SelectedItems.Contains(fileInfo)) { continue; }
-
+                    Data.ALSADEX_FileInfo fileInfo = _FileInfo_List._ALSADEX_FileInfo_List[i];
                     string dateTaken = null;
                     try
                     {
@@ -259,9 +257,7 @@ namespace EasyNamer
                     if (!DateTime.TryParse(dateTaken, out takenTime)) { continue; }
 
                     string dest_path_filename = fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension;
-                    fileInfo.Dest_Pure_Filename = takenTime.ToString("yyyyMMdd_tthhmmss") + "_" + Path.GetFileNameWithoutExtension(dest_path_filename);
-                    fileInfo.Dest_Filename_Extension = fileInfo.Dest_Pure_Filename + Path.GetExtension(dest_path_filename);
-                    fileInfo.Dest_Path_Filename = fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension;
+                    __Function_FileInfo.Set_Dest_Filename(fileInfo, takenTime.ToString("yyyyMMdd_tthhmmss") + "_" + Path.GetFileNameWithoutExtension(dest_path_filename), Path.GetExtension(dest_path_filename));
                 }
             }
             catch (Exception ex)

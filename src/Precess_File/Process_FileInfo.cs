@@ -681,7 +681,7 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// 모든 파일, 또는 lvName 에서 선택된 파일의 인덱스 (Curr_State._Modify_Mode).
         /// </summary>
-        List<int> Get_Target_Index(MainWindow main_window)
+        internal List<int> Get_Target_Index(MainWindow main_window)
         {
             List<int> target_index_list = new List<int>();
 
@@ -716,7 +716,7 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Writes the new name and keeps Dest_Pure_Filename and Dest_Path_Filename in step.
         /// </summary>
-        void Set_Dest_Filename(ALSADEX_FileInfo fileinfo, string pure_filename, string extension)
+        internal void Set_Dest_Filename(ALSADEX_FileInfo fileinfo, string pure_filename, string extension)
         {
             fileinfo.Dest_Pure_Filename = pure_filename;
             fileinfo.Dest_Filename_Extension = pure_filename + extension;
