@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using EasyNamer.Data;
 
 namespace EasyNamer.Etc.ShortCutKey
 {
@@ -23,7 +24,7 @@ namespace EasyNamer.Etc.ShortCutKey
             {
                 _Row_List.Add(new Hotkey_Row
                 {
-                    Name = Hot_Key._Name_List[i],
+                    Name = ((ShortCutKeyType)i).ToString(),
                     Enable = Hot_Key._Enable_List[i],
                     Ctrl = Hot_Key._CombiKey_Ctrl_List[i],
                     Shift = Hot_Key._CombiKey_Shift_List[i],
@@ -38,6 +39,16 @@ namespace EasyNamer.Etc.ShortCutKey
         void btOk_Click(object sender, RoutedEventArgs e)
         {
             dgHotkey.CommitEdit(DataGridEditingUnit.Row, true);
+
+            // 숫자·영문자 키는 Ctrl이나 Alt 없이 KeyGesture로 등록할 수 없으므로, 그런 행이 있으면 아무것도 쓰지 않는다.
+            foreach (Hotkey_Row row in _Row_List)
+            {
+                if (row.Enable && row.Key <= NormalKey.Z && !row.Ctrl && !row.Alt)
+                {
+                    MessageBox.Show("[" + row.Name + "] 숫자나 영문자 키는 Ctrl 또는 Alt와 함께 사용해야 합니다.", Curr_State._APP_NAME, MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return;
+                }
+            }
 
             for (int i = 0; i < _Row_List.Count; i++)
             {
