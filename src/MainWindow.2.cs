@@ -213,19 +213,29 @@ namespace EasyNamer
         /// </summary>
         private void btFilenameToTitle_Click(object sneder, RoutedEventArgs e)
         {
-            try
+            int title_count = 0;
+            foreach (int i in __Function_FileInfo.Get_Target_Index(this))
             {
-                foreach (int i in __Function_FileInfo.Get_Target_Index(this))
+                Data.ALSADEX_FileInfo fileInfo = _FileInfo_List._ALSADEX_FileInfo_List[i];
+                string title = Path.GetFileNameWithoutExtension(fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension);
+                try
                 {
-                    Data.ALSADEX_FileInfo fileInfo = _FileInfo_List._ALSADEX_FileInfo_List[i];
-                    string title = Path.GetFileNameWithoutExtension(fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension);
                     Precess_File.Title_Property.Set_Title(fileInfo.Ori_Path_Filename, title);
+                    title_count++;
+                }
+                catch (Exception)
+                {
+                    // 제목을 쓸 수 없는 파일 - 그대로 두고 다음 파일로
                 }
             }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
+
+            /// 수정 기록
+            Etc.Modify_History.OneModifyHistory HistData = new Etc.Modify_History.OneModifyHistory();
+            HistData._Kind = "작업이력";
+            HistData._Title = "파일명을 제목으로";
+            HistData._Contents = title_count + "개 파일의 제목에 파일명을 입력하였습니다.";
+            _Wnd_Modify_History.Save_OneModifyHistory_ToList(HistData);
+            _Wnd_Modify_History.Output_ModifyHistory_ToListbox();
         }
 
         /// <summary>
@@ -234,35 +244,28 @@ namespace EasyNamer
         /// </summary>
         private void btPhotoTakenDateTime_ToFilename_Click(object sneder, RoutedEventArgs e)
         {
-            try
+            foreach (int i in __Function_FileInfo.Get_Target_Index(this))
             {
-                foreach (int i in __Function_FileInfo.Get_Target_Index(this))
+                Data.ALSADEX_FileInfo fileInfo = _FileInfo_List._ALSADEX_FileInfo_List[i];
+                string dateTaken = null;
+                try
                 {
-                    Data.ALSADEX_FileInfo fileInfo = _FileInfo_List._ALSADEX_FileInfo_List[i];
-                    string dateTaken = null;
-                    try
+                    using (FileStream stream = new FileStream(fileInfo.Ori_Path_Filename, FileMode.Open, FileAccess.Read))
                     {
-                        using (FileStream stream = new FileStream(fileInfo.Ori_Path_Filename, FileMode.Open, FileAccess.Read))
-                        {
-                            BitmapMetadata metadata = BitmapFrame.Create(stream, BitmapCreateOptions.DelayCreation, BitmapCacheOption.None).Metadata as BitmapMetadata;
-                            if (metadata != null) { dateTaken = metadata.DateTaken; }
-                        }
+                        BitmapMetadata metadata = BitmapFrame.Create(stream, BitmapCreateOptions.DelayCreation, BitmapCacheOption.None).Metadata as BitmapMetadata;
+                        if (metadata != null) { dateTaken = metadata.DateTaken; }
                     }
-                    catch (NotSupportedException)
-                    {
-                        // 사진이 아닌 파일 - 촬영 날짜 없음
-                    }
-
-                    DateTime takenTime;
-                    if (!DateTime.TryParse(dateTaken, out takenTime)) { continue; }
-
-                    string dest_path_filename = fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension;
-                    __Function_FileInfo.Set_Dest_Filename(fileInfo, takenTime.ToString("yyyyMMdd_tthhmmss") + "_" + Path.GetFileNameWithoutExtension(dest_path_filename), Path.GetExtension(dest_path_filename));
                 }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
+                catch (Exception)
+                {
+                    // 사진이 아니거나 손상·잠긴 파일 - 촬영 날짜 없음
+                }
+
+                DateTime takenTime;
+                if (!DateTime.TryParse(dateTaken, out takenTime)) { continue; }
+
+                string dest_path_filename = fileInfo.Dest_Path + "\\" + fileInfo.Dest_Filename_Extension;
+                __Function_FileInfo.Set_Dest_Filename(fileInfo, takenTime.ToString("yyyyMMdd_tthhmmss") + "_" + Path.GetFileNameWithoutExtension(dest_path_filename), Path.GetExtension(dest_path_filename));
             }
 
             /// 수정 기록
