@@ -225,6 +225,7 @@ namespace EasyNamer.Precess_File
 
                 wndProgress_RenameSrc wndProgressRenameOnly = new wndProgress_RenameSrc(ProgressBarDataSource.FromExcel, _fileinfo_list);
                 wndProgressRenameOnly.ShowDialog();
+                Curr_State._Is_Stopped_AllRename = false;
             }
         }
 

@@ -126,6 +126,7 @@ namespace EasyNamer.Precess_File
 
                 Etc.wndProgress_RenameSrc wnd_progress = new Etc.wndProgress_RenameSrc(ProgressBarDataSource.FromTxt, _FileInfo_List);
                 wnd_progress.ShowDialog();
+                Curr_State._Is_Stopped_AllRename = false;
             }
         }
 

@@ -509,7 +509,7 @@ namespace EasyNamer.ProcessFile_2
                 // 번역 요청 api 준비
                 var request = (HttpWebRequest)WebRequest.Create("https://openapi.naver.com/v1/papago/n2mt");
                 request.Headers.Add("X-Naver-Client-Id", id);
-                request.Headers.Add("X-NCP-APIGW-API-KEY", secret);
+                request.Headers.Add("X-Naver-Client-Secret", secret);
                 request.Method = "POST";
 
                 // 번역 요청 데이터

@@ -17,7 +17,7 @@ namespace EasyNamer.Etc.Record
             { "NE0155", "즐겨찾기에 추가할 리보코딩 파일을 선택해 주세요." },
             { "NE0156", "즐겨찾기는 10개까지만 추가할 수 있습니다." },
             { "NE0157", "즐겨찾기에서 제거할 리보코딩 파일을 선택해 주세요." },
-            { "NE0158", "https://www.example.com/help" },
+            { "NE0158", "https://howto.example/" },
         };
     }
 }

@@ -155,6 +155,7 @@ namespace EasyNamer.Etc.Record
                                 {
                                     // The two stored integers and the first stored string select
                                     // the standard character move.
+                                    Curr_State._MoveString_Location = _Main_Window.__Record_Data._Record_List[i]._MoveString_Location;
                                     _Main_Window.__Function_FileInfo.Move_String_SatndardChar(_Main_Window.__Record_Data._Record_List[i]._Int_List[0], 
                                         _Main_Window.__Record_Data._Record_List[i]._Int_List[1], _Main_Window.__Record_Data._Record_List[i]._String_List[0], this._Main_Window);
                                 }
@@ -288,6 +289,7 @@ namespace EasyNamer.Etc.Record
 
                                 // 파일 생성 시간
                                 Curr_State._FileTime_ToFilename_Mode = _Main_Window.__Record_Data._Record_List[i]._FileTime_ToFilename_Mode;
+                                Curr_State._FileTimeToFilename_Location = _Main_Window.__Record_Data._Record_List[i]._FileTime_ToFilename_Location;
 
                                 // Only the two listed time modes do anything; any other stored
                                 // mode leaves the names unchanged.

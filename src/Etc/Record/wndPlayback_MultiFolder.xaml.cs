@@ -257,6 +257,7 @@ namespace EasyNamer.Etc.Record
                             }
                             else if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._MoveStrinf_Kind == MoveStringKind.Standard_Char)
                             {
+                                Curr_State._MoveString_Location = this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._MoveString_Location;
                                 this.mWndPlayback._Main_Window.__Function_FileInfo.Move_String_SatndardChar(
                                                     this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Int_List[0],
                                                     this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Int_List[1],
@@ -463,6 +464,7 @@ namespace EasyNamer.Etc.Record
                     case RecordKind.FileTime_ToFilename:
                         {
                             Curr_State._FileTime_ToFilename_Mode = this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._FileTime_ToFilename_Mode;
+                            Curr_State._FileTimeToFilename_Location = this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._FileTime_ToFilename_Location;
                             // Creation time and last-write time use separate methods; any other
                             // mode leaves the names as they are.
                             if (Curr_State._FileTime_ToFilename_Mode == FileTimeToFilenameMode.Creation_DateTime)
