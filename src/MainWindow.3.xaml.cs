@@ -72,11 +72,13 @@ namespace EasyNamer
 
             // The item is read before RemoveAt, because RemoveAt shifts the later items down.
             // Example: index 3 is removed, then inserted at 2, so it swaps places with the item
-            // that was at 2. Only the working list changes here; the original list keeps its
-            // order.
+            // that was at 2. The original list makes the same move, so the two stay index-aligned.
             ALSADEX_FileInfo alsaDex_FileInfo = _FileInfo_List._ALSADEX_FileInfo_List[_SelectedIndex_OfListview];
             _FileInfo_List._ALSADEX_FileInfo_List.RemoveAt(_SelectedIndex_OfListview);
             _FileInfo_List._ALSADEX_FileInfo_List.Insert(_SelectedIndex_OfListview - 1, alsaDex_FileInfo);
+            ALSADEX_FileInfo ori_FileInfo = _FileInfo_List._Ori_ALSADEX_FileInfo_List[_SelectedIndex_OfListview];
+            _FileInfo_List._Ori_ALSADEX_FileInfo_List.RemoveAt(_SelectedIndex_OfListview);
+            _FileInfo_List._Ori_ALSADEX_FileInfo_List.Insert(_SelectedIndex_OfListview - 1, ori_FileInfo);
 
             // The view must be refreshed before the selection is set, or the new index would point
             // into the old item order.
@@ -148,6 +150,9 @@ namespace EasyNamer
             ALSADEX_FileInfo alsaDex_FileInfo = _FileInfo_List._ALSADEX_FileInfo_List[_SelectedIndex_OfListview];
             _FileInfo_List._ALSADEX_FileInfo_List.RemoveAt(_SelectedIndex_OfListview);
             _FileInfo_List._ALSADEX_FileInfo_List.Insert(_SelectedIndex_OfListview + 1, alsaDex_FileInfo);
+            ALSADEX_FileInfo ori_FileInfo = _FileInfo_List._Ori_ALSADEX_FileInfo_List[_SelectedIndex_OfListview];
+            _FileInfo_List._Ori_ALSADEX_FileInfo_List.RemoveAt(_SelectedIndex_OfListview);
+            _FileInfo_List._Ori_ALSADEX_FileInfo_List.Insert(_SelectedIndex_OfListview + 1, ori_FileInfo);
 
             Refresh_Listview_Data();
             lvName.SelectedIndex = _SelectedIndex_OfListview + 1;
@@ -387,22 +392,21 @@ namespace EasyNamer
 
 
 
-                // Clearing the list comes before the stop check. When clearing is on, the stop
-                // flag is not reset on this path.
+                // The stop check comes before clearing the list. A stopped run resets the flag so
+                // the next run starts fresh, and returns keeping the list, without trimming it or
+                // taking an undo snapshot.
+                if (Curr_State._Is_Stopped_AllRename == true)
+                {
+                    Curr_State._Is_Stopped_AllRename = false;
+                    return;
+                }
+
+
                 if (Curr_State._Is_Clear_MainFileList_AfterRename)   //작업완료 후 파일리스트 지우기가 체크되어있는지 확인, XML 설정파일 로드때 확인하여 저장함.
                 {
                     BtDeleteList_Click(new object(), new RoutedEventArgs());
                     // Returning here skips saving the success list and taking an undo snapshot.
                     // The list is already empty and undo is already reset.
-                    return;
-                }
-
-
-                // A stopped run resets the flag so the next run starts fresh. It returns without
-                // trimming the list or taking an undo snapshot.
-                if (Curr_State._Is_Stopped_AllRename == true)
-                {
-                    Curr_State._Is_Stopped_AllRename = false;
                     return;
                 }
 
