@@ -11,7 +11,7 @@ namespace EasyNamer.Tests
         {
             FileInfo_List fileinfo_list = new FileInfo_List();
             fileinfo_list._Ori_ALSADEX_FileInfo_List.Add(new ALSADEX_FileInfo { Ori_Filename_Extension = filename, Dest_Filename_Extension = filename });
-            fileinfo_list._ALSADEX_FileInfo_List.Add(new ALSADEX_FileInfo { Ori_Filename_Extension = filename, Dest_Filename_Extension = filename });
+            fileinfo_list._ALSADEX_FileInfo_List.Add(new ALSADEX_FileInfo { Ori_Filename_Extension = filename, Dest_Filename_Extension = filename, Ori_FileSize_Num = 2, Ori_FileSize_Unit = "2 KB" });
             return fileinfo_list;
         }
 
@@ -40,6 +40,7 @@ namespace EasyNamer.Tests
             Assert.Equal("a.txt", manager._WH_ALSADEX_FileInfo_List[0][0].Dest_Filename_Extension);
             Assert.Equal("b.txt", manager._WH_ALSADEX_FileInfo_List[1][0].Dest_Filename_Extension);
             Assert.Equal("a.txt", manager._WH_Ori_ALSADEX_FileInfo_List[1][0].Dest_Filename_Extension);
+            Assert.Equal("2 KB", manager._WH_ALSADEX_FileInfo_List[1][0].Ori_FileSize_Unit);
         }
 
         [Fact]

@@ -48,6 +48,8 @@ namespace EasyNamer.Etc.Undo_Redo
                 undoRedo_ALSADEX_FileInfo.Ori_Path_Filename = fileinfo_list._Ori_ALSADEX_FileInfo_List[i].Ori_Path_Filename;
                 undoRedo_ALSADEX_FileInfo.Ori_Create_Time = fileinfo_list._Ori_ALSADEX_FileInfo_List[i].Ori_Create_Time;
                 undoRedo_ALSADEX_FileInfo.Ori_LastWrite_Time = fileinfo_list._Ori_ALSADEX_FileInfo_List[i].Ori_LastWrite_Time;
+                undoRedo_ALSADEX_FileInfo.Ori_FileSize_Num = fileinfo_list._Ori_ALSADEX_FileInfo_List[i].Ori_FileSize_Num;
+                undoRedo_ALSADEX_FileInfo.Ori_FileSize_Unit = fileinfo_list._Ori_ALSADEX_FileInfo_List[i].Ori_FileSize_Unit;
 
                 undoRedo_ALSADEX_FileInfo.Dest_Pure_Filename = fileinfo_list._Ori_ALSADEX_FileInfo_List[i].Dest_Pure_Filename;
                 undoRedo_ALSADEX_FileInfo.Dest_Filename_Extension = fileinfo_list._Ori_ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
@@ -72,6 +74,8 @@ namespace EasyNamer.Etc.Undo_Redo
                 undoRedo_ALSADEX_FileInfo.Ori_Path_Filename = fileinfo_list._ALSADEX_FileInfo_List[i].Ori_Path_Filename;
                 undoRedo_ALSADEX_FileInfo.Ori_Create_Time = fileinfo_list._ALSADEX_FileInfo_List[i].Ori_Create_Time;
                 undoRedo_ALSADEX_FileInfo.Ori_LastWrite_Time = fileinfo_list._ALSADEX_FileInfo_List[i].Ori_LastWrite_Time;
+                undoRedo_ALSADEX_FileInfo.Ori_FileSize_Num = fileinfo_list._ALSADEX_FileInfo_List[i].Ori_FileSize_Num;
+                undoRedo_ALSADEX_FileInfo.Ori_FileSize_Unit = fileinfo_list._ALSADEX_FileInfo_List[i].Ori_FileSize_Unit;
 
                 undoRedo_ALSADEX_FileInfo.Dest_Pure_Filename = fileinfo_list._ALSADEX_FileInfo_List[i].Dest_Pure_Filename;
                 undoRedo_ALSADEX_FileInfo.Dest_Filename_Extension = fileinfo_list._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
@@ -122,6 +126,8 @@ namespace EasyNamer.Etc.Undo_Redo
                     Ori_Path_Filename = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_Path_Filename,
                     Ori_Create_Time = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_Create_Time,
                     Ori_LastWrite_Time = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_LastWrite_Time,
+                    Ori_FileSize_Num = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_FileSize_Num,
+                    Ori_FileSize_Unit = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_FileSize_Unit,
 
                     Dest_Pure_Filename = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Dest_Pure_Filename,
                     Dest_Filename_Extension = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Dest_Filename_Extension,
@@ -139,6 +145,8 @@ namespace EasyNamer.Etc.Undo_Redo
                     Ori_Path_Filename = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_Path_Filename,
                     Ori_Create_Time = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_Create_Time,
                     Ori_LastWrite_Time = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_LastWrite_Time,
+                    Ori_FileSize_Num = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_FileSize_Num,
+                    Ori_FileSize_Unit = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_FileSize_Unit,
 
                     Dest_Pure_Filename = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Dest_Pure_Filename,
                     Dest_Filename_Extension = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Dest_Filename_Extension,
@@ -179,6 +187,8 @@ namespace EasyNamer.Etc.Undo_Redo
                     Ori_Path_Filename = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_Path_Filename,
                     Ori_Create_Time = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_Create_Time,
                     Ori_LastWrite_Time = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_LastWrite_Time,
+                    Ori_FileSize_Num = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_FileSize_Num,
+                    Ori_FileSize_Unit = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_FileSize_Unit,
 
                     Dest_Pure_Filename = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Dest_Pure_Filename,
                     Dest_Filename_Extension = _WH_Ori_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Dest_Filename_Extension,
@@ -196,6 +206,8 @@ namespace EasyNamer.Etc.Undo_Redo
                     Ori_Path_Filename = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_Path_Filename,
                     Ori_Create_Time = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_Create_Time,
                     Ori_LastWrite_Time = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_LastWrite_Time,
+                    Ori_FileSize_Num = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_FileSize_Num,
+                    Ori_FileSize_Unit = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Ori_FileSize_Unit,
 
                     Dest_Pure_Filename = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Dest_Pure_Filename,
                     Dest_Filename_Extension = _WH_ALSADEX_FileInfo_List[_Curr_Indicator_Index][i].Dest_Filename_Extension,
