@@ -282,6 +282,11 @@ namespace EasyNamer.Etc.Record
                             this.mWndPlayback._Main_Window.__Function_FileInfo.Delete_SpecialChar_Only(this.mWndPlayback._Main_Window);
                             break;
                         }
+                    case RecordKind.Delete_Emoji_Only:
+                        {
+                            this.mWndPlayback._Main_Window.__Function_FileInfo.Delete_Emoji_Only(this.mWndPlayback._Main_Window);
+                            break;
+                        }
                     case RecordKind.Delete_Number_Only:
                         {
                             this.mWndPlayback._Main_Window.__Function_FileInfo.Delete_AllNumber(this.mWndPlayback._Main_Window);
@@ -316,6 +321,11 @@ namespace EasyNamer.Etc.Record
                     case RecordKind.Remain_SpecialChar_Only:
                         {
                             this.mWndPlayback._Main_Window.__Function_FileInfo.Remain_SpecialChar_Only(this.mWndPlayback._Main_Window);
+                            break;
+                        }
+                    case RecordKind.Remain_Emoji_Only:
+                        {
+                            this.mWndPlayback._Main_Window.__Function_FileInfo.Remain_Emoji_Only(this.mWndPlayback._Main_Window);
                             break;
                         }
                     case RecordKind.Remain_Number_Only:
@@ -416,6 +426,15 @@ namespace EasyNamer.Etc.Record
                                             this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._String_List[0],
                                             this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Int_List[0],
                                             this.mWndPlayback._Main_Window);
+                            break;
+                        }
+
+                    // 숫자 증감
+                    case RecordKind.Increase_Number:
+                        {
+                            this.mWndPlayback._Main_Window.__Function_FileInfo2.IncreaseDecrease_Num(this.mWndPlayback._Main_Window,
+                                            this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Num_Increase_Location,
+                                            this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Int_List[0]);
                             break;
                         }
 
