@@ -68,8 +68,7 @@ namespace EasyNamer.Precess_File
                 return;
             }
 
-            // A zero start from the auto-fill default would be rejected here as below 1, so the
-            // auto-fill only gets through when the start box was filled in by the user.
+            // Positions count from 1; the auto-fill default for a blank start is 1, so it passes.
             if (Process_Exception.Is_Mini_ForOne(txtDeleting_Start_Index.Text))
             {
                 MessageBox.Show("최소 숫자는 1 이상이어야 합니다");
@@ -201,7 +200,7 @@ namespace EasyNamer.Precess_File
 
         #region 사용자 함수
         /// <summary>
-        /// With the empty-range option on, a blank start becomes 0 and a blank end becomes 9999,
+        /// With the empty-range option on, a blank start becomes 1 and a blank end becomes 9999,
         /// meaning "to the end"; for example a blank end with start 3 deletes from 3 to 9999. With
         /// it off, any blank box stops the confirm.
         /// </summary>
@@ -213,7 +212,7 @@ namespace EasyNamer.Precess_File
                 {
                     if (txtDeleting_Start_Index.Text == "")
                     {
-                        txtDeleting_Start_Index.Text = "0";
+                        txtDeleting_Start_Index.Text = "1";
                     }
                     if (txtDeleting_Last_Index.Text == "")
                     {
