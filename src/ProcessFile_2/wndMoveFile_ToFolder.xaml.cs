@@ -56,7 +56,7 @@ namespace EasyNamer.ProcessFile_2
 				}
 			}
 
-			Process_Main();
+			bool is_completed = Process_Main();
 
 			// Both folder checks run after Process_Main, so the moved files are already in place
 			// when Explorer opens.
@@ -77,7 +77,10 @@ namespace EasyNamer.ProcessFile_2
 				}
 			}
 
-			MessageBox.Show("正常に終了しました。");
+			if(is_completed)
+			{
+				MessageBox.Show("正常に終了しました。");
+			}
 		}
 
 		private void btnCancel_Click(object sender, RoutedEventArgs e)
@@ -151,7 +154,7 @@ namespace EasyNamer.ProcessFile_2
 			txtDestFolder_Path.Text = NewFolderPath;
 		}
 
-		private void Process_Main()
+		private bool Process_Main()
 		{
 			// NewFolderPath is recomputed on every run, so a path typed for mode 1 wins over one
 			// picked earlier.
@@ -215,9 +218,12 @@ namespace EasyNamer.ProcessFile_2
 
 				// ProgressBar
 				progressBar1.Value = fis.Length;
+				return true;
 			}
-			catch
+			catch(Exception ex)
 			{
+				MessageBox.Show("ファイルの移動に失敗したため、処理を中断しました。" + ex.ToString());
+				return false;
 			}
 		}
 

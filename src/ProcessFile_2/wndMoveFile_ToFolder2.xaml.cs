@@ -56,8 +56,10 @@ namespace EasyNamer.ProcessFile_2
                 }
             }
 
-            subSorted_File();
-            System.Windows.MessageBox.Show("處理完畢!!!");
+            if (subSorted_File() == true)
+            {
+                System.Windows.MessageBox.Show("處理完畢!!!");
+            }
         }
         //取消
         private void btCancel_Click(object sender, RoutedEventArgs e)
@@ -128,7 +130,7 @@ namespace EasyNamer.ProcessFile_2
         {
             System.Diagnostics.Process.Start("mailto:contact@mail.example");
         }
-        private void subSorted_File()
+        private bool subSorted_File()
         {
             try
             {
@@ -174,9 +176,8 @@ namespace EasyNamer.ProcessFile_2
                             System.Windows.MessageBox.Show("建立檔案目錄發生錯誤!!!" + ex.ToString());
                         }
                     }
-                    // A move onto an existing file name throws and lands in the empty outer catch,
-                    // which silently stops all remaining files while the bar is still set to full
-                    // below.
+                    // A move onto an existing file name throws and lands in the outer catch, which
+                    // shows the error and stops all remaining files.
                     System.IO.File.Move(FInfo[i].FullName, sPath_Dest_Folder + @"\" + FInfo[i].Name);
                     value = value + 1;
                     //把值塞給進度條
@@ -184,9 +185,12 @@ namespace EasyNamer.ProcessFile_2
                 }
                 // Forces the bar full even if the loop stopped early.
                 progressBar1.Value = FInfo.Length;
+                return true;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.MessageBox.Show("搬移檔案發生錯誤，處理中斷!!!" + ex.ToString());
+                return false;
             }
         }
         #endregion

@@ -258,8 +258,8 @@ namespace EasyNamer.ProcessFile_2
                             if (Path.GetFileName(List_DestFolder[j]).Contains(sFilter_Name))
                             {
                                 // A file matching no folder stays in place but is still counted
-                                // for progress. A name clash on Move throws into the empty catch
-                                // and ends the whole run.
+                                // for progress. A name clash on Move throws into the catch, which
+                                // shows the error and ends the whole run.
                                 System.IO.File.Move(FInfo[i].FullName, List_DestFolder[j] + @"\" + FInfo[i].Name);
                                 break;
                             }
@@ -271,8 +271,9 @@ namespace EasyNamer.ProcessFile_2
                 }
                 progressBar1.Value = FInfo.Length;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.MessageBox.Show("搬移檔案發生錯誤，處理中斷!!!" + ex.ToString());
             }
         }
         #endregion
