@@ -182,6 +182,7 @@ namespace EasyNamer.ProcessFile_2
                 lbResult.Items.Add(strPath + " → Save.");
                 lbResult.Items.Add(@"------------------------------------");
 
+                arFileName_SrcZip[m_iSrcZipIndex] = strPath;
             }
             catch (System.Exception err)
             {
@@ -190,8 +191,6 @@ namespace EasyNamer.ProcessFile_2
 
                 System.Windows.MessageBox.Show("【エラー】処理に失敗しました。　DETAIL:" + err.ToString());
             }
-
-            arFileName_SrcZip[m_iSrcZipIndex] = strPath;
 
             Set_lbSrc_Item();
         }
@@ -229,21 +228,31 @@ namespace EasyNamer.ProcessFile_2
                 //順序リスト初期化
                 listTmp.Clear();
 
-                using (ZipArchive archive = ZipFile.OpenRead(arFileName_DstZip[iCntZip]))
+                try
                 {
-                    foreach (ZipArchiveEntry entry in archive.Entries)
+                    using (ZipArchive archive = ZipFile.OpenRead(arFileName_DstZip[iCntZip]))
                     {
-                        // Entries whose full name ends with a slash are folders. GetFileName
-                        // returns an empty string for them, so they are skipped and only file
-                        // names are collected.
-                        m_strSrcZipFile = System.IO.Path.GetFileName(entry.FullName);
-                        if (m_strSrcZipFile == "")
+                        foreach (ZipArchiveEntry entry in archive.Entries)
                         {
-                            continue;
-                        }
+                            // Entries whose full name ends with a slash are folders. GetFileName
+                            // returns an empty string for them, so they are skipped and only file
+                            // names are collected.
+                            m_strSrcZipFile = System.IO.Path.GetFileName(entry.FullName);
+                            if (m_strSrcZipFile == "")
+                            {
+                                continue;
+                            }
 
-                        listTmp.Add(m_strSrcZipFile);
+                            listTmp.Add(m_strSrcZipFile);
+                        }
                     }
+                }
+                catch
+                {
+                    lbResult.Items.Add(arFileName_DstZip[iCntZip] + " → Error!");
+                    lbResult.Items.Add(@"【エラー】ZIPファイルを開けませんでした。");
+                    lbResult.Items.Add(@"------------------------------------");
+                    continue;
                 }
 
                 //ファイルが存在すれば処理
@@ -314,6 +323,9 @@ namespace EasyNamer.ProcessFile_2
                             lbResult.Items.Add(strPath + " → Save.");
                             lbResult.Items.Add(@"------------------------------------");
 
+                            // The stored path now points at the new name, so a second run works on
+                            // the renamed files.
+                            arFileName_DstZip[iCntZip] = strPath;
                         }
                         catch
                         {
@@ -322,10 +334,6 @@ namespace EasyNamer.ProcessFile_2
                             lbResult.Items.Add(@"------------------------------------");
                         }
 
-
-                        // The stored path now points at the new name, so a second run works on the
-                        // renamed files.
-                        arFileName_DstZip[iCntZip] = strPath;
 
                         //進捗表示
                         dDisp_value++;
@@ -404,20 +412,27 @@ namespace EasyNamer.ProcessFile_2
                 return;
             }
 
-            using (ZipArchive archive = ZipFile.OpenRead(arFileName_SrcZip[m_iSrcZipIndex]))
+            try
             {
-                foreach (ZipArchiveEntry entry in archive.Entries)
+                using (ZipArchive archive = ZipFile.OpenRead(arFileName_SrcZip[m_iSrcZipIndex]))
                 {
-                    // Folder entries give an empty name and are left out, so the list shows only
-                    // files, without their paths inside the archive.
-                    m_strSrcZipFile = System.IO.Path.GetFileName(entry.FullName);
-                    if (m_strSrcZipFile == "")
+                    foreach (ZipArchiveEntry entry in archive.Entries)
                     {
-                        continue;
-                    }
+                        // Folder entries give an empty name and are left out, so the list shows only
+                        // files, without their paths inside the archive.
+                        m_strSrcZipFile = System.IO.Path.GetFileName(entry.FullName);
+                        if (m_strSrcZipFile == "")
+                        {
+                            continue;
+                        }
 
-                    lbSrcZip_Inside.Items.Add(m_strSrcZipFile);
+                        lbSrcZip_Inside.Items.Add(m_strSrcZipFile);
+                    }
                 }
+            }
+            catch (System.Exception err)
+            {
+                MessageBox.Show("【エラー】ZIPファイルを開けませんでした。　DETAIL:" + err.ToString());
             }
         }
 
