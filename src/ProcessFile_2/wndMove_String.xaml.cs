@@ -101,11 +101,11 @@ namespace EasyNamer.ProcessFile_2
             // The combo items must exist before Init_WndSet picks index 0. Selecting an index in
             // an empty combo selects nothing and leaves the location unset.
             Add_Compo_StandardChar();
-            Init_WndSet();
 
-            // This runs after Init_WndSet, so the gate's value during that first radio check comes
-            // from the field default, not from this line.
+            // The gate is set before Init_WndSet, so its first radio check stores the digit kind
+            // the dialog shows instead of keeping the kind an earlier run left.
             _bt_Condition = eBtCondition.Set_FirstIndex;
+            Init_WndSet();
         }
 
         /// <summary>
@@ -375,8 +375,8 @@ namespace EasyNamer.ProcessFile_2
 
         private void rbStandard_Digit_Checked(object sender, RoutedEventArgs e)
         {
-            // Skips updating shared state while the gate is unset, so a programmatic check does
-            // not overwrite the stored move kind.
+            // Skips updating shared state while the gate is unset, that is before the window has
+            // loaded.
             if (_bt_Condition == eBtCondition.Unset_FirstIndex)
             {
                 return;
