@@ -18,7 +18,7 @@ namespace EasyNamer.ProcessFile_2
         /* -------------------------- int */
         int qLoop;  // Used for Loop
         int pdLen;      // Padding Lenth
-        int numDecInc; // Number Decrease Increase 증감값
+        long numDecInc; // Number Decrease Increase 증감값
         int padCnt;     // Padding 반복 횟수
 
         /* ------------------------- bool */
@@ -64,12 +64,11 @@ namespace EasyNamer.ProcessFile_2
                             sb.Append(main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Filename_Extension);
                             // The separator test uses the index in the full list, not among
                             // selected items. A selection that skips the last file still gets a
-                            // newline after each picked name, so the copied text ends with a
-                            // trailing newline.
+                            // newline after each picked name, which is trimmed off the copied text.
                             if (i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count - 1)
                                 sb.AppendLine();
 
-                            Clipboard.SetText(sb.ToString());
+                            Clipboard.SetText(sb.ToString().TrimEnd('\r', '\n'));
                         }
                     }
                     MessageBox.Show("클립보드로 복사되었습니다.\n원본 파일명");
@@ -113,7 +112,7 @@ namespace EasyNamer.ProcessFile_2
                             if (i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count - 1)
                                 sb.AppendLine();
 
-                            Clipboard.SetText(sb.ToString());
+                            Clipboard.SetText(sb.ToString().TrimEnd('\r', '\n'));
                         }
                     }
                     MessageBox.Show("클립보드로 복사되었습니다.\n변경 파일명");
@@ -157,7 +156,7 @@ namespace EasyNamer.ProcessFile_2
                             if (i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count - 1)
                                 sb.AppendLine();
 
-                            Clipboard.SetText(sb.ToString());
+                            Clipboard.SetText(sb.ToString().TrimEnd('\r', '\n'));
                         }
                     }
                     MessageBox.Show("클립보드로 복사되었습니다.\n원본 파일경로");
@@ -210,7 +209,7 @@ namespace EasyNamer.ProcessFile_2
                             if (i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count - 1)
                                 sb.AppendLine();
 
-                            Clipboard.SetText(sb.ToString());
+                            Clipboard.SetText(sb.ToString().TrimEnd('\r', '\n'));
                         }
                     }
                     MessageBox.Show("클립보드로 복사되었습니다.\n변경 파일경로");
@@ -441,8 +440,8 @@ namespace EasyNamer.ProcessFile_2
                         // A null pattern becomes "", which matches only empty positions. Replacing
                         // those with "" leaves the name unchanged.
                         regex_pattern_string = applying_regex_pattern_string == null ? "" : applying_regex_pattern_string;
-                        // An invalid pattern throws ArgumentException here, which the silent catch
-                        // ends with no message.
+                        // An invalid pattern throws ArgumentException here, which the catch shows
+                        // before any name is changed.
                         regex_applied_filename = Regex.Replace(dest_filename, regex_pattern_string, "");
                         right_side_filename = Path.GetExtension(dest_path_filename);
                         main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension = regex_applied_filename + right_side_filename;
@@ -464,9 +463,9 @@ namespace EasyNamer.ProcessFile_2
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                return;
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -587,9 +586,9 @@ namespace EasyNamer.ProcessFile_2
 
             for (int i = 0; i < src.Length; i++)
             {
-                // Char.IsDigit accepts any Unicode decimal digit, not just ASCII 0-9.
-                // Convert.ToInt32 later parses with the current culture.
-                if (Char.IsDigit(src[i]))
+                // Only ASCII 0-9 count, the digits Convert.ToInt64 later parses. Other Unicode
+                // digits, such as full-width ones, stay part of the text.
+                if ('0' <= src[i] && src[i] <= '9')
                 {
                     // A run's start index is recorded only on its first digit, so splitedStrIdx[k]
                     // is the start of splitedStrList[k].
@@ -642,17 +641,16 @@ namespace EasyNamer.ProcessFile_2
             else
                 processLoop = false;    // Padding 처리안해도됨
 
-            // Convert.ToInt32 throws on a digit run past int range (over 2147483647); the caller's
-            // catch then shows the exception and stops the whole pass, leaving earlier files
-            // already changed.
-            numDecInc = Convert.ToInt32(num_string);    // string -> int 변환
+            // The number is read as a long, so a digit run up to 18 digits, such as a date-time
+            // stamp "20230615123045", is changed instead of stopping the pass.
+            numDecInc = Convert.ToInt64(num_string);    // string -> long 변환
             numDecInc += inc;   // 증가값 또는 감소값 계산
             if (processLoop == false)    // 처음index 숫자가 0이 아니면
                 preNum = numDecInc.ToString();  // 처리결과 문자열을 preNum변수에 저장함
             else // 처음index 숫자가 0이면
             {
-                // A negative result keeps its minus sign inside the padding. "005" - 7 gives "-2",
-                // which becomes "0-2".
+                // A negative result keeps its minus sign in front of the padding. "005" - 7 gives
+                // "-2", which becomes "-02".
                 tmpNumIncDec = numDecInc.ToString();    // 처리결과 문자열을 tmp에 저장
                 // When the result is at least as long as the original run, it is used as is. "099"
                 // + 1 gives "100", and "0999" + 1 gives "1000", so the width only ever grows.
@@ -664,7 +662,7 @@ namespace EasyNamer.ProcessFile_2
                     // zeros are prepended to make "0005".
                     padCnt = pdLen - tmpNumIncDec.Length;
                     for (int i = 0; i < padCnt; i++)     // {숫자길이 - 처리결과} 구해진 padCnt번 만큼 패딩 반복
-                        tmpNumIncDec = "0" + tmpNumIncDec;
+                        tmpNumIncDec = tmpNumIncDec.Insert(numDecInc < 0 ? 1 : 0, "0");
                     preNum = tmpNumIncDec;  // Padding끝난 결과를 최종 출력
                 }
             }
