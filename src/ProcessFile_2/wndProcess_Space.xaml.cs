@@ -21,9 +21,9 @@ namespace EasyNamer.ProcessFile_2
         /// </summary>
         private void Add_Compo_Space_ProcessKind()
         {
-            cbSpace_Kind.Items.Add("앞에 있는 특수문자");
-            cbSpace_Kind.Items.Add("뒤에 있는 특수문자");
-            cbSpace_Kind.Items.Add("양쪽에 있는 특수문자");
+            cbSpace_Kind.Items.Add("앞에 있는 공백");
+            cbSpace_Kind.Items.Add("뒤에 있는 공백");
+            cbSpace_Kind.Items.Add("양쪽에 있는 공백");
         }
 
         /// <summary>
