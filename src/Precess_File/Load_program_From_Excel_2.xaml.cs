@@ -152,6 +152,8 @@ namespace EasyNamer.Precess_File
 
         private void cbSrc_Sheet_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            // Clearing the items for a new workbook raises this with no selection.
+            if (cbSrc_Sheet.SelectedItem == null) { return; }
             if (tbl_Src_Filename != null) { tbl_Src_Filename.Dispose(); }
 
             // Sheets are looked up by the name shown in the combo box, which comes from the table
@@ -167,7 +169,8 @@ namespace EasyNamer.Precess_File
 
         private void cbDest_Sheet_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (tbl_Dest_Filename != null) { tbl_Src_Filename.Dispose(); }
+            if (cbDest_Sheet.SelectedItem == null) { return; }
+            if (tbl_Dest_Filename != null) { tbl_Dest_Filename.Dispose(); }
 
             tbl_Dest_Filename = dest_tableCollection[cbDest_Sheet.SelectedItem.ToString()];
 
@@ -211,10 +214,9 @@ namespace EasyNamer.Precess_File
                 }
 
                 SimpleWorkForFileSelection();
-                // Only target-name errors trigger the prompt and the error display. Source-path
-                // errors are listed only when at least one target-name error also exists. Choosing
-                // OK continues with the rejected rows left out.
-                if (List_Dest_Filename_Error_Filename.Count > 0)
+                // A source-path or target-name error triggers the prompt and the error display.
+                // Choosing OK continues with the rejected rows left out.
+                if (List_Path_Error_Filename.Count > 0 || List_Dest_Filename_Error_Filename.Count > 0)
                 {
                     // The window is enlarged so the error list below the file lists has room to be
                     // read.
@@ -263,7 +265,7 @@ namespace EasyNamer.Precess_File
                 // With the target path empty, Path.Combine returns the target cell unchanged, so
                 // target paths here are bare names.
                 SimpleWorkForFileSelection();
-                if (List_Dest_Filename_Error_Filename.Count > 0)
+                if (List_Path_Error_Filename.Count > 0 || List_Dest_Filename_Error_Filename.Count > 0)
                 {
                     this.Height = 670;
                     ShowingErrorFilesAfterLoad();
@@ -329,10 +331,11 @@ namespace EasyNamer.Precess_File
             _FileInfo_List._Ori_ALSADEX_FileInfo_List_FromExcel.Clear();
             _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Clear();
 
-            for (int i = 0; i < tbl_Src_Filename.Rows.Count; i++)
+            for (int i = 0; i < Math.Min(tbl_Src_Filename.Rows.Count, tbl_Dest_Filename.Rows.Count); i++)
             {
                 // Row i of the source sheet is paired with row i of the target sheet by position
-                // alone. A banned character in either cell drops the whole pair.
+                // alone, so rows past the end of the shorter sheet have no pair and are left out.
+                // A banned character in either cell drops the whole pair.
                 IsError_Ori = SpecialTextCheck_1_Path(tbl_Src_Filename.Rows[i][0].ToString(), i);
                 IsError_Dest = SpecialTextCheck_2_Filename(tbl_Dest_Filename.Rows[i][0].ToString(), i);
                 if (!IsError_Ori && !IsError_Dest)
@@ -401,6 +404,8 @@ namespace EasyNamer.Precess_File
             bool IsFileExists = true;
             bool IsExistedDest_File = false;
             string extension = "";
+            // When every row was rejected or the sheets are empty, there is no folder to list.
+            if (_FileInfo_List._Ori_ALSADEX_FileInfo_List_FromExcel.Count == 0) { return; }
             // Only the folder of the first entry is listed. Every entry shares it because a cell
             // containing "\\" or "/" is rejected earlier, so each path is txtSrcPath joined to a
             // bare name.
@@ -426,7 +431,8 @@ namespace EasyNamer.Precess_File
                     if (!IsExistedDest_File)
                     {
                         // The pure name is matched against files in the source folder, and the
-                        // extension of the match is appended to both the source and target names.
+                        // extension of the first match is appended to both the source and target
+                        // names.
                         // For example, cell "report" with "report.pdf" on disk and target cell
                         // "new" gives "report.pdf" and "new.pdf". The copy or rename then keeps
                         // the real file type.
@@ -448,7 +454,7 @@ namespace EasyNamer.Precess_File
                                 _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[i].Ori_Path_Filename = temp_file_Infos[j].FullName;
                                 _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[i].Dest_Filename_Extension += extension;
                                 _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[i].Dest_Path_Filename += extension;
-
+                                break;
                             }
                         }
                     }

@@ -169,10 +169,8 @@ namespace EasyNamer.Precess_File
 
                 Check_Excel_List();
 
-                // Only bad new names raise this prompt. Rows rejected for a bad old name are also
-                // dropped, but they are skipped without a warning unless a bad new name occurs
-                // too.
-                if (_Error_Destination_List.Count > 0)
+                // A bad old or new name raises this prompt; the rows it lists are dropped.
+                if (_Error_Original_List.Count > 0 || _Error_Destination_List.Count > 0)
                 {
                     // The window is enlarged so that the error list below the grid has room to
                     // show.
@@ -212,7 +210,7 @@ namespace EasyNamer.Precess_File
 
                 Check_Excel_List();
 
-                if (_Error_Destination_List.Count > 0)
+                if (_Error_Original_List.Count > 0 || _Error_Destination_List.Count > 0)
                 {
                     this.Height = 700;
                     Show_Error();
@@ -393,8 +391,8 @@ namespace EasyNamer.Precess_File
                         for (int j = 0; j < files.Length; j++)
                         {
                             // The stem is compared exactly, including case. If several files share
-                            // the stem, such as a.jpg and a.png, every match appends its
-                            // extension, so the names pick up both extensions in turn.
+                            // the stem, such as a.jpg and a.png, only the first match found in the
+                            // folder gives its extension.
                             if (_fileinfo_list._Ori_ALSADEX_FileInfo_List_FromExcel[i].Ori_Pure_Filename == System.IO.Path.GetFileNameWithoutExtension(files[j].Name))
                             {
                                 extension = System.IO.Path.GetExtension(files[j].Name);
@@ -412,6 +410,7 @@ namespace EasyNamer.Precess_File
                                 _fileinfo_list._ALSADEX_FileInfo_List_FromExcel[i].Ori_Path_Filename = files[j].FullName;
                                 _fileinfo_list._ALSADEX_FileInfo_List_FromExcel[i].Dest_Filename_Extension += extension;
                                 _fileinfo_list._ALSADEX_FileInfo_List_FromExcel[i].Dest_Path_Filename += extension;
+                                break;
                             }
                         }
                     }

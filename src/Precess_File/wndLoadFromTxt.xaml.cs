@@ -83,6 +83,8 @@ namespace EasyNamer.Precess_File
                 {
                     using (StreamReader File_Connect = new StreamReader(openFileDialog1.FileName))
                     {
+                        // 첫 행은 컬럼명(원본경로, 변경경로)이므로 건너뛴다.
+                        File_Connect.ReadLine();
                         while (!File_Connect.EndOfStream)
                         {
                             // Each line is split on commas with no quote handling, so a name
