@@ -74,9 +74,17 @@ namespace EasyNamer.Precess_File
 
             int _MaxDigit = 0;
 
-            // The interval box starts at "1" and is hidden unless the kind is Num_User. It is
-            // still parsed for every kind, and text that is not a number throws here.
-            _Number_Interval = Convert.ToInt32(txtNumber_Interval.Text);
+            // The interval box starts at "1" and is hidden unless the kind is Num_User, so only
+            // that kind asks for a number there; the other kinds do not use the interval.
+            if (Curr_State._AddNumber_Kind == AddNumberKind.Num_User && !Process_Exception.Is_Number(txtNumber_Interval.Text))
+            {
+                // 간격이 숫자가 아니다.
+                MessageBox.Show(Properties.Resources.N007818, Curr_State._APP_NAME, MessageBoxButton.OK, MessageBoxImage.Information);
+                txtNumber_Interval.Text = "";
+                txtNumber_Interval.Focus();
+                return;
+            }
+            int.TryParse(txtNumber_Interval.Text, out _Number_Interval);
             _Prefix_String = txtPrefix.Text;
             _Start_Num = Convert.ToInt32(txtStart_Number.Text);
 
@@ -464,7 +472,7 @@ namespace EasyNamer.Precess_File
 
 
             // 파일이 100개, 시작 번호가 100, 간격이 5일 때.
-            // 가장 마지막에 생성될 숫자는 600이 되므로 자리가 하나 더 늘어난다. 세 자리 -> 네 자리.
+            // 가장 마지막에 생성될 숫자는 595(100 + 99 x 5)이므로 세 자리.
             int _FileCount = 0, _StartNum = 0;
             int _FileCountDigit = 0, _EndFileNumDigit = 0;
 
@@ -486,10 +494,12 @@ namespace EasyNamer.Precess_File
             int.TryParse(txtStart_Number.Text, out _StartNum);
             _StartNum = Math.Abs(_StartNum);    // 시작 번호.
 
-            // The start number is subtracted here and added back inside _Get_Digit. For the serial
-            // kinds the two cancel, so only the file count sets the digits. For the stepped kinds
-            // only the count term is scaled.
-            _FileCountDigit = _FileCount - _StartNum;
+            // The last file gets the start plus (count - 1) steps; _Get_Digit scales the steps by
+            // the kind and adds the start.
+            _FileCountDigit = _FileCount - 1;
+
+            // 사용자 지정 간격은 상자에서 읽는다.
+            int.TryParse(txtNumber_Interval.Text, out _Number_Interval);
 
             _EndFileNumDigit = _Get_Digit(_FileCountDigit, _StartNum);
 
@@ -528,9 +538,8 @@ namespace EasyNamer.Precess_File
                     break;
 
                 case AddNumberKind.Num_User:
-                    // _Number_Interval is read from the box only when OK is pressed, so before
-                    // that it still holds its initial 0 or the value from the last OK. Here the
-                    // count term comes out as zero while it is 0.
+                    // _Number_Interval is read from the box by OK and by Validate_DigitCount
+                    // before they call this.
                     _RtDigit = (_FileCount * _Number_Interval + _StartNum).ToString().Length;
                     break;
 

@@ -65,9 +65,9 @@ namespace EasyNamer.Precess_File
                 return;
             }
 
-            // Captured in both modes, so in spreadsheet mode the work record and history entry get
-            // whatever the hidden text box holds, not the spreadsheet contents.
-            _Add_String = txtAdd_String.Text;
+            // Only direct input takes the text box; in spreadsheet mode the strings come from the
+            // spreadsheet, which the work record and history entry name instead.
+            _Add_String = Curr_State._Add_String_Method == AddStringMethod.Input_Direct ? txtAdd_String.Text : "";
 
             if (Curr_State._Add_String_Method == AddStringMethod.Input_Direct)
             {
@@ -85,7 +85,10 @@ namespace EasyNamer.Precess_File
             {
                 OneRecord tmp_OneRecord = new OneRecord();
                 tmp_OneRecord._Record_Kind = RecordKind.Add_StartString;
+                // As for the end-string record: slot 0 the typed text, slot 1 the spreadsheet path.
+                tmp_OneRecord._Add_String_Method = Curr_State._Add_String_Method;
                 tmp_OneRecord._String_List.Add(_Add_String);
+                tmp_OneRecord._String_List.Add(_Excel_PathFilename);
                 _Main_Window.__Record_Data._Record_List.Add(tmp_OneRecord);
             }
             #endregion
@@ -95,6 +98,8 @@ namespace EasyNamer.Precess_File
             tmp_OneModifyHistory._Kind = "▶";
             tmp_OneModifyHistory._Title = "시작 문자열 추가";
             tmp_OneModifyHistory._Contents = _Add_String + " 를 문자열 시작에 추가하였습니다.";
+            if (Curr_State._Add_String_Method == AddStringMethod.Load_FromExcel)
+            { tmp_OneModifyHistory._Contents = _Excel_PathFilename + " 의 문자열을 문자열 시작에 추가하였습니다."; }
             _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(tmp_OneModifyHistory);
             #endregion
             // Refreshes the history list after saving so the new entry is shown at once.

@@ -154,9 +154,8 @@ namespace EasyNamer.Precess_File
         //How to 링크.
         private void HowTo_Link_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
-            // The relative path resolves against the current working directory, not the folder of
-            // the executable.
-            System.Diagnostics.Process.Start(@".\검색기능_소개.pptx");
+            // The file is looked for in the folder of the executable.
+            System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + @"\검색기능_소개.pptx");
         }
     }
 }

@@ -140,7 +140,7 @@ namespace EasyNamer.Precess_File
         //How to 링크.
         private void HowTo_Link_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
-            System.Diagnostics.Process.Start(@".\검색기능_소개.pptx");
+            System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + @"\검색기능_소개.pptx");
         }
     }
 }

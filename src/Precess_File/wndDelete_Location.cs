@@ -17,8 +17,8 @@ namespace EasyNamer.Precess_File
         #region 전역변수
         MainWindow _Main_Window;
         /// <summary>
-        /// Stays at its default value until one of the radio buttons is checked; if neither was
-        /// checked, no delete call matches, yet the record and history are still written.
+        /// Stays at its default value, Right (the first member), until one of the radio buttons is
+        /// checked; so with neither checked the delete, record and history all count from the left.
         /// </summary>
         private StandardCount _Standard_Count;
         private int _Start_Index;

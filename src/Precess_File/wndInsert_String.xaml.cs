@@ -93,9 +93,9 @@ namespace EasyNamer.Precess_File
                 Etc.Record.OneRecord _Record = new Etc.Record.OneRecord();
                 _Record._Record_Kind = RecordKind.Insert_String;
                 _Record._Insert_Kind = this.InsKind;
-                // The index is recorded for every insert kind, so in the auto modes the hidden
-                // index box still has to hold a number; Set_Defaults leaves "1" there.
-                _Record._Int_List.Add(Convert.ToInt32(txtInserting_Index.Text));
+                // An index is recorded for every insert kind; the auto modes hide the index box,
+                // whose text is then not checked and not used, so they record 0.
+                _Record._Int_List.Add(this.InsKind == InsertKind.Insert_Direct ? Convert.ToInt32(txtInserting_Index.Text) : 0);
                 _Record._String_List.Add(txtInserting_String.Text);
                 _Wnd_MainWindow.__Record_Data._Record_List.Add(_Record);
             }

@@ -48,12 +48,17 @@ namespace EasyNamer.Precess_File
                 _currPosit = txtEditor.CaretIndex;
                 _currline = txtEditor.GetLineIndexFromCharacterIndex(_currPosit);
 
+                // A line past the last file has no entry to change.
+                if (_currline + _MainWindow._SelectedIndex_OfListview >= _MainWindow._FileInfo_List._ALSADEX_FileInfo_List.Count)
+                {
+                    return;
+                }
+
                 // Only the first value seen for a line is stored, so the reset restores the name
                 // from before any edit in this session.
                 if (!_Temp_OriDest_Index.Contains(_currline))
                 {
-                    // Editor line n maps to list entry n plus the list view's selected index; a
-                    // line past the list's end throws.
+                    // Editor line n maps to list entry n plus the list view's selected index.
                     _Temp_OriDest_PathFilename.Add(_MainWindow._FileInfo_List._ALSADEX_FileInfo_List[_currline + _MainWindow._SelectedIndex_OfListview].Dest_Filename_Extension);
                     _Temp_OriDest_Index.Add(_currline);
                 }
