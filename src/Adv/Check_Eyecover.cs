@@ -216,10 +216,8 @@ namespace EasyNamer.Adv
                     FileInfo fileInfo = new FileInfo(System.Windows.Forms.Application.StartupPath + Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(53540));
                     DateTime lastWriteTime = fileInfo.LastWriteTime;
                     dateTime = lastWriteTime.ToLocalTime();
-                    string contents = dateTime.ToString();
-                    // The seed is written with ToString, but later reads go through Parse_LogTime.
-                    // Unless that text splits into six numeric fields, the next read fails,
-                    // deletes the file, and returns the old date.
+                    // The seed is written with Format_LogTime, the layout Parse_LogTime reads back.
+                    string contents = this.Format_LogTime(dateTime);
                     File.WriteAllText(this._Last_AdvTime_PathFilename, contents);
                     dateTime = lastWriteTime;
                 }
