@@ -19,8 +19,8 @@ namespace EasyNamer.Data
         private void Determine_BasicDataFolder_Path()
         {
             // All four probes run before any branch is taken, so every probe location is created
-            // and written to even when the first one wins. Each probe's folder is then removed
-            // again through Delete_WritbleTest_FolderFile.
+            // and written to even when the first one wins. Each probe's folder other than the
+            // chosen data folder is then removed again through Delete_WritbleTest_FolderFile.
             bool chk_1 = Is_WritableLocation4();
             bool chk_2 = Is_WritableBasicDocuLocation2();
             bool chk_3 = Is_WritableBasicDocuLocation1();
@@ -261,19 +261,19 @@ namespace EasyNamer.Data
         {
             string location_path = @"C:\SollaVex";
             // For the drive-root probes, the test file lies inside the probe folder, so the
-            // recursive delete in Delete_WritbleTest_FolderFile removes it as well.
+            // recursive delete in Delete_WritbleTest_FolderFile removes it as well, unless that
+            // folder is kept as the data folder.
             string test_file_path = @"C:\SollaVex\Program_Setting.Locationtest.txt";
 
             bool chk_1 = false; // 폴더 생성 확인용.
             bool chk_2 = false; // 파일 생성 확인용.
 
+            // This folder is also the data folder, so an existing one is kept with the settings
+            // saved in it.
             if (Directory.Exists(location_path))
             {
                 try
                 {
-                    DirectoryInfo di = new DirectoryInfo(location_path);
-                    di.Delete(true);
-
                     Directory.CreateDirectory(location_path);
 
                     chk_1 = true;
@@ -356,13 +356,12 @@ namespace EasyNamer.Data
             bool chk_1 = false; // 폴더 생성 확인용.
             bool chk_2 = false; // 파일 생성 확인용.
 
+            // This folder is also the data folder, so an existing one is kept with the settings
+            // saved in it.
             if (Directory.Exists(location_path))
             {
                 try
                 {
-                    DirectoryInfo di = new DirectoryInfo(location_path);
-                    di.Delete(true);
-
                     Directory.CreateDirectory(location_path);
 
                     chk_1 = true;
@@ -491,8 +490,9 @@ namespace EasyNamer.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Delete_WritbleTest_FolderFile()
         {
-            // Each of the four probe folders is removed recursively if it exists. A failed delete
-            // is swallowed so that the remaining folders are still tried.
+            // Each of the four probe folders is removed recursively if it exists, except the one
+            // chosen as the data folder. A failed delete is swallowed so that the remaining
+            // folders are still tried.
             string file_path = "";
 
             file_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\SollaVex";
@@ -517,7 +517,7 @@ namespace EasyNamer.Data
 
             // 파일경로 변경
             file_path = @"C:\SollaVex";
-            if (System.IO.Directory.Exists(file_path))
+            if (System.IO.Directory.Exists(file_path) && Program_Setting.Basic_DataFolder_Path != file_path + "\\")
             {
                 try
                 {
@@ -528,7 +528,7 @@ namespace EasyNamer.Data
 
             // 파일경로 변경
             file_path = @"D:\SollaVex";
-            if (System.IO.Directory.Exists(file_path))
+            if (System.IO.Directory.Exists(file_path) && Program_Setting.Basic_DataFolder_Path != file_path + "\\")
             {
                 try
                 {
