@@ -225,6 +225,8 @@ namespace EasyNamer.Precess_File
             Set_ExampleString();
         }
 
+        // Wired to KeyDown, so the release of the Enter that closes a message box does not
+        // press OK again.
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)

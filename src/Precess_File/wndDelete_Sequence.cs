@@ -111,6 +111,8 @@ namespace EasyNamer.Precess_File
             { this.Close(); }
         }
 
+        // Wired to KeyDown, so the release of the Enter that closes a message box does not
+        // confirm again.
         void This_Window_Key_Up(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Enter)

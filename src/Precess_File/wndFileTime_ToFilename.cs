@@ -221,7 +221,7 @@ namespace EasyNamer.Precess_File
 
 
         /// <summary>
-        /// Handles the KeyUp event of the Window control.
+        /// Handles the KeyDown event of the Window control.
         /// </summary>
         /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
         /// <param name="o">The <see cref="KeyEventArgs"/> instance containing the event data.</param>

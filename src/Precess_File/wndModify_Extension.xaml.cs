@@ -130,7 +130,7 @@ namespace EasyNamer.Precess_File
         {
             if (e.Key == Key.Enter)
             {
-                // KeyUp calls the handler directly, so Enter follows the same checks as the
+                // KeyDown calls the handler directly, so Enter follows the same checks as the
                 // button.
                 btnOK_Click(new object(), new RoutedEventArgs());
             }
