@@ -859,31 +859,16 @@ namespace EasyNamer.Data
 
             try
             {
-                // This method reads SettingFile_PathFilename with the same layout as
-                // Load_Option_OfProgram, not the function settings file that
+                // This method reads the function settings file in the layout that
                 // Save_FunctionOption_OfProgram writes.
-                if (File.Exists(Program_Setting.SettingFile_PathFilename))
+                if (File.Exists(Program_Setting.FunctionSettingFile_PathFilename))
                 {
-                    using (StreamReader sr = new StreamReader(Program_Setting.SettingFile_PathFilename))
+                    using (StreamReader sr = new StreamReader(Program_Setting.FunctionSettingFile_PathFilename))
                     {
                         sr.ReadLine(); // #버전 정보
-                        sr.ReadLine(); Program_Setting.Dest_Saving_Path = sr.ReadLine();  // 결과 폴더
+                        sr.ReadLine(); Program_FuctionSetting.IsChecked_DateToFile_SrcFilename = Convert.ToBoolean(sr.ReadLine()); // 파일명 끝에 갱신일 추가?
                         sr.ReadLine(); Program_Setting.Src_File_Path = sr.ReadLine();  // 선택한 파일
                         sr.ReadLine(); Program_Setting.Src_Folder_Path = sr.ReadLine(); // 선택한 소스폴더
-                        sr.ReadLine(); Program_Setting.Is_Open_SavinfFolder = Convert.ToBoolean(sr.ReadLine()); // 작업 완료후 작업 결과 폴더 열기 여부?
-                        sr.ReadLine(); Curr_State._Is_Rename_SrcFile = (IsRenameSrcFile)Enum.Parse(typeof(IsRenameSrcFile), sr.ReadLine(), false); // 소스 파일 변경 여부?
-                        sr.ReadLine(); Curr_State._Is_TopMenu_Visible = Convert.ToBoolean(sr.ReadLine()); // TopMenu Visible ?
-                        sr.ReadLine(); Curr_State._Is_SideMenu_Visible = Convert.ToBoolean(sr.ReadLine()); // SideMenu Visible ?
-                        sr.ReadLine(); Curr_State._Is_Clear_MainFileList_AfterRename = Convert.ToBoolean(sr.ReadLine()); // 메인 폴더 리스트박스 비우기 여부?
-                        sr.ReadLine(); Curr_State._Is_Close_LoadWindow_Playback = Convert.ToBoolean(sr.ReadLine()); // 로드창도 강제 닫기?
-                        sr.ReadLine(); Curr_State._Is_Rename_ReadonlyFile = Convert.ToBoolean(sr.ReadLine()); // 읽기 전용 포함 변경?
-                        sr.ReadLine(); Curr_State._Is_AutoFileRename_AtMacro = Convert.ToBoolean(sr.ReadLine()); // 매크로 -> 미리보기 후 바로 자동으로 이름바꾸기 진행
-                        sr.ReadLine(); Curr_State._Is_AutoClose_ProgressbarWindow = Convert.ToBoolean(sr.ReadLine()); // Rename 및 편집등 처리완료 후 진행상황창 자동으로 닫기
-                        sr.ReadLine(); Curr_State._Is_Output_ModifyHistory = Convert.ToBoolean(sr.ReadLine()); // 변경이력 파일 저장 여부
-                        sr.ReadLine(); Curr_State._Is_MinMaxNum_Empty_StringDelete1 = Convert.ToBoolean(sr.ReadLine()); // 번호화시 빈문자열 최소-최대 숫자 지정인 경우 '1'에 해당하는 문자열을 빈문자열로 처리.
-                        sr.ReadLine(); Curr_State._Is_Setting_CreationTime = Convert.ToBoolean(sr.ReadLine()); // 생성시간 정보 파일 DB에 설정(표시)
-                        sr.ReadLine(); Curr_State._Is_Setting_LastWriteTime = Convert.ToBoolean(sr.ReadLine()); // 수정시간 정보 파일 DB에 설정(표시)
-                        sr.ReadLine(); Curr_State._Is_Setting_FileSize = Convert.ToBoolean(sr.ReadLine()); // 파일 크기 정보 파일 DB에 설정(표시)
                     }
                 }
             }
