@@ -421,8 +421,8 @@ namespace EasyNamer
 
         /// <summary>
         /// A dropped item may be a file or a folder; both paths are passed unchanged to
-        /// Add_NewFileInfo_ToList. Unlike the dialog handlers, no change-history entry is written
-        /// here.
+        /// Add_NewFileInfo_ToList. As in the dialog handlers, a change-history entry is written
+        /// before the undo snapshot.
         /// </summary>
         private void lvName_Drop(object sender, DragEventArgs e)
         {
@@ -439,6 +439,14 @@ namespace EasyNamer
 
                 // 목록 출력
                 lvName.Items.Refresh();
+
+                // 수정히스토리 출력 - Undo/Redo가 이력도 한 단계씩 옮기므로 함께 남김
+                Etc.Modify_History.OneModifyHistory tempHistory = new Etc.Modify_History.OneModifyHistory();
+                tempHistory._Kind = "새로변경";
+                tempHistory._Title = "끌어다 놓은 파일 추가함";
+                tempHistory._Contents = "목록에 파일 및 폴더를 끌어다 놓아 추가했음.";
+                _Wnd_Modify_History.Save_OneModifyHistory_ToList(tempHistory);
+                _Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
                 // Undo-Redo 버퍼 저장
                 _UndoRedo_Manager.Save_CurrWork(_FileInfo_List);
