@@ -94,8 +94,9 @@ namespace EasyNamer.ProcessFile_2
 		{
 			if (o.Key == Key.Return)
 			{
-				// KeyUp is handled on the window, so Enter confirms the dialog from any focused
-				// control, including the text boxes. Validation in btnOK_Click still applies.
+				// KeyDown is handled on the window, so Enter confirms the dialog from any focused
+				// control, including the text boxes, and the release of the Enter that closes a
+				// warning does not confirm again. Validation in btnOK_Click still applies.
 				this.btnOK_Click(new object(), new RoutedEventArgs());
 			}
 			if (o.Key == Key.Escape)

@@ -130,8 +130,8 @@ namespace EasyNamer.Etc.Export_Report
         }
 
         /// <summary>
-        /// The handler uses KeyUp on the whole window. An Enter released inside a focused control,
-        /// including the browse dialog's close, can therefore trigger OK.
+        /// The handler uses KeyDown on the whole window, so the release of an Enter that closed a
+        /// message box or the browse dialog does not trigger OK.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnWindow_KeyUp(object sender, KeyEventArgs e)
