@@ -44,6 +44,24 @@ namespace EasyNamer.Tests
         }
 
         [Fact]
+        public void Save_CurrWork_PastTheLastSlot_DropsTheOldestSnapshot()
+        {
+            FileInfo_List fileinfo_list = Make_List("0.txt");
+            UndoRedo_Manager manager = Make_Manager(fileinfo_list);
+
+            for (int i = 1; i <= 200; i++)
+            {
+                fileinfo_list._ALSADEX_FileInfo_List[0].Dest_Filename_Extension = i + ".txt";
+                manager.Save_CurrWork(fileinfo_list);
+            }
+
+            Assert.Equal(199, manager._Curr_Indicator_Index);
+            Assert.Equal(200, manager._SavedWork_Count);
+            Assert.Equal("1.txt", manager._WH_ALSADEX_FileInfo_List[0][0].Dest_Filename_Extension);
+            Assert.Equal("200.txt", manager._WH_ALSADEX_FileInfo_List[199][0].Dest_Filename_Extension);
+        }
+
+        [Fact]
         public void Reset_EmptiesEverySnapshot_AndTheNextSaveFollowsOneEmptySlot()
         {
             FileInfo_List fileinfo_list = Make_List("a.txt");

@@ -34,6 +34,16 @@ namespace EasyNamer.Etc.Undo_Redo
             //If User had performed Undo before 
             Discard_RedoWork();
 
+            // When every slot is used, the oldest snapshot makes room: the rest move down one slot.
+            if (_SavedWork_Count == _WH_ALSADEX_FileInfo_List.Length)
+            {
+                System.Array.Copy(_WH_Ori_ALSADEX_FileInfo_List, 1, _WH_Ori_ALSADEX_FileInfo_List, 0, _SavedWork_Count - 1);
+                System.Array.Copy(_WH_ALSADEX_FileInfo_List, 1, _WH_ALSADEX_FileInfo_List, 0, _SavedWork_Count - 1);
+                _WH_Ori_ALSADEX_FileInfo_List[_SavedWork_Count - 1] = new List<ALSADEX_FileInfo>();
+                _WH_ALSADEX_FileInfo_List[_SavedWork_Count - 1] = new List<ALSADEX_FileInfo>();
+                _SavedWork_Count -= 1;
+                _Curr_Indicator_Index -= 1;
+            }
 
             //Save Ori_ALSADEX_FileInfo into undoRedo list
             for (int i = 0; i < fileinfo_list._Ori_ALSADEX_FileInfo_List.Count; i++)
