@@ -343,11 +343,12 @@ namespace EasyNamer.Etc
         }
 
         /// <summary>
-        /// Enter, Space and Escape all close the window. These keys work even while the close
-        /// button is still disabled.
+        /// Enter, Space and Escape all close the window. These keys work only once the close
+        /// button is enabled, so a key handled during the copy loop cannot close the window mid-run.
         /// </summary>
         private void wndProgress_KeyUp(object sender, KeyEventArgs e)
         {
+            if (!btClose.IsEnabled) return;
             if (e.Key == Key.Enter)
                 btClose_Click(new object(), new RoutedEventArgs());
             if (e.Key == Key.Space)

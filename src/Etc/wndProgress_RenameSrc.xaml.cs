@@ -370,10 +370,12 @@ namespace EasyNamer.Etc
         }
 
         /// <summary>
-        /// Enter, Space and Escape all close the window, even while btClose is still disabled.
+        /// Enter, Space and Escape all close the window, but only once btClose is enabled, so a key
+        /// handled during the renaming loop cannot close the window mid-batch.
         /// </summary>
         private void window_progress_PreviewKeyUp(object sender, KeyEventArgs e)
         {
+            if (!btClose.IsEnabled) return;
             if (e.Key == Key.Return)
             {
                 btClose_Click(new object(), new RoutedEventArgs());
