@@ -479,8 +479,8 @@ namespace EasyNamer.Etc
                 {
                     if (find_index == j) continue;
 
-                    if (Find_PathFilename ==
-                        _FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Filename_Extension)
+                    if (string.Equals(Find_PathFilename,
+                        _FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Filename_Extension, StringComparison.OrdinalIgnoreCase))
                     {
                         if (_FileInfo_List._ALSADEX_FileInfo_List[find_index].Ori_Path ==
                             _FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Path)
@@ -512,7 +512,8 @@ namespace EasyNamer.Etc
         }
         /// <summary>
         /// Moves aside every file whose current name equals another entry's target name, so the
-        /// main loop's File.Move never finds that name taken. The file at index j becomes
+        /// main loop's File.Move never finds that name taken. A read-only file the main loop will
+        /// skip, and a file that cannot be moved, keep their names. The file at index j becomes
         /// "DUPLICATED_Index_&lt;find_index&gt;_&lt;j&gt;" plus its old extension in its own
         /// folder. For example, with find_index 3 and j 7, "a.txt" becomes
         /// "DUPLICATED_Index_3_7.txt". Entry j is then updated in place, so later comparisons and
@@ -541,23 +542,33 @@ namespace EasyNamer.Etc
                 {
                     if (find_index == j) continue;
 
-                    if (Find_PathFilename ==
-                        _FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Filename_Extension)
+                    // File names are compared ignoring case, as the file system does.
+                    if (string.Equals(Find_PathFilename,
+                        _FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Filename_Extension, StringComparison.OrdinalIgnoreCase))
                     {
                         // Always true here, because the find_index == j case was skipped above.
                         if (find_index != j)
                         {
+                            // A read-only file that the rename loop will skip keeps its own name.
+                            if (CheckReadOnly(_FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Path_Filename) && !Curr_State._Is_Rename_ReadonlyFile) continue;
+
                             new_filename = "DUPLICATED_Index_" + find_index.ToString() + "_" + j.ToString();
                             extension = Path.GetExtension(_FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Filename_Extension);
 
                             final_path_filename = _FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Path +
                                 "\\" + new_filename + extension;
 
-                            // If this Move throws, the exception leaves the method and the rename
-                            // loop never runs. Files already moved aside keep their DUPLICATED
-                            // names.
-                            System.IO.File.Move(
-                                _FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Path_Filename, final_path_filename);
+                            // If this Move fails, the file keeps its name and the rename loop reports
+                            // it, or the entry whose target it holds.
+                            try
+                            {
+                                System.IO.File.Move(
+                                    _FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Path_Filename, final_path_filename);
+                            }
+                            catch
+                            {
+                                continue;
+                            }
 
                             // All three name fields are kept in step; the rename loop reads
                             // Ori_Path_Filename as the source, so it must point at the moved file.
@@ -628,8 +639,8 @@ namespace EasyNamer.Etc
                 {
                     if (find_index == j) continue;
 
-                    if (Find_PathFilename ==
-                        _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Dest_Filename_Extension)
+                    if (string.Equals(Find_PathFilename,
+                        _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Dest_Filename_Extension, StringComparison.OrdinalIgnoreCase))
                     {
                         if (_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[find_index].Ori_Path ==
                             _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Path)
@@ -685,20 +696,29 @@ namespace EasyNamer.Etc
                 {
                     if (find_index == j) continue;
 
-                    if (Find_PathFilename ==
-                        _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Filename_Extension)
+                    if (string.Equals(Find_PathFilename,
+                        _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Filename_Extension, StringComparison.OrdinalIgnoreCase))
                     {
                         if (find_index != j)
                         {
+                            if (CheckReadOnly(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Path_Filename) && !Curr_State._Is_Rename_ReadonlyFile) continue;
+
                             new_filename = "DUPLICATED_Index_" + find_index.ToString() + "_" + j.ToString();
                             extension = Path.GetExtension(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Filename_Extension);
 
                             final_path_filename = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Path +
                                 "\\" + new_filename + extension;
 
-                            System.IO.File.Move(
-                                _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Path_Filename,
-                                final_path_filename);
+                            try
+                            {
+                                System.IO.File.Move(
+                                    _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Path_Filename,
+                                    final_path_filename);
+                            }
+                            catch
+                            {
+                                continue;
+                            }
 
                             _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Pure_Filename = new_filename;
                             _FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Filename_Extension = new_filename + extension;
