@@ -123,7 +123,8 @@ namespace EasyNamer.Etc
                     }
 
                     // With overwrite set, an existing file at the destination is replaced without
-                    // any prompt.
+                    // any prompt. A read-only copy left by an earlier run is made writable first.
+                    if (Curr_State._Is_Rename_ReadonlyFile && File.Exists(_One_Dest_PathFilename) && IsReadOnlyFile(_One_Dest_PathFilename)) SetFileAttribute_ToNormal(_One_Dest_PathFilename);
                     File.Copy(_FileInfo_List._ALSADEX_FileInfo_List[mnI].Ori_Path_Filename, _One_Dest_PathFilename, true);
 
                     //대상 파일 읽기전용 속성 복원
@@ -214,6 +215,7 @@ namespace EasyNamer.Etc
                         SetFileAttribute_ToNormal(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename);
                     }
 
+                    if (Curr_State._Is_Rename_ReadonlyFile && File.Exists(_One_Dest_PathFilename) && IsReadOnlyFile(_One_Dest_PathFilename)) SetFileAttribute_ToNormal(_One_Dest_PathFilename);
                     File.Copy(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename, _One_Dest_PathFilename, true);
 
                     //대상 파일 읽기전용 속성 복원
@@ -300,6 +302,7 @@ namespace EasyNamer.Etc
                         SetFileAttribute_ToNormal(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename);
                     }
 
+                    if (Curr_State._Is_Rename_ReadonlyFile && File.Exists(_One_Dest_PathFilename) && IsReadOnlyFile(_One_Dest_PathFilename)) SetFileAttribute_ToNormal(_One_Dest_PathFilename);
                     File.Copy(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename, _One_Dest_PathFilename, true);
 
                     //대상 파일 읽기전용 속성 복원
