@@ -668,7 +668,16 @@ namespace EasyNamer.Etc.Record
                 String[] _file_list;
 
                 // 폴더 경로내에 폴더가 있을 수 있기 때문에 모든 파일을 가져오기 위해 원하는 폴더까지 하나씩 파일을 가져와야 한다.
-                _file_list = Directory.GetFiles(_folder_Path_List[j]);
+                // A recorded folder that has since been moved or deleted is reported and skipped.
+                try
+                {
+                    _file_list = Directory.GetFiles(_folder_Path_List[j]);
+                }
+                catch (DirectoryNotFoundException ex)
+                {
+                    System.Windows.MessageBox.Show(ex.Message);
+                    continue;
+                }
                 // Files are added folder by folder, in the recorded folder order.
                 _Main_Window.Add_NewFileInfo_ToList(_file_list);
             }
