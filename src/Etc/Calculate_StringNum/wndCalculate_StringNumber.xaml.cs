@@ -26,9 +26,9 @@ namespace EasyNamer.Etc.Calculate_StringNum
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            // The handler stays on lvName until btnCancel_Click removes it; closing any other way
-            // leaves it attached.
+            // The handler stays on lvName until the window closes, whichever way it is closed.
             _Main_Wndow.lvName.SelectionChanged += lvFileName_SelectionChanged;
+            this.Closed += (s, a) => _Main_Wndow.lvName.SelectionChanged -= lvFileName_SelectionChanged;
         }
 
         /// <summary>

@@ -152,7 +152,7 @@ namespace EasyNamer.Etc.ShortCutKey
             _Name_List.Add("_DUPFRE_2_Create"); //_DUPFRE_2_Create = m
             _Name_List.Add("_DUPFRE_2_Include_Original_Selector");  //_DUPFRE_2_Include_Original_Selector = n
             _Name_List.Add("_DUPFRE_2_Start_Number_Selector"); //_DUPFRE_2_Start_Number_Selector = o
-            _Name_List.Add("_DUPFRE_2_Start_Number_Selector"); //_DUPFRE_2_Seperator_Selector = p
+            _Name_List.Add("_DUPFRE_2_Seperator_Selector"); //_DUPFRE_2_Seperator_Selector = p
             _Name_List.Add("_DUPFRE_2_Digit_Selector"); //_DUPFRE_2_Digit_Selector =
             _Name_List.Add("_DUPFRE_2_Include_Original"); //_DUPFRE_2_Include_Original = 
             _Name_List.Add("_DUPFRE_2_Remove"); //_DUPFRE_2_Remove = q
