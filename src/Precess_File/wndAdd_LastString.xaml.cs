@@ -64,9 +64,9 @@ namespace EasyNamer.Precess_File
                 }
             }
 
-            // In spreadsheet mode this reads the hidden textbox, so the record and history hold
-            // whatever text is left there.
-            _Add_String = txtAdd_String.Text;
+            // Only direct input takes the text box; in spreadsheet mode the strings come from the
+            // spreadsheet, which the history entry names instead.
+            _Add_String = Curr_State._Add_String_Method == AddStringMethod.Input_Direct ? txtAdd_String.Text : "";
             if(Curr_State._Add_String_Method == AddStringMethod.Input_Direct)
             {
                 _Main_Window.__Function_FileInfo.Add_Last_String(_Add_String, _Main_Window);
@@ -93,9 +93,9 @@ namespace EasyNamer.Precess_File
             var modify_his = new Etc.Modify_History.OneModifyHistory();
             modify_his._Kind = "파일명";
             modify_his._Title = "파일명 문자 끝에 추가";
-            // In spreadsheet mode this message is built from the hidden textbox text, not from the
-            // spreadsheet contents.
             modify_his._Contents = _Add_String + " 문자가 추가되었습니다.";
+            if (Curr_State._Add_String_Method == AddStringMethod.Load_FromExcel)
+            { modify_his._Contents = _Excel_PathFilename + " 의 문자가 추가되었습니다."; }
             _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(modify_his);
             _Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 

@@ -231,7 +231,9 @@ namespace EasyNamer.Etc.Record
 
                 case RecordKind.Add_StartString:
                     writer.WriteLine(record_data._Record_List[index]._Record_Kind.ToString());
+                    writer.WriteLine(record_data._Record_List[index]._Add_String_Method.ToString());
                     writer.WriteLine(record_data._Record_List[index]._String_List[0]);
+                    writer.WriteLine(record_data._Record_List[index]._String_List[1]);
                     break;
 
                 case RecordKind.Add_LastString:
@@ -470,6 +472,8 @@ namespace EasyNamer.Etc.Record
                     return;
 
                 case RecordKind.Add_StartString:
+                    record._Add_String_Method = (AddStringMethod) Enum.Parse(typeof(AddStringMethod), reader.ReadLine());
+                    record._String_List.Add(reader.ReadLine());
                     record._String_List.Add(reader.ReadLine());
                     return;
 

@@ -91,7 +91,17 @@ namespace EasyNamer.Etc.Record
 
                             // >> 이름 변경
                             case RecordKind.Replace_FileName_String:        _Main_Window.__Function_FileInfo.Replace_Filename(_Main_Window.__Record_Data._Record_List[i]._String_List[0], _Main_Window.__Record_Data._Record_List[i]._String_List[1], this._Main_Window); break;
-                            case RecordKind.Add_StartString:                _Main_Window.__Function_FileInfo.Add_Start_String(_Main_Window.__Record_Data._Record_List[i]._String_List[0], _Main_Window); break;
+                            case RecordKind.Add_StartString: // 시작에 추가
+                                if (_Main_Window.__Record_Data._Record_List[i]._Add_String_Method == AddStringMethod.Input_Direct)
+                                {
+                                    _Main_Window.__Function_FileInfo.Add_Start_String(_Main_Window.__Record_Data._Record_List[i]._String_List[0], _Main_Window);
+                                }
+                                // 엑셀에 있는 문자열을 추가하는 경우
+                                else if (_Main_Window.__Record_Data._Record_List[i]._Add_String_Method == AddStringMethod.Load_FromExcel)
+                                {
+                                    _Main_Window.__Function_FileInfo.Add_Start_String_FromExcel(_Main_Window, _Main_Window.__Record_Data._Record_List[i]._String_List[1]);
+                                }
+                                break;
 
                             // The same record kind takes a different path depending on how the
                             // text was supplied; an unlisted method adds nothing.
