@@ -163,7 +163,7 @@ namespace EasyNamer.ProcessFile_2
             List_DestFolder.RemoveAt(lbDest_Folder.SelectedIndex);
             subUpdate_Listbox();
         }
-        private void Window_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
+        private void Window_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
             if (e.Key == System.Windows.Input.Key.Enter)
             {

@@ -352,7 +352,7 @@ namespace EasyNamer.ProcessFile_2
         /// <summary>
         /// 엔터는 확인, ESC는 취소
         /// </summary>
-        private void Main_Window_KeyUp(object sender, KeyEventArgs e)
+        private void Main_Window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Enter)
             {

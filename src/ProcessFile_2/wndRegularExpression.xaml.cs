@@ -86,7 +86,7 @@ namespace EasyNamer.ProcessFile_2
             DialogResult = false;
             this.Close();
         }
-        private void wndRegularExpression_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
+        private void wndRegularExpression_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
             // Enter runs the same path as the OK button, including the empty-pattern check and
             // history entry.

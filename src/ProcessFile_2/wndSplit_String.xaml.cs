@@ -133,7 +133,7 @@ namespace EasyNamer.ProcessFile_2
             DialogResult = false;
             this.Close();
         }
-        private void wndSplit_String_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
+        private void wndSplit_String_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
             // Enter runs the same path as the OK button, including the empty-string check and
             // history entry.

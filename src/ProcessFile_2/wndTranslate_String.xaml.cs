@@ -90,7 +90,7 @@ namespace EasyNamer.ProcessFile_2
 			base.Close();
 		}
 
-		private void Window_KeyUp(object e, KeyEventArgs o)
+		private void Window_KeyDown(object e, KeyEventArgs o)
 		{
 			if (o.Key == Key.Return)
 			{
