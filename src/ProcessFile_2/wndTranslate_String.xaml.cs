@@ -20,13 +20,13 @@ namespace EasyNamer.ProcessFile_2
 			this._Main_Window = main_window;
 		}
 
-		private void Window_Loaded(object e, RoutedEventArgs o)
+		private void Window_Loaded(object sender, RoutedEventArgs e)
 		{
 			this.Init_LanguageList();
 			this.Init_LanguageSelection();
 		}
 
-		private void Window_ContentRendered(object e, EventArgs o)
+		private void Window_ContentRendered(object sender, EventArgs e)
 		{
 			this.txtClientID.Focus();
 			// From this point on, selection changes update the language codes, so only choices the
@@ -34,7 +34,7 @@ namespace EasyNamer.ProcessFile_2
 			this._Init_State = InitState.Ready;
 		}
 
-		private void btnOK_Click(object e, RoutedEventArgs o)
+		private void btnOK_Click(object sender, RoutedEventArgs e)
 		{
 			// This compares language codes rather than indices, so the check holds even if the two
 			// lists ever differ in order.
@@ -84,28 +84,28 @@ namespace EasyNamer.ProcessFile_2
 			base.Close();
 		}
 
-		private void btnCancel_Click(object e, RoutedEventArgs o)
+		private void btnCancel_Click(object sender, RoutedEventArgs e)
 		{
 			base.DialogResult = new bool?(false);
 			base.Close();
 		}
 
-		private void Window_KeyDown(object e, KeyEventArgs o)
+		private void Window_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (o.Key == Key.Return)
+			if (e.Key == Key.Return)
 			{
 				// KeyDown is handled on the window, so Enter confirms the dialog from any focused
 				// control, including the text boxes, and the release of the Enter that closes a
 				// warning does not confirm again. Validation in btnOK_Click still applies.
 				this.btnOK_Click(new object(), new RoutedEventArgs());
 			}
-			if (o.Key == Key.Escape)
+			if (e.Key == Key.Escape)
 			{
 				this.btnCancel_Click(new object(), new RoutedEventArgs());
 			}
 		}
 
-		private void cbSrc_Language_SelectionChanged(object e, SelectionChangedEventArgs o)
+		private void cbSrc_Language_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
 			// _Init_State keeps its default NotReady until Window_ContentRendered, so the
 			// selections made in Window_Loaded do not reach the fields here. The constructor
@@ -162,7 +162,7 @@ namespace EasyNamer.ProcessFile_2
 			}
 		}
 
-		private void cbDest_Language_SelectionChanged(object e, SelectionChangedEventArgs o)
+		private void cbDest_Language_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
 			if (this._Init_State == InitState.NotReady)
 			{
@@ -214,7 +214,7 @@ namespace EasyNamer.ProcessFile_2
 			}
 		}
 
-		private void linkHowTo_RequestNavigate(object e, RequestNavigateEventArgs o)
+		private void linkHowTo_RequestNavigate(object sender, RequestNavigateEventArgs e)
 		{
 			Process.Start("https://docs.microsoft.com/ko-kr/azure/cognitive-services/translator/language-support");
 		}
