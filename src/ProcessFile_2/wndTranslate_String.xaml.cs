@@ -80,13 +80,13 @@ namespace EasyNamer.ProcessFile_2
 			this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(oneModifyHistory);
 			this._Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 			// Setting DialogResult is only allowed when the window was opened with ShowDialog.
-			base.DialogResult = new bool?(true);
+			base.DialogResult = true;
 			base.Close();
 		}
 
 		private void btnCancel_Click(object sender, RoutedEventArgs e)
 		{
-			base.DialogResult = new bool?(false);
+			base.DialogResult = false;
 			base.Close();
 		}
 
