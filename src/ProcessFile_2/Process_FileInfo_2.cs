@@ -25,8 +25,8 @@ namespace EasyNamer.ProcessFile_2
         bool processLoop;    // Padding 처리 여부
 
         /* -------------------------- string */
-        string s1 = "";  // Substring 해서 쓸개
-        string s2 = "";
+        string beforeNumStr = "";  // Substring 해서 쓸개
+        string afterNumStr = "";
         string cacheStr = "";
         string preNum = "";      // 처리 결과 숫자 문자열
         string tmpNumIncDec = "";    // 일시적으로 저장하는 Number 증가 감소 String
@@ -676,21 +676,21 @@ namespace EasyNamer.ProcessFile_2
                 // This relies on splitedStrIdx and splitedStrList still holding the split of this
                 // same src from the last Extract_Number_From_String call. Any other extraction in
                 // between would cut the wrong span.
-                s1 = src.Substring(0, splitedStrIdx[0]);     // 원본 중 바꿔야할 영역 이전의 문자열
+                beforeNumStr = src.Substring(0, splitedStrIdx[0]);     // 원본 중 바꿔야할 영역 이전의 문자열
                 // The tail starts right after the original digit run. Its length is the total
                 // length minus the prefix and the old run, so a new number of a different width
                 // still splices in. For "a09b", prefix "a", run "09", tail "b".
-                s2 = src.Substring(splitedStrIdx[0] + splitedStrList[0].Length, src.Length - s1.Length - splitedStrList[0].Length);   // 원본중 바꾼 이후의 문장
-                return s1 + num_inc_or_dec + s2;
+                afterNumStr = src.Substring(splitedStrIdx[0] + splitedStrList[0].Length, src.Length - beforeNumStr.Length - splitedStrList[0].Length);   // 원본중 바꾼 이후의 문장
+                return beforeNumStr + num_inc_or_dec + afterNumStr;
             }
             else
             {
                 // The last start index is paired with the last run by position. This holds because
                 // a start index and its run are always added together, including a run that ends
                 // the string.
-                s1 = src.Substring(0, splitedStrIdx[splitedStrIdx.Count - 1]);   // 원본 중 바꿔야할 영역 이전의 문자열
-                s2 = src.Substring(splitedStrIdx[splitedStrIdx.Count - 1] + splitedStrList[splitedStrIdx.Count - 1].Length, src.Length - s1.Length - splitedStrList[splitedStrIdx.Count - 1].Length);   // 원본중 바꾼 이후의 문장
-                return s1 + num_inc_or_dec + s2;
+                beforeNumStr = src.Substring(0, splitedStrIdx[splitedStrIdx.Count - 1]);   // 원본 중 바꿔야할 영역 이전의 문자열
+                afterNumStr = src.Substring(splitedStrIdx[splitedStrIdx.Count - 1] + splitedStrList[splitedStrIdx.Count - 1].Length, src.Length - beforeNumStr.Length - splitedStrList[splitedStrIdx.Count - 1].Length);   // 원본중 바꾼 이후의 문장
+                return beforeNumStr + num_inc_or_dec + afterNumStr;
             }
         }
     }
