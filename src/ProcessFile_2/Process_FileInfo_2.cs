@@ -27,7 +27,7 @@ namespace EasyNamer.ProcessFile_2
         /* -------------------------- string */
         string beforeNumStr = "";  // Substring 해서 쓸개
         string afterNumStr = "";
-        string cacheStr = "";
+        string digitRunStr = "";
         string preNum = "";      // 처리 결과 숫자 문자열
         string tmpNumIncDec = "";    // 일시적으로 저장하는 Number 증가 감소 String
         /* -------------------------- List<string> */
@@ -580,7 +580,7 @@ namespace EasyNamer.ProcessFile_2
         {   // increaseLocation :  처음 First, 아니면 마지막 숫자
             // These fields are shared state for Combine_Num_With_String, which reads them after
             // this call. The class is therefore not reentrant across files.
-            cacheStr = "";      // 초기화
+            digitRunStr = "";      // 초기화
             splitedStrList.Clear();
             splitedStrIdx.Clear();
 
@@ -592,19 +592,19 @@ namespace EasyNamer.ProcessFile_2
                 {
                     // A run's start index is recorded only on its first digit, so splitedStrIdx[k]
                     // is the start of splitedStrList[k].
-                    if (cacheStr == "")
+                    if (digitRunStr == "")
                         splitedStrIdx.Add(i);
-                    cacheStr += src[i].ToString();
+                    digitRunStr += src[i].ToString();
                     // A run that reaches the end of the string has no following non-digit to close
                     // it, so it is added here. Without this, "file12" would yield no number.
                     if (i == src.Length - 1)
-                        splitedStrList.Add(cacheStr);
+                        splitedStrList.Add(digitRunStr);
                 }
                 else
                 {
-                    if (cacheStr != "")
-                        splitedStrList.Add(cacheStr);
-                    cacheStr = "";
+                    if (digitRunStr != "")
+                        splitedStrList.Add(digitRunStr);
+                    digitRunStr = "";
                 }
             }
 
