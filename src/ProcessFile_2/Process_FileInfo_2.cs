@@ -22,7 +22,7 @@ namespace EasyNamer.ProcessFile_2
         int padCnt;     // Padding 반복 횟수
 
         /* ------------------------- bool */
-        bool processLoop;    // Padding 처리 여부
+        bool needPadding;    // Padding 처리 여부
 
         /* -------------------------- string */
         string beforeNumStr = "";  // Substring 해서 쓸개
@@ -628,7 +628,7 @@ namespace EasyNamer.ProcessFile_2
         {   // 숫자 문자열에 증감값을 더하고, 0으로 시작하면 원래 길이만큼 0 Padding
             numDecInc = 0;
             pdLen = 0;
-            processLoop = false;
+            needPadding = false;
             tmpNumIncDec = "";
             preNum = "";
             padCnt = 0;
@@ -637,15 +637,15 @@ namespace EasyNamer.ProcessFile_2
 
             // 0으로 시작하면 처음 index에 '0'이 오니까 체크함
             if (num_string[0] == '0')
-                processLoop = true; // Padding 처리해야함
+                needPadding = true; // Padding 처리해야함
             else
-                processLoop = false;    // Padding 처리안해도됨
+                needPadding = false;    // Padding 처리안해도됨
 
             // The number is read as a long, so a digit run up to 18 digits, such as a date-time
             // stamp "20230615123045", is changed instead of stopping the pass.
             numDecInc = Convert.ToInt64(num_string);    // string -> long 변환
             numDecInc += inc;   // 증가값 또는 감소값 계산
-            if (processLoop == false)    // 처음index 숫자가 0이 아니면
+            if (needPadding == false)    // 처음index 숫자가 0이 아니면
                 preNum = numDecInc.ToString();  // 처리결과 문자열을 preNum변수에 저장함
             else // 처음index 숫자가 0이면
             {
