@@ -16,7 +16,7 @@ namespace EasyNamer.ProcessFile_2
     public class Process_FileInfo_2
     {
         /* -------------------------- int */
-        int qLoop;  // Used for Loop
+        int charIdx;  // Used for Loop
         int pdLen;      // Padding Lenth
         long numDecInc; // Number Decrease Increase 증감값
         int padCnt;     // Padding 반복 횟수
@@ -553,16 +553,16 @@ namespace EasyNamer.ProcessFile_2
             return false;
         }
 
-        bool SplitWithNumString(string splitStr)
+        bool HasAlphabet(string splitStr)
         {  // 문자열에 알파벳이 하나라도 있는지 확인
             // The loop index is a field, so this method shares state with the instance.
-            qLoop = 0;
-            while (qLoop < splitStr.Length)
+            charIdx = 0;
+            while (charIdx < splitStr.Length)
             {
-                if (IsAlphabet(splitStr[qLoop]))
+                if (IsAlphabet(splitStr[charIdx]))
                     return true;    // 알파벳이 들어간 문자열이 하나라도 있으면 true
                 else
-                    qLoop++;    // 알파벳 없으면 다음 Idx로
+                    charIdx++;    // 알파벳 없으면 다음 Idx로
             }
             return false;
         }
