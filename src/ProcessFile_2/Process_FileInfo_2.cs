@@ -28,7 +28,7 @@ namespace EasyNamer.ProcessFile_2
         string beforeNumStr = "";  // Substring 해서 쓸개
         string afterNumStr = "";
         string digitRunStr = "";
-        string preNum = "";      // 처리 결과 숫자 문자열
+        string resultNum = "";      // 처리 결과 숫자 문자열
         string tmpNumIncDec = "";    // 일시적으로 저장하는 Number 증가 감소 String
         /* -------------------------- List<string> */
         List<string> splitedStrList = new List<string>();   // 자른 문자열들만 보관
@@ -630,7 +630,7 @@ namespace EasyNamer.ProcessFile_2
             pdLen = 0;
             needPadding = false;
             tmpNumIncDec = "";
-            preNum = "";
+            resultNum = "";
             padCnt = 0;
 
             pdLen = num_string.Length;      // Pading할 문자열 길이 저장
@@ -646,7 +646,7 @@ namespace EasyNamer.ProcessFile_2
             numDecInc = Convert.ToInt64(num_string);    // string -> long 변환
             numDecInc += inc;   // 증가값 또는 감소값 계산
             if (needPadding == false)    // 처음index 숫자가 0이 아니면
-                preNum = numDecInc.ToString();  // 처리결과 문자열을 preNum변수에 저장함
+                resultNum = numDecInc.ToString();  // 처리결과 문자열을 resultNum변수에 저장함
             else // 처음index 숫자가 0이면
             {
                 // A negative result keeps its minus sign in front of the padding. "005" - 7 gives
@@ -655,7 +655,7 @@ namespace EasyNamer.ProcessFile_2
                 // When the result is at least as long as the original run, it is used as is. "099"
                 // + 1 gives "100", and "0999" + 1 gives "1000", so the width only ever grows.
                 if (tmpNumIncDec.Length >= pdLen)  // 처리결과 >= 숫자길이
-                    preNum = tmpNumIncDec;
+                    resultNum = tmpNumIncDec;
                 else    // 처리결과 < 숫자길이 (ex: num_string = "0003", 6을 더해서 9로 하고 앞에 패딩 넣어야함)
                 {
                     // padCnt is the shortfall in width. "0010" - 5 gives 5, length 1, so three
@@ -663,10 +663,10 @@ namespace EasyNamer.ProcessFile_2
                     padCnt = pdLen - tmpNumIncDec.Length;
                     for (int i = 0; i < padCnt; i++)     // {숫자길이 - 처리결과} 구해진 padCnt번 만큼 패딩 반복
                         tmpNumIncDec = tmpNumIncDec.Insert(numDecInc < 0 ? 1 : 0, "0");
-                    preNum = tmpNumIncDec;  // Padding끝난 결과를 최종 출력
+                    resultNum = tmpNumIncDec;  // Padding끝난 결과를 최종 출력
                 }
             }
-            return preNum;
+            return resultNum;
         }
 
         string Combine_Num_With_String(string src, string num_inc_or_dec, NumIncreaseLocation increaseLocation)
