@@ -38,7 +38,7 @@ namespace EasyNamer.ProcessFile_2
         private delegate void SetValueDelegate(DependencyProperty dp, object value);
 
         List<string> arFileName_SrcZip;
-        List<string> arFileName_DstZip;
+        List<string> arFileName_SrcZip_Auto;
 
         private enmFlag_Change m_flagSetItem;
         private enmProcMode m_flgMode;
@@ -53,7 +53,7 @@ namespace EasyNamer.ProcessFile_2
         public wndZip_Rename()
         {
             arFileName_SrcZip = new List<string>();
-            arFileName_DstZip = new List<string>();
+            arFileName_SrcZip_Auto = new List<string>();
 
             m_strSrcZipFile = "";
 
@@ -108,7 +108,7 @@ namespace EasyNamer.ProcessFile_2
             {
                 for (int iCnt = 0; iCnt < m_ofdSrcZip.FileNames.Length; iCnt++)
                 {
-                    arFileName_DstZip.Add(m_ofdSrcZip.FileNames[iCnt]);
+                    arFileName_SrcZip_Auto.Add(m_ofdSrcZip.FileNames[iCnt]);
                 }
 
                 Set_lbSrc_Auto_Item();
@@ -214,7 +214,7 @@ namespace EasyNamer.ProcessFile_2
             string strPath = "";
 
             progressBar1.Minimum = 0;
-            progressBar1.Maximum = arFileName_DstZip.Count;
+            progressBar1.Maximum = arFileName_SrcZip_Auto.Count;
             progressBar1.Value = 0;
             double dDisp_value = 0f;
             var update = new SetValueDelegate(progressBar1.SetValue);
@@ -223,14 +223,14 @@ namespace EasyNamer.ProcessFile_2
             lbResult.Items.Clear();
 
             //処理
-            for (int iCntZip = 0; iCntZip < arFileName_DstZip.Count; iCntZip++)
+            for (int iCntZip = 0; iCntZip < arFileName_SrcZip_Auto.Count; iCntZip++)
             {
                 //順序リスト初期化
                 listTmp.Clear();
 
                 try
                 {
-                    using (ZipArchive archive = ZipFile.OpenRead(arFileName_DstZip[iCntZip]))
+                    using (ZipArchive archive = ZipFile.OpenRead(arFileName_SrcZip_Auto[iCntZip]))
                     {
                         foreach (ZipArchiveEntry entry in archive.Entries)
                         {
@@ -249,7 +249,7 @@ namespace EasyNamer.ProcessFile_2
                 }
                 catch
                 {
-                    lbResult.Items.Add(arFileName_DstZip[iCntZip] + " → Error!");
+                    lbResult.Items.Add(arFileName_SrcZip_Auto[iCntZip] + " → Error!");
                     lbResult.Items.Add(@"【エラー】ZIPファイルを開けませんでした。");
                     lbResult.Items.Add(@"------------------------------------");
                     continue;
@@ -299,8 +299,8 @@ namespace EasyNamer.ProcessFile_2
                         }
                     }
 
-                    string strPath_Dir = System.IO.Path.GetDirectoryName(arFileName_DstZip[iCntZip]);
-                    strExt = System.IO.Path.GetExtension(arFileName_DstZip[iCntZip]);
+                    string strPath_Dir = System.IO.Path.GetDirectoryName(arFileName_SrcZip_Auto[iCntZip]);
+                    strExt = System.IO.Path.GetExtension(arFileName_SrcZip_Auto[iCntZip]);
                     // The ZIP keeps its own folder and extension; only the base name changes.
                     // Example: C:\d\x.zip with Up and contents "a.jpg" gives C:\d\a.zip.
                     strPath = strPath_Dir + @"\" + strNewFilename + strExt;
@@ -308,7 +308,7 @@ namespace EasyNamer.ProcessFile_2
                     //ファイルが存在したらリネームしない
                     if (File.Exists(strPath) == true)
                     {
-                        lbResult.Items.Add(arFileName_DstZip[iCntZip] + " → Error!");
+                        lbResult.Items.Add(arFileName_SrcZip_Auto[iCntZip] + " → Error!");
                         lbResult.Items.Add(@"【エラー】同名のファイルが存在しています。");
                         lbResult.Items.Add(@"------------------------------------");
                     }
@@ -317,19 +317,19 @@ namespace EasyNamer.ProcessFile_2
                         //リネーム
                         try
                         {
-                            System.IO.Directory.Move(arFileName_DstZip[iCntZip], strPath);
+                            System.IO.Directory.Move(arFileName_SrcZip_Auto[iCntZip], strPath);
 
-                            lbResult.Items.Add(arFileName_DstZip[iCntZip] + " → Renamed.");
+                            lbResult.Items.Add(arFileName_SrcZip_Auto[iCntZip] + " → Renamed.");
                             lbResult.Items.Add(strPath + " → Save.");
                             lbResult.Items.Add(@"------------------------------------");
 
                             // The stored path now points at the new name, so a second run works on
                             // the renamed files.
-                            arFileName_DstZip[iCntZip] = strPath;
+                            arFileName_SrcZip_Auto[iCntZip] = strPath;
                         }
                         catch
                         {
-                            lbResult.Items.Add(arFileName_DstZip[iCntZip] + " → Error!");
+                            lbResult.Items.Add(arFileName_SrcZip_Auto[iCntZip] + " → Error!");
                             lbResult.Items.Add(@"【エラー】リネームに失敗しました。");
                             lbResult.Items.Add(@"------------------------------------");
                         }
@@ -349,7 +349,7 @@ namespace EasyNamer.ProcessFile_2
 
             // Archives that are skipped do not advance the bar, so it is filled to the maximum at
             // the end.
-            progressBar1.Value = arFileName_DstZip.Count;
+            progressBar1.Value = arFileName_SrcZip_Auto.Count;
 
             Set_lbSrc_Auto_Item();
         }
@@ -378,9 +378,9 @@ namespace EasyNamer.ProcessFile_2
 
             lbSrcZip_PathFilename_Auto.Items.Clear();
 
-            for (int iCnt = 0; iCnt < arFileName_DstZip.Count; iCnt++)
+            for (int iCnt = 0; iCnt < arFileName_SrcZip_Auto.Count; iCnt++)
             {
-                lbSrcZip_PathFilename_Auto.Items.Add(arFileName_DstZip[iCnt]);
+                lbSrcZip_PathFilename_Auto.Items.Add(arFileName_SrcZip_Auto[iCnt]);
             }
 
             m_flagSetItem = enmFlag_Change.Enable;
