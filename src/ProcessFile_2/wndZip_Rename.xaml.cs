@@ -441,7 +441,7 @@ namespace EasyNamer.ProcessFile_2
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void lbSrc_Auto_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void lbSrcZip_Inside_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (m_flagSetItem == enmFlag_Change.Disable)
             {
