@@ -158,13 +158,12 @@ namespace EasyNamer.ProcessFile_2
             //拡張子は変更なし
             string strNewFilename = System.IO.Path.GetFileNameWithoutExtension((string)lbSrcZip_Inside.SelectedItem);
 
-            string thisFile = strNewFilename;
             // m_iSrcZipIndex is the index last set by lbSrc_SelectionChanged; the inner list was
             // filled from that same ZIP.
             string strExt = System.IO.Path.GetExtension(arFileName_SrcZip[m_iSrcZipIndex]);
             // The new name is the selected inner file's base name plus the ZIP's own extension.
             // Example: C:\d\x.zip with "photo.jpg" selected gives C:\d\photo.zip.
-            string strPath = System.IO.Path.GetDirectoryName(arFileName_SrcZip[m_iSrcZipIndex]) + @"\" + thisFile + strExt;
+            string strPath = System.IO.Path.GetDirectoryName(arFileName_SrcZip[m_iSrcZipIndex]) + @"\" + strNewFilename + strExt;
 
             //ファイルが存在したらリネームしない
             if (File.Exists(strPath) == true)
