@@ -46,7 +46,7 @@ namespace EasyNamer.ProcessFile_2
 
 
         private int m_iSrcZipIndex;
-        private string m_strSrcZipFile;
+        private string m_strZipEntryName;
         private OpenFileDialog m_ofdSrcZip;
 
 
@@ -55,7 +55,7 @@ namespace EasyNamer.ProcessFile_2
             arFileName_SrcZip = new List<string>();
             arFileName_SrcZip_Auto = new List<string>();
 
-            m_strSrcZipFile = "";
+            m_strZipEntryName = "";
 
             m_ofdSrcZip = new OpenFileDialog();
 
@@ -236,13 +236,13 @@ namespace EasyNamer.ProcessFile_2
                             // Entries whose full name ends with a slash are folders. GetFileName
                             // returns an empty string for them, so they are skipped and only file
                             // names are collected.
-                            m_strSrcZipFile = System.IO.Path.GetFileName(entry.FullName);
-                            if (m_strSrcZipFile == "")
+                            m_strZipEntryName = System.IO.Path.GetFileName(entry.FullName);
+                            if (m_strZipEntryName == "")
                             {
                                 continue;
                             }
 
-                            listTmp.Add(m_strSrcZipFile);
+                            listTmp.Add(m_strZipEntryName);
                         }
                     }
                 }
@@ -419,13 +419,13 @@ namespace EasyNamer.ProcessFile_2
                     {
                         // Folder entries give an empty name and are left out, so the list shows only
                         // files, without their paths inside the archive.
-                        m_strSrcZipFile = System.IO.Path.GetFileName(entry.FullName);
-                        if (m_strSrcZipFile == "")
+                        m_strZipEntryName = System.IO.Path.GetFileName(entry.FullName);
+                        if (m_strZipEntryName == "")
                         {
                             continue;
                         }
 
-                        lbSrcZip_Inside.Items.Add(m_strSrcZipFile);
+                        lbSrcZip_Inside.Items.Add(m_strZipEntryName);
                     }
                 }
             }
