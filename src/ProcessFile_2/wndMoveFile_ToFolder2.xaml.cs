@@ -16,7 +16,7 @@ namespace EasyNamer.ProcessFile_2
         private string sPath_Src_Folder = "";
         private string sPath_Dest_Folder = "";
         private int iMethod;
-        private delegate void SetWindowText(DependencyProperty dp, object value);
+        private delegate void SetValueDelegate(DependencyProperty dp, object value);
         private System.Windows.Forms.FolderBrowserDialog FolderDialog = new System.Windows.Forms.FolderBrowserDialog();
         #endregion
         #region 啟始
@@ -145,7 +145,7 @@ namespace EasyNamer.ProcessFile_2
                 // The delegate wraps progressBar1.SetValue so the dispatcher can push each new
                 // value at Background priority, letting the bar repaint while this loop still runs
                 // on the UI thread.
-                SetWindowText sw = new SetWindowText(progressBar1.SetValue);
+                SetValueDelegate setProgress = new SetValueDelegate(progressBar1.SetValue);
                 for (int i = 0; i < FInfo.Length; i++)
                 {
                     DateTime CreationTime = System.IO.File.GetCreationTime(FInfo[i].FullName);
@@ -181,7 +181,7 @@ namespace EasyNamer.ProcessFile_2
                     System.IO.File.Move(FInfo[i].FullName, sPath_Dest_Folder + @"\" + FInfo[i].Name);
                     value = value + 1;
                     //把值塞給進度條
-                    this.Dispatcher.Invoke(DispatcherPriority.Background, sw, RangeBase.ValueProperty, value);
+                    this.Dispatcher.Invoke(DispatcherPriority.Background, setProgress, RangeBase.ValueProperty, value);
                 }
                 // Forces the bar full even if the loop stopped early.
                 progressBar1.Value = FInfo.Length;

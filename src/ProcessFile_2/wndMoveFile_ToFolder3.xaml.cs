@@ -19,7 +19,7 @@ namespace EasyNamer.ProcessFile_2
         private List<string> List_DestFolder = new List<string>();
         private int iStartNo;
         private int iLastNo;
-        private delegate void SetWindowText(DependencyProperty dp, object value);
+        private delegate void SetValueDelegate(DependencyProperty dp, object value);
         private System.Windows.Forms.FolderBrowserDialog FolderDialog = new System.Windows.Forms.FolderBrowserDialog();
         BetterFolderBrowser dialog = new BetterFolderBrowser(); 
         private MainWindow _MainWindow;
@@ -237,7 +237,7 @@ namespace EasyNamer.ProcessFile_2
                 progressBar1.Maximum = FInfo.Length;
                 progressBar1.Value = 0;
                 double value = 0;
-                SetWindowText sw = new SetWindowText(progressBar1.SetValue);
+                SetValueDelegate setProgress = new SetValueDelegate(progressBar1.SetValue);
                 for (int i = 0; i < FInfo.Length; i++)
                 {
                     sSrcFile_Name_WithoutExt = Path.GetFileNameWithoutExtension(FInfo[i].FullName);
@@ -266,7 +266,7 @@ namespace EasyNamer.ProcessFile_2
                         }
                         value = value + 1;
                         //把值塞給進度條
-                        this.Dispatcher.Invoke(DispatcherPriority.Background, sw, RangeBase.ValueProperty, value);
+                        this.Dispatcher.Invoke(DispatcherPriority.Background, setProgress, RangeBase.ValueProperty, value);
                     }
                 }
                 progressBar1.Value = FInfo.Length;
