@@ -38,7 +38,7 @@ namespace EasyNamer.ProcessFile_2
         private void window_Loaded(object sender, RoutedEventArgs e)
         {
             subInitControl();
-            subOpenFolderSelectDialog();
+            subInitFolderSelectDialog();
             subUpdate_window_Parameters();
         }
 
@@ -185,8 +185,8 @@ namespace EasyNamer.ProcessFile_2
         #endregion
 
         #region 自訂函數
-        //開啟目錄挑選器
-        private void subOpenFolderSelectDialog()
+        //設定目錄挑選器
+        private void subInitFolderSelectDialog()
         {
             //選擇資料夾請求
             dialog.Title = "選擇檔案資料夾";
