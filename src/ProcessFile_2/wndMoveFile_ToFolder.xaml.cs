@@ -8,7 +8,7 @@ namespace EasyNamer.ProcessFile_2
 {
 	public partial class wndMoveFile_ToFolder : Window
 	{
-		private string MovingFolderPath;
+		private string SrcFolderPath;
 		private string NewFolderPath;
 		private string FilenameRule;
 		private int int_kind_of_folder_creation;
@@ -16,7 +16,7 @@ namespace EasyNamer.ProcessFile_2
 
 		public wndMoveFile_ToFolder()
 		{
-			MovingFolderPath = "";
+			SrcFolderPath = "";
 			NewFolderPath = "";
 			fbd = new System.Windows.Forms.FolderBrowserDialog();
 
@@ -62,10 +62,10 @@ namespace EasyNamer.ProcessFile_2
 			// when Explorer opens.
 			if(chkOpen_SrcFolder.IsChecked == true)
 			{
-				if(System.IO.Directory.Exists(MovingFolderPath))
+				if(System.IO.Directory.Exists(SrcFolderPath))
 				{
 					// The trailing backslash makes the shell open the path as a folder.
-					System.Diagnostics.Process.Start(MovingFolderPath + @"\");
+					System.Diagnostics.Process.Start(SrcFolderPath + @"\");
 				}
 			}
 
@@ -98,7 +98,7 @@ namespace EasyNamer.ProcessFile_2
 			if(fbd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				// 移動元のフォルダパスを格納しておく
-				MovingFolderPath = fbd.SelectedPath;
+				SrcFolderPath = fbd.SelectedPath;
 				txtSrcFolder_Path.Text = fbd.SelectedPath;
 			}
 		}
@@ -150,7 +150,7 @@ namespace EasyNamer.ProcessFile_2
 		{
 			cbFolderCreation_Method.SelectedIndex = 0;
 
-			txtSrcFolder_Path.Text = MovingFolderPath;
+			txtSrcFolder_Path.Text = SrcFolderPath;
 			txtDestFolder_Path.Text = NewFolderPath;
 		}
 
@@ -166,16 +166,16 @@ namespace EasyNamer.ProcessFile_2
 				{
 					// Mode 0 builds a subfolder named after the search text inside the source
 					// folder, for example C:\Photos with "trip" gives C:\Photos\trip.
-					NewFolderPath = MovingFolderPath + @"\" + FilenameRule;
+					NewFolderPath = SrcFolderPath + @"\" + FilenameRule;
 				}
 				else if(int_kind_of_folder_creation == 1)
 				{
 					NewFolderPath = txtDestFolder_Path.Text;
 				}
 
-				// The source comes from MovingFolderPath, which only the browse button sets, not
+				// The source comes from SrcFolderPath, which only the browse button sets, not
 				// from the text typed into txtSrcFolder_Path.
-				System.IO.DirectoryInfo d = new System.IO.DirectoryInfo(MovingFolderPath);
+				System.IO.DirectoryInfo d = new System.IO.DirectoryInfo(SrcFolderPath);
 				System.IO.FileInfo[] fis = d.GetFiles();
 
 				// ProgressBar
