@@ -29,23 +29,19 @@ namespace EasyNamer.ProcessFile_2
 			switch(cbCopy_Kind.SelectedIndex)
 			{
 				case 0:
-					Process_FileInfo_2 FI0 = new Process_FileInfo_2();
-					FI0.Copy_SrcFilename_ToClipboard(main);
+					new Process_FileInfo_2().Copy_SrcFilename_ToClipboard(main);
 					break;
 
 				case 1:
-					Process_FileInfo_2 FI1 = new Process_FileInfo_2();
-					FI1.Copy_SrcPathFilename_ToClipboard(main);
+					new Process_FileInfo_2().Copy_SrcPathFilename_ToClipboard(main);
 					break;
 
 				case 2:
-					Process_FileInfo_2 FI2 = new Process_FileInfo_2();
-					FI2.Copy_DestFilename_ToClipboard(main);
+					new Process_FileInfo_2().Copy_DestFilename_ToClipboard(main);
 					break;
 
 				case 3:
-					Process_FileInfo_2 FI3 = new Process_FileInfo_2();
-					FI3.Copy_DestPathFilename_ToClipboard(main);
+					new Process_FileInfo_2().Copy_DestPathFilename_ToClipboard(main);
 					break;
 
 				// An index outside 0 to 3 copies nothing, yet the dialog still closes with
