@@ -503,8 +503,6 @@ namespace EasyNamer.ProcessFile_2
             */
             try
             {
-                string reqTextResult = "";
-
                 // 번역 요청 api 준비
                 var request = (HttpWebRequest)WebRequest.Create("https://openapi.naver.com/v1/papago/n2mt");
                 request.Headers.Add("X-Naver-Client-Id", id);
@@ -534,9 +532,7 @@ namespace EasyNamer.ProcessFile_2
 
                 // This expects the reply JSON at message.result.translatedText. Any other shape
                 // throws and is turned into "Error" below.
-                reqTextResult = JObject.Parse(resultText)["message"]["result"]["translatedText"].ToString();
-
-                return reqTextResult;
+                return JObject.Parse(resultText)["message"]["result"]["translatedText"].ToString();
             }
             catch
             {
