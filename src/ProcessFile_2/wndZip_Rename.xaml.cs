@@ -68,7 +68,7 @@ namespace EasyNamer.ProcessFile_2
             // appended as chosen, so the same file can be listed twice.
             m_ofdSrcZip.Multiselect = true;
 
-            addString();
+            add_SortKind_Items();
 
             init_Components();
 
@@ -483,7 +483,7 @@ namespace EasyNamer.ProcessFile_2
 
         private void cbSort_Kind_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // Index 0 is the ascending entry added first in addString; every other index means
+            // Index 0 is the ascending entry added first in add_SortKind_Items; every other index means
             // descending.
             if (cbSort_Kind.SelectedIndex == 0)
             {
@@ -497,7 +497,7 @@ namespace EasyNamer.ProcessFile_2
 
         #region 初期化
         //並び順コンボボックス
-        private void addString()
+        private void add_SortKind_Items()
         {
             cbSort_Kind.Items.Add("昇順(A-Z)");
             cbSort_Kind.Items.Add("降順(Z-A)");
