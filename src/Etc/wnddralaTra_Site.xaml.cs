@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace EasyNamer.Etc {
     /// <summary>
-    /// wnddralaTra.xaml에 대한 상호 작용 논리
+    /// wnddralaTra_Site.xaml에 대한 상호 작용 논리
     /// </summary>
     public partial class wnddralaTra_Site : Window {
         public wnddralaTra_Site() {
