@@ -21,7 +21,7 @@ namespace EasyNamer.Etc
             PSIOClass = new Program_Setting_IO();
             InitializeComponent();
         }
-        void btWindow_Ready(object setter, RoutedEventArgs getter)
+        void Window_Loaded(object setter, RoutedEventArgs getter)
         {
             // Controls are filled only after loading, so the handlers are already attached. The
             // change flags can therefore be set before the user touches anything.

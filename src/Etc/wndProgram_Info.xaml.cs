@@ -18,7 +18,7 @@ namespace EasyNamer.Etc
             this.Close();
         }
 
-        private void btChangeLog_Click(object sender, RoutedEventArgs e)
+        private void btOpensource_License_Click(object sender, RoutedEventArgs e)
         {
             // The button labelled for open source licenses opens this window modally, so the info
             // window stays blocked until it is closed.

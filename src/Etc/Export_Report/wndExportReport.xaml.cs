@@ -134,7 +134,7 @@ namespace EasyNamer.Etc.Export_Report
         /// message box or the browse dialog does not trigger OK.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnWindow_KeyUp(object sender, KeyEventArgs e)
+        private void OnWindow_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return) // Enter
             {

@@ -405,7 +405,7 @@ namespace EasyNamer.Etc.Record
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void wndRecoding_Closed(object sender, CancelEventArgs e)
+        private void wndPlayback_Closing(object sender, CancelEventArgs e)
         {
             // >> 프로그램 즐겨찾기 리스트 저장하기
             if (Is_Save_Faverite == true)

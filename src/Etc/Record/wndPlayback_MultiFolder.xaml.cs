@@ -135,7 +135,7 @@ namespace EasyNamer.Etc.Record
         /// main window, and closes the playback window, so closing by any route ends the whole
         /// playback.
         /// </summary>
-        private void wndPlayback_Display_Closing(object sender, CancelEventArgs e)
+        private void wndPlayback_MultiFolder_Closing(object sender, CancelEventArgs e)
         {
             this.mWndPlayback.Add_RecentFile_ToMenuList();
             this.mWndPlayback.Refresh_RecentRecord_MenuList();

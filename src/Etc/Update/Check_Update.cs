@@ -375,7 +375,7 @@ namespace EasyNamer.Etc.Update
 
         
 
-        private void webBrowser1_Loaded(object sender, RoutedEventArgs e)
+        private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             Load_WebBrowser();
             Load_LastestUpdateNumber();

@@ -24,7 +24,7 @@ namespace EasyNamer.Etc.Update
             webBrowser1.Navigate(_Update_Html_Server);
         }
 
-        private void btnUpdateSoftware_Click(object sender, RoutedEventArgs e)
+        private void btnOK_Click(object sender, RoutedEventArgs e)
         {
             this.DialogResult = true;
             this.Close();
