@@ -778,7 +778,7 @@ namespace EasyNamer
 
             wndPlayback.txtPlayback_PathFilename.Text = alltsb.Text;
             // Playback starts at once with the chosen path, as if its button had been pressed.
-            wndPlayback.Button_Click(new object(), new RoutedEventArgs());
+            wndPlayback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
 

@@ -590,14 +590,14 @@ namespace EasyNamer
             // fewer than n entries exist.
             if (Faverite_Data._Faverite_PathFilename_List.Count < 1) { return; }
        
-            // The playback window has to be shown and its path filled before Button_Click is
+            // The playback window has to be shown and its path filled before btPlayback_Click is
             // called directly, because the click handler works from that text box.
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[0];
             // The sender and event args are dummies. The handler is driven by the text box, not by
             // a real click.
-            playback.Button_Click(new object(), new RoutedEventArgs());        
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());        
         }
 
 
@@ -608,7 +608,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[1];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
 
@@ -619,7 +619,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[2];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
         private void btThread_face_4(object sender, RoutedEventArgs e)
@@ -629,7 +629,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[3];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
         private void btThread_face_5(object sender, RoutedEventArgs e)
@@ -639,7 +639,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[4];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
 
@@ -650,7 +650,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[5];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
         private void btThread_face_7(object sender, RoutedEventArgs e)
@@ -660,7 +660,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[6];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
 
@@ -671,7 +671,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[7];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
         private void btThread_face_9(object sender, RoutedEventArgs e)
@@ -681,7 +681,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[8];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
 
@@ -692,7 +692,7 @@ namespace EasyNamer
             Etc.Record.wndPlayback playback = new Etc.Record.wndPlayback(this);
             playback.Show();
             playback.txtPlayback_PathFilename.Text = Faverite_Data._Faverite_PathFilename_List[9];
-            playback.Button_Click(new object(), new RoutedEventArgs());
+            playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
         #endregion ■■■■■ [자주 쓰는 폴더 버튼] ■■■■■

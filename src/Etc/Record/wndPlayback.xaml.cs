@@ -60,7 +60,7 @@ namespace EasyNamer.Etc.Record
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void Button_Click(object sender, RoutedEventArgs e)
+        public void btPlayback_Click(object sender, RoutedEventArgs e)
         {
             Record_IO _IO = new Record_IO();                // 레코드를 불러오기 위한 클래스
             // The shared record list is emptied before the version check, so a file that fails the
