@@ -22,8 +22,8 @@ namespace EasyNamer.Etc
         {
             // The button labelled for open source licenses opens this window modally, so the info
             // window stays blocked until it is closed.
-            Etc.License_Manage.wndOpensource_License wbl = new License_Manage.wndOpensource_License();
-            wbl.ShowDialog();
+            Etc.License_Manage.wndOpensource_License wnd = new License_Manage.wndOpensource_License();
+            wnd.ShowDialog();
         }
     }
 }

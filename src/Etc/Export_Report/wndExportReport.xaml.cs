@@ -47,7 +47,7 @@ namespace EasyNamer.Etc.Export_Report
             if (txtSaving_PathFilename.Text == "")
             {
                 System.Windows.MessageBox.Show(Lang._64846591_Please + " " + Lang._007e6759_Choose + " " + Lang._08b61bc7_a + " " + Lang._1bfe912f_FolderType_Save + " !", ALSADEX_Language.Lang._0c01df74_Inform, MessageBoxButton.OK, MessageBoxImage.Error);
-                btSaving_Rename.Focus();
+                btSaving_Browse.Focus();
                 return;
             }
 

@@ -26,7 +26,7 @@ namespace EasyNamer.Etc.Export_Report
         /// <summary>
         /// Chooses the folder where the text files are written; one folder only.
         /// </summary>
-        private System.Windows.Forms.FolderBrowserDialog saveFileDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
         private string _Saving_Directory_Path;
         private List<string> _ExportFolder_Path_List = new List<string>();
         /// <summary>
@@ -63,9 +63,9 @@ namespace EasyNamer.Etc.Export_Report
 
         private void btnBrowse_Click(object sender, RoutedEventArgs e)
         {
-            if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (folderBrowserDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                _Saving_Directory_Path = saveFileDialog1.SelectedPath;
+                _Saving_Directory_Path = folderBrowserDialog1.SelectedPath;
                 txtSavingFolder_Path.Text = _Saving_Directory_Path;
             }
         }
@@ -176,14 +176,14 @@ namespace EasyNamer.Etc.Export_Report
                     // GetFiles lists only the folder's top level, not its subfolders.
                     FileInfo[] folder_FileInfo_Array = folder.GetFiles();
 
-                    using (StreamWriter newTask = new StreamWriter(filepath, false))
+                    using (StreamWriter sw = new StreamWriter(filepath, false))
                     {
-                        newTask.WriteLine("Path) " + _ExportFolder_Path_List[i]);
-                        newTask.WriteLine("=====================================================");
+                        sw.WriteLine("Path) " + _ExportFolder_Path_List[i]);
+                        sw.WriteLine("=====================================================");
 
                         foreach (FileInfo fi in folder_FileInfo_Array)
                         {
-                            newTask.WriteLine(fi.Name);
+                            sw.WriteLine(fi.Name);
                         }
                     }
 

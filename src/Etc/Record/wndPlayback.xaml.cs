@@ -624,7 +624,7 @@ namespace EasyNamer.Etc.Record
         /// </summary>
         public void Add_RecentFile_ToMenuList()
         {
-            TextBlock _Temp_TextBox;
+            TextBlock _Temp_TextBlock;
 
             for (int i = 0; i < _Main_Window.__Record_Data._RecentRecordFile_List.Count; i++)
             {
@@ -636,10 +636,10 @@ namespace EasyNamer.Etc.Record
 
             // A new TextBlock is made for each use, because the list items are also placed
             // straight into the main window's menu.
-            _Temp_TextBox = new TextBlock();
-            _Temp_TextBox.Text = this.txtPlayback_PathFilename.Text;
+            _Temp_TextBlock = new TextBlock();
+            _Temp_TextBlock.Text = this.txtPlayback_PathFilename.Text;
             // Index 0 is the most recent path.
-            _Main_Window.__Record_Data._RecentRecordFile_List.Insert(0, _Temp_TextBox);
+            _Main_Window.__Record_Data._RecentRecordFile_List.Insert(0, _Temp_TextBlock);
 
             // After inserting one entry the list can be at most one over the limit, so removing
             // the last item once brings it back to ten.

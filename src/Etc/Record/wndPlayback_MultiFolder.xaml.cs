@@ -174,8 +174,8 @@ namespace EasyNamer.Etc.Record
 
             // Only the files directly inside the folder are listed; subfolders are not searched.
             // An empty folder gives an empty array, and the steps are then replayed on no files.
-            string[] selected_folder = Directory.GetFiles(this.mWndPlayback._SelectedFolder_Path_List[this.mIndex_SelectedFolder]);
-            this.mWndPlayback._Main_Window.Add_NewFileInfo_ToList(selected_folder);
+            string[] selected_folder_files = Directory.GetFiles(this.mWndPlayback._SelectedFolder_Path_List[this.mIndex_SelectedFolder]);
+            this.mWndPlayback._Main_Window.Add_NewFileInfo_ToList(selected_folder_files);
         }
         /// <summary>
         /// Replays every saved record in its stored order against the main window's current file

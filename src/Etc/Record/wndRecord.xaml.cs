@@ -75,13 +75,13 @@ namespace EasyNamer.Etc.Record
                 Record_IO _record_io = new Record_IO();
                 // A true result from Save_Record_ToFile counts as success here; false shows an
                 // error, and the window closes either way.
-                bool save_record_error = _record_io.Save_Record_ToFile(_main_window.__Record_Data, saveFileDialog1.FileName);
+                bool is_record_saved = _record_io.Save_Record_ToFile(_main_window.__Record_Data, saveFileDialog1.FileName);
 
-                if (save_record_error == true)
+                if (is_record_saved == true)
                 {
                     Close();
                 }
-                else if (save_record_error == false)
+                else if (is_record_saved == false)
                 {
                     MessageBox.Show("Save 'record' file Error!!");
                     Close();

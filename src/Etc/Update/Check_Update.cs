@@ -106,7 +106,7 @@ namespace EasyNamer.Etc.Update
         /// </summary>
         public void Is_OutputUpdateTime(string mainwindow_title)
         {
-            Get_Lastest_Version_Num(mainwindow_title);
+            Get_Curr_Version_Num(mainwindow_title);
             Get_LastestVersion_FromServer();
             bool Is_UpdateVersion = Is_NeedUpdate();
 
@@ -166,11 +166,11 @@ namespace EasyNamer.Etc.Update
         public void Save_CurrTime_ForUpdate()
         {
             Create_OptionFolder();
-            DateTime curr_NetworkTime = DateTime.Now;
-            _Time_UpdateWebpage = DateTime_OutputString(curr_NetworkTime);
+            DateTime curr_Time = DateTime.Now;
+            _Time_UpdateWebpage = DateTime_OutputString(curr_Time);
             try
             {
-                System.IO.File.WriteAllText(EasyNamer.Data.Program_Setting._Last_UpdateTime_PathFilename, DateTime_OutputString(curr_NetworkTime)); //將現在時間紀錄到文件
+                System.IO.File.WriteAllText(EasyNamer.Data.Program_Setting._Last_UpdateTime_PathFilename, DateTime_OutputString(curr_Time)); //將現在時間紀錄到文件
             }
             catch
             {
@@ -313,7 +313,7 @@ namespace EasyNamer.Etc.Update
             return year_Time + "-" + month_Time + "-" + day_Time + "=" + hour_Time + ":" + minute_Time + ":" + second_Time;
         }
 
-        void Get_Lastest_Version_Num(string _tbMainwindow_Title)
+        void Get_Curr_Version_Num(string _tbMainwindow_Title)
         {
             // Every digit in the title is joined, so "v1.2.3" becomes 123; a title with no digits
             // throws, as the empty string does not convert.
