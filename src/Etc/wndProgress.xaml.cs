@@ -76,9 +76,9 @@ namespace EasyNamer.Etc
             _NotRename_Dest_Path_Filename.Clear();
             _NotRename_Error_Cause.Clear();
 
-            progressBar1.Minimum = (double)0;
-            progressBar1.Maximum = (double)_FileInfo_List._ALSADEX_FileInfo_List.Count;
-            progressBar1.Value = (double)0;
+            progressBar1.Minimum = 0.0;
+            progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List.Count;
+            progressBar1.Value = 0.0;
             double moLblval = 0;
 
             // The delegate lets progress updates go through Dispatcher.Invoke while the loop runs
@@ -153,7 +153,7 @@ namespace EasyNamer.Etc
 
             // The bar is forced to full at the end, because the counter above does not count
             // failed or skipped items.
-            progressBar1.Value = (double)_FileInfo_List._ALSADEX_FileInfo_List.Count;
+            progressBar1.Value = _FileInfo_List._ALSADEX_FileInfo_List.Count;
 
             txbStatus.Text = "작업이 완료 되었습니다.";
             btClose.IsEnabled = true;
@@ -177,9 +177,9 @@ namespace EasyNamer.Etc
             _NotRename_Dest_Path_Filename.Clear();
             _NotRename_Error_Cause.Clear();
 
-            progressBar1.Minimum = (double)0;
-            progressBar1.Maximum = (double)_FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
-            progressBar1.Value = (double)0;
+            progressBar1.Minimum = 0.0;
+            progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
+            progressBar1.Value = 0.0;
             double moLblval = 0;
 
             ControlDelegate moUpdator = new ControlDelegate(this.progressBar1.SetValue);
@@ -236,7 +236,7 @@ namespace EasyNamer.Etc
                 }
             }
 
-            progressBar1.Value = (double)_FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
+            progressBar1.Value = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
 
             txbStatus.Text = "작업이 완료 되었습니다.";
             btClose.IsEnabled = true;
@@ -256,10 +256,10 @@ namespace EasyNamer.Etc
             _NotRename_Dest_Path_Filename.Clear();
             _NotRename_Error_Cause.Clear();
 
-            progressBar1.Minimum = (double)0;
+            progressBar1.Minimum = 0.0;
             // Both the bar's range and the loop use the FromExcel list.
-            progressBar1.Maximum = (double)_FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
-            progressBar1.Value = (double)0;
+            progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
+            progressBar1.Value = 0.0;
             double moLblval = 0;
 
             ControlDelegate moUpdator = new ControlDelegate(this.progressBar1.SetValue);
@@ -323,7 +323,7 @@ namespace EasyNamer.Etc
                 }
             }
 
-            progressBar1.Value = (double)_FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
+            progressBar1.Value = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
 
             txbStatus.Text = "작업이 완료 되었습니다.";
             btClose.IsEnabled = true;
