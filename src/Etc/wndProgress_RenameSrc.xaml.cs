@@ -76,8 +76,6 @@ namespace EasyNamer.Etc
         /// </summary>
         public void Rename_File()
         {
-            List<string> overlaped_dest_path_filename = new List<string>();
-
             // The failure lists are cleared at the start so a second call reports only its own
             // run.
             _NotRename_Src_Path_Filename.Clear();
@@ -188,8 +186,6 @@ namespace EasyNamer.Etc
         /// </summary>
         public void Rename_File_FromExcel()
         {
-            List<string> overlaped_dest_path_filename = new List<string>();
-
             _NotRename_Src_Path_Filename.Clear();
             _NotRename_Dest_Path_Filename.Clear();
             _NotRename_Error_Cause.Clear();
@@ -276,8 +272,6 @@ namespace EasyNamer.Etc
         /// </summary>
         public void Rename_File_FromTxt()
         {
-            List<string> overlaped_dest_path_filename = new List<string>();
-
             _NotRename_Src_Path_Filename.Clear();
             _NotRename_Dest_Path_Filename.Clear();
             _NotRename_Error_Cause.Clear();

@@ -188,11 +188,7 @@ namespace EasyNamer.Etc.Export_Report
                     string Infomation_text = Create_Col_Information();
                     sw.WriteLine(Infomation_text);                       //(1) Title Info
 
-                    string _2;
-
-                    _2="### " + Lang._4f41763d__ + " ###";
-
-                    sw.WriteLine(_2);                                    //(2) Title Block
+                    sw.WriteLine("### " + Lang._4f41763d__ + " ###");   //(2) Title Block
 
                     // current_line is built per row and reused. An empty list gives a file with
                     // only the two header lines.

@@ -98,8 +98,7 @@ namespace EasyNamer.Etc.Export_Report
                 return;
             }
 
-            int selIdx = lbExportFolder_Path.SelectedIndex;
-            this._ExportFolder_Path_List.RemoveAt(selIdx);
+            this._ExportFolder_Path_List.RemoveAt(lbExportFolder_Path.SelectedIndex);
 
             Listbox_Display();
         }

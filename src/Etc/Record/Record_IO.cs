@@ -167,7 +167,6 @@ namespace EasyNamer.Etc.Record
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Load_RecentRecord_FromFile(Record_Data record_data, string loading_path_filename)
         {
-            int num;
             TextBlock block;
             if (File.Exists(loading_path_filename))
             {
@@ -175,7 +174,6 @@ namespace EasyNamer.Etc.Record
                 {
                     using (StreamReader reader = new StreamReader(loading_path_filename))
                     {
-                        num = 0;
                         // Skips the version header written by Save_RecentRecord_ToFile, which this
                         // method does not check.
                         reader.ReadLine();
@@ -186,8 +184,6 @@ namespace EasyNamer.Etc.Record
                             // are appended to the existing list, so loading twice duplicates them.
                             block.Text = reader.ReadLine();
                             record_data._RecentRecordFile_List.Add(block);
-                            // The counter is kept only inside this loop and is not used after it.
-                            num = (num + 1);
                         }
                     }
                     return true;

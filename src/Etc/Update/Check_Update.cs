@@ -191,8 +191,7 @@ namespace EasyNamer.Etc.Update
         
         bool Load_Update_DataFolder()
         {
-            bool result_exists = Directory.Exists(EasyNamer.Data.Program_Setting.Basic_DataFolder_Path);
-            return result_exists;
+            return Directory.Exists(EasyNamer.Data.Program_Setting.Basic_DataFolder_Path);
         }
 
         public void Create_OptionFolder()
@@ -201,7 +200,7 @@ namespace EasyNamer.Etc.Update
             {
                 if (Directory.Exists(EasyNamer.Data.Program_Setting.Basic_DataFolder_Path) == false) //創建主要資料夾
                 {
-                    DirectoryInfo data_folder_info = Directory.CreateDirectory(EasyNamer.Data.Program_Setting.Basic_DataFolder_Path);
+                    Directory.CreateDirectory(EasyNamer.Data.Program_Setting.Basic_DataFolder_Path);
                 }
             }
             catch
@@ -251,8 +250,7 @@ namespace EasyNamer.Etc.Update
                 try
                 {
                     string time_in_file = File.ReadAllText(EasyNamer.Data.Program_Setting._Last_UpdateTime_PathFilename);
-                    DateTime datetime_in_file = DateTime_TransToDateTimeFormat(time_in_file);
-                    return datetime_in_file;
+                    return DateTime_TransToDateTimeFormat(time_in_file);
                 }
                 catch
                 {
@@ -292,9 +290,7 @@ namespace EasyNamer.Etc.Update
             int minute_DigitalNum = Convert.ToInt32(time_array[4]);
             int second_DigitalNum = Convert.ToInt32(time_array[5]);
 
-            DateTime curr_DateTime = new DateTime(year_DigitalNum,month_DigitalNum,day_DigitalNum,hour_DigitalNum,minute_DigitalNum,second_DigitalNum,DateTimeKind.Local);
-
-            return curr_DateTime;
+            return new DateTime(year_DigitalNum,month_DigitalNum,day_DigitalNum,hour_DigitalNum,minute_DigitalNum,second_DigitalNum,DateTimeKind.Local);
         }
 
         /// <summary>
