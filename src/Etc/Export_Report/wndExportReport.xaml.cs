@@ -46,7 +46,7 @@ namespace EasyNamer.Etc.Export_Report
             // moves to the browse button because that is the only way to fill it.
             if (txtSaving_PathFilename.Text == "")
             {
-                System.Windows.MessageBox.Show(Lang._64846591_Please + " " + Lang._007e6759_Choose + " " + Lang._08b61bc7_a + " " + Lang._1bfe912f_FolderType_Save + " !", ALSADEX_Language.Lang._0c01df74_Inform, MessageBoxButton.OK, MessageBoxImage.Error);
+                System.Windows.MessageBox.Show(Lang._Please + " " + Lang._Choose + " " + Lang._A + " " + Lang._Save_File + " !", ALSADEX_Language.Lang._Inform, MessageBoxButton.OK, MessageBoxImage.Error);
                 btSaving_Browse.Focus();
                 return;
             }
@@ -58,7 +58,7 @@ namespace EasyNamer.Etc.Export_Report
                 // closes with DialogResult true.
                 if (Create_Format_Txt())
                 {
-                    System.Windows.MessageBox.Show(Lang._7e66a416_Outof + " " + Lang._327ee5de_Save + Lang._1cbb7f01_Nts + " !");
+                    System.Windows.MessageBox.Show(Lang._Export + " " + Lang._File_Save + Lang._Saved_Suffix + " !");
                     if (chkOpen_SavingFolder.IsChecked == true)
                     {
                         // FileName is set only by the browse dialog, so a path typed straight into
@@ -71,7 +71,7 @@ namespace EasyNamer.Etc.Export_Report
             {
                 if (Create_Format_Excel())
                 {
-                    System.Windows.MessageBox.Show(Lang._7e66a416_Outof + " " + Lang._327ee5de_Save + Lang._1cbb7f01_Nts + " !");
+                    System.Windows.MessageBox.Show(Lang._Export + " " + Lang._File_Save + Lang._Saved_Suffix + " !");
                     if (chkOpen_SavingFolder.IsChecked == true)
                     {
                         System.Diagnostics.Process.Start(Path.GetDirectoryName(FileName) + "\\");
@@ -101,7 +101,7 @@ namespace EasyNamer.Etc.Export_Report
             if (cbSavingFile_Format.SelectedIndex == 0)
             {
                 System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-                saveFileDialog1.Title = Lang._9393294d_Save + " " + Lang._0cddf97d_As + " ";
+                saveFileDialog1.Title = Lang._Save + " " + Lang._As + " ";
                 // When the typed name has no extension, the dialog appends this one.
                 saveFileDialog1.DefaultExt = "txt";          //如果檔名沒有加副檔名，自動照過濾器名稱給與  
                 saveFileDialog1.Filter = "txt files(*.txt)|*.txt";
@@ -116,7 +116,7 @@ namespace EasyNamer.Etc.Export_Report
             else if (cbSavingFile_Format.SelectedIndex == 1)
             {
                 var saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-                saveFileDialog1.Title = Lang._9393294d_Save + " " + Lang._0cddf97d_As + " ";
+                saveFileDialog1.Title = Lang._Save + " " + Lang._As + " ";
                 saveFileDialog1.DefaultExt = "xlsx";          //如果檔名沒有加副檔名，自動照過濾器名稱給與  
                 saveFileDialog1.Filter = "Excel files(*.xlsx)|*.xlsx";
                 saveFileDialog1.FilterIndex = 0;
@@ -168,8 +168,8 @@ namespace EasyNamer.Etc.Export_Report
             chkSave_DestPureFilename.IsChecked = true;
             chkSave_OriPath.IsChecked = false;
             chkSave_DestPath.IsChecked = false;
-            cbSavingFile_Format.Items.Add(Lang._327b8fc7_To_Txt_File);
-            cbSavingFile_Format.Items.Add(Lang._8f58edbd_To_Excel_File);
+            cbSavingFile_Format.Items.Add(Lang._To_Txt_File);
+            cbSavingFile_Format.Items.Add(Lang._To_Excel_File);
             cbSavingFile_Format.SelectedIndex = 1;
             chkOpen_SavingFolder.IsChecked = true;
         }
@@ -188,7 +188,7 @@ namespace EasyNamer.Etc.Export_Report
                     string Infomation_text = Create_Col_Information();
                     sw.WriteLine(Infomation_text);                       //(1) Title Info
 
-                    sw.WriteLine("### " + Lang._4f41763d__ + " ###");   //(2) Title Block
+                    sw.WriteLine("### " + Lang._Rename_List + " ###");   //(2) Title Block
 
                     // current_line is built per row and reused. An empty list gives a file with
                     // only the two header lines.
@@ -218,7 +218,7 @@ namespace EasyNamer.Etc.Export_Report
             string str = "";
             string[] chk_str = new string[4]
             {
-                Lang._0cd8d690_Raw_Filename, Lang._47c393d3_Destination_Filename, Lang._43ec25fc_Raw_Fullpath, Lang._74728a07_Destination_Fullpath
+                Lang._Raw_Filename, Lang._Destination_Filename, Lang._Raw_Fullpath, Lang._Destination_Fullpath
             };
 
 
