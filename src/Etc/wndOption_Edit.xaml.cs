@@ -21,7 +21,7 @@ namespace EasyNamer.Etc
             PSIOClass = new Program_Setting_IO();
             InitializeComponent();
         }
-        void Window_Loaded(object setter, RoutedEventArgs getter)
+        void Window_Loaded(object sender, RoutedEventArgs e)
         {
             // Controls are filled only after loading, so the handlers are already attached. The
             // change flags can therefore be set before the user touches anything.
@@ -30,7 +30,7 @@ namespace EasyNamer.Etc
             // to the first page.
             lbOption_Kind.SelectedIndex = 0;
         }
-        void btSave_Click(object setter, RoutedEventArgs getter)
+        void btSave_Click(object sender, RoutedEventArgs e)
         {
             // With no group flagged, nothing is copied or saved, but OK still reports success to
             // the caller.
@@ -66,101 +66,101 @@ namespace EasyNamer.Etc
             DialogResult = true;
             Close();
         }
-        void btCancel_Click(object setter, RoutedEventArgs getter)
+        void btCancel_Click(object sender, RoutedEventArgs e)
         {
             // Nothing was copied into Curr_State before this point, so closing here leaves the
             // settings untouched.
             DialogResult = false;
             Close();
         }
-        void lbOption_Kind_SelectionChanged(object setter, SelectionChangedEventArgs getter)
+        void lbOption_Kind_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // This relies on the list entries and the tab pages being in the same order. Adding or
             // reordering one without the other shows the wrong page.
             tabOption.SelectedIndex = lbOption_Kind.SelectedIndex;
         }
-        void chkClearFileList_AfterRename_Checked(object setter, RoutedEventArgs getter)
+        void chkClearFileList_AfterRename_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkClearFileList_AfterRename_Unchecked(object setter, RoutedEventArgs getter)
+        void chkClearFileList_AfterRename_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkClose_PlackbackWindow_Checked(object setter, RoutedEventArgs getter)
+        void chkClose_PlackbackWindow_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkClose_PlackbackWindow_Unchecked(object setter, RoutedEventArgs getter)
+        void chkClose_PlackbackWindow_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkReadonly_Modify_Checked(object setter, RoutedEventArgs getter)
+        void chkReadonly_Modify_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkReadonly_Modify_Unchecked(object setter, RoutedEventArgs getter)
+        void chkReadonly_Modify_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkAutoFileRename_AtMacro_Checked(object setter, RoutedEventArgs getter)
+        void chkAutoFileRename_AtMacro_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkAutoFileRename_AtMacro_Unchecked(object setter, RoutedEventArgs getter)
+        void chkAutoFileRename_AtMacro_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkAutoClose_Progressbar_Checked(object setter, RoutedEventArgs getter)
+        void chkAutoClose_Progressbar_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkAutoClose_Progressbar_Unchecked(object setter, RoutedEventArgs getter)
+        void chkAutoClose_Progressbar_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkOutput_ModifyHistory_Checked(object setter, RoutedEventArgs getter)
+        void chkOutput_ModifyHistory_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkOutput_ModifyHistory_Unchecked(object setter, RoutedEventArgs getter)
+        void chkOutput_ModifyHistory_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Category = true;
         }
-        void chkDisplay_CreationTime_Checked(object setter, RoutedEventArgs getter)
+        void chkDisplay_CreationTime_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_ItemDisplay = true;
         }
-        void chkDisplay_CreationTime_Unchecked(object setter, RoutedEventArgs getter)
-        {
-            _Is_Change_ItemDisplay = true;
-        }
-
-        void chkDisplay_LastWriteTime_Checked(object setter, RoutedEventArgs getter)
+        void chkDisplay_CreationTime_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_ItemDisplay = true;
         }
 
-        private void chkDisplay_LastWriteTime_Unchecked(object setter, RoutedEventArgs getter)
+        void chkDisplay_LastWriteTime_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_ItemDisplay = true;
         }
 
-        void chkDisplay_FileSize_Checked(object setter, RoutedEventArgs getter)
+        private void chkDisplay_LastWriteTime_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_ItemDisplay = true;
         }
 
-        void chkDisplay_FileSize_Unchecked(object setter, RoutedEventArgs getter)
+        void chkDisplay_FileSize_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_ItemDisplay = true;
         }
-        void chkAuto_MinMaxNum_StringDelete1_Checked(object setter, RoutedEventArgs getter)
+
+        void chkDisplay_FileSize_Unchecked(object sender, RoutedEventArgs e)
+        {
+            _Is_Change_ItemDisplay = true;
+        }
+        void chkAuto_MinMaxNum_StringDelete1_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Other = true;
         }
 
-        void chkAuto_MinMaxNum_StringDelete1_Unchecked(object setter, RoutedEventArgs getter)
+        void chkAuto_MinMaxNum_StringDelete1_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_Other = true;
         }
