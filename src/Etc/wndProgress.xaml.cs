@@ -79,7 +79,7 @@ namespace EasyNamer.Etc
             progressBar1.Minimum = 0.0;
             progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List.Count;
             progressBar1.Value = 0.0;
-            double moLblval = 0;
+            double progress = 0;
 
             // The delegate lets progress updates go through Dispatcher.Invoke while the loop runs
             // on the UI thread.
@@ -138,10 +138,10 @@ namespace EasyNamer.Etc
 
                     // Only successful copies advance the bar. Skipped and failed items leave it
                     // where it is.
-                    moLblval++;
+                    progress++;
                     // Background priority lets pending render work run between items, so the bar
                     // repaints during the loop.
-                    this.Dispatcher.Invoke(moUpdator, DispatcherPriority.Background, ProgressBar.ValueProperty, moLblval);
+                    this.Dispatcher.Invoke(moUpdator, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
                 }
                 catch
                 {
@@ -180,7 +180,7 @@ namespace EasyNamer.Etc
             progressBar1.Minimum = 0.0;
             progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
             progressBar1.Value = 0.0;
-            double moLblval = 0;
+            double progress = 0;
 
             ControlDelegate moUpdator = new ControlDelegate(this.progressBar1.SetValue);
 
@@ -225,8 +225,8 @@ namespace EasyNamer.Etc
                         bReadonly = false;
                     }
 
-                    moLblval++;
-                    this.Dispatcher.Invoke(moUpdator, DispatcherPriority.Background, ProgressBar.ValueProperty, moLblval);
+                    progress++;
+                    this.Dispatcher.Invoke(moUpdator, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
                 }
                 catch
                 {
@@ -260,7 +260,7 @@ namespace EasyNamer.Etc
             // Both the bar's range and the loop use the FromExcel list.
             progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
             progressBar1.Value = 0.0;
-            double moLblval = 0;
+            double progress = 0;
 
             ControlDelegate moUpdator = new ControlDelegate(this.progressBar1.SetValue);
 
@@ -312,8 +312,8 @@ namespace EasyNamer.Etc
                         bReadonly = false;
                     }
 
-                    moLblval++;
-                    this.Dispatcher.Invoke(moUpdator, DispatcherPriority.Background, ProgressBar.ValueProperty, moLblval);
+                    progress++;
+                    this.Dispatcher.Invoke(moUpdator, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
                 }
                 catch
                 {

@@ -11,7 +11,7 @@ namespace EasyNamer.Etc.Calculate_StringNum
     {
         private MainWindow _Main_Wndow;
         private int _Selected_FilePath_Index = 0;
-        private string _Selected_strFilePath;
+        private string _Selected_Dest_Filename;
         private string _PureFilename;
 
         /// <summary>
@@ -55,8 +55,8 @@ namespace EasyNamer.Etc.Calculate_StringNum
 
                     // Index lvName by _ALSADEX_FileInfo_List, so the two must stay in the same
                     // order.
-                    _Selected_strFilePath = _Main_Wndow._FileInfo_List._ALSADEX_FileInfo_List[_Selected_FilePath_Index].Dest_Filename_Extension;
-                    _PureFilename = Path.GetFileNameWithoutExtension(_Selected_strFilePath);
+                    _Selected_Dest_Filename = _Main_Wndow._FileInfo_List._ALSADEX_FileInfo_List[_Selected_FilePath_Index].Dest_Filename_Extension;
+                    _PureFilename = Path.GetFileNameWithoutExtension(_Selected_Dest_Filename);
 
                     tbPureFilename.Text = _PureFilename;
 

@@ -93,7 +93,7 @@ namespace EasyNamer.Etc.Export_Report
         /// path as entry i. Items match by value, not by reference.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool Check_cbi_SameIndex(int i, MainWindow main_window)
+        private bool Check_Selected_SameItem(int i, MainWindow main_window)
         {
             for (int k = 0; k < main_window.lvName.SelectedItems.Count; k++)
             {

@@ -64,7 +64,7 @@ namespace EasyNamer.Etc.Export_Report
                         {
                             // This checks every selected item for every entry, so n entries with m
                             // selected items cost n*m comparisons.
-                            if (Check_cbi_SameIndex(i, main_window))                           //若在檔案清單中的檔名，為選取的檔名，則執行以下
+                            if (Check_Selected_SameItem(i, main_window))                           //若在檔案清單中的檔名，為選取的檔名，則執行以下
                             {
                                 src_file = main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Path + @"\" + main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Filename_Extension;    //comb fullpath
                                 dest_file = main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Path + @"\" + main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;    //comb fullpath
@@ -92,7 +92,7 @@ namespace EasyNamer.Etc.Export_Report
         /// This is the same value-based selection match as in Export_ExcelFile.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool Check_cbi_SameIndex(int i, MainWindow main_window)
+        private bool Check_Selected_SameItem(int i, MainWindow main_window)
         {
             for (int k = 0; k < main_window.lvName.SelectedItems.Count; k++)
             {
