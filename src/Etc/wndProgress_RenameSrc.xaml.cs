@@ -360,7 +360,7 @@ namespace EasyNamer.Etc
         void btClose_Click(object sender, RoutedEventArgs e)
         {
             this.DialogResult = true;
-            if (this != null) this.Close();
+            this.Close();
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace EasyNamer.Etc.Export_Report
             // moves to the browse button because that is the only way to fill it.
             if (txtSaving_PathFilename.Text == "")
             {
-                System.Windows.MessageBox.Show(Lang._Please + " " + Lang._Choose + " " + Lang._A + " " + Lang._Save_File + " !", ALSADEX_Language.Lang._Inform, MessageBoxButton.OK, MessageBoxImage.Error);
+                System.Windows.MessageBox.Show(Lang._Please + " " + Lang._Choose + " " + Lang._A + " " + Lang._Save_File + " !", Lang._Inform, MessageBoxButton.OK, MessageBoxImage.Error);
                 btSaving_Browse.Focus();
                 return;
             }
