@@ -313,8 +313,7 @@ namespace EasyNamer.Etc.Update
         {
             // Every digit in the title is joined, so "v1.2.3" becomes 123; a title with no digits
             // throws, as the empty string does not convert.
-            string _Curr_VersionNum = Regex.Replace(_tbMainwindow_Title, @"[^\d]", ""); // keep its numbers
-            _Curr_Version_Num = Convert.ToInt32(_Curr_VersionNum);
+            _Curr_Version_Num = Convert.ToInt32(Regex.Replace(_tbMainwindow_Title, @"[^\d]", "")); // keep its numbers
         }
 
         bool Is_NeedUpdate()
