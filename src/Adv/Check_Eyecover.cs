@@ -16,14 +16,14 @@ namespace EasyNamer.Adv
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Check_Eyecover()
         {
-            Dr5vOlNsqSpNC9bBgL.WwwuHuHw0oDrbpwYDi.uwIkwlEzuu8l6();
-            this._Homepage_Url = Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(66282);
-            this._AdvConfig_Url = Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(66398);
-            this._Adv_Folder = Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(66538);
-            this._Last_AdvTime_PathFilename = Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(66634);
+            EasyNamer.Runtime.Constructor_Hook.Enter();
+            this._Homepage_Url = EasyNamer.Runtime.Hidden_Strings.Get(66282);
+            this._AdvConfig_Url = EasyNamer.Runtime.Hidden_Strings.Get(66398);
+            this._Adv_Folder = EasyNamer.Runtime.Hidden_Strings.Get(66538);
+            this._Last_AdvTime_PathFilename = EasyNamer.Runtime.Hidden_Strings.Get(66634);
             // Default promotion interval is one day. A successful server read can replace it.
             this._Allow_Adv_DaySpan = 1.0;
-            this._Last_HomepageTime_PathFilename = Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(66762);
+            this._Last_HomepageTime_PathFilename = EasyNamer.Runtime.Hidden_Strings.Get(66762);
             // The home page is due at most every 15 days.
             this._Allow_Homepage_DaySpan = 15.0;
         }
@@ -48,9 +48,9 @@ namespace EasyNamer.Adv
                 // SelectNodes returns null when nothing matches, and the catch below absorbs that.
                 // Any download, parse or conversion failure leaves the previous interval
                 // unchanged.
-                foreach (HtmlNode htmlNode in htmlDocument.DocumentNode.SelectNodes(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(53516)))
+                foreach (HtmlNode htmlNode in htmlDocument.DocumentNode.SelectNodes(EasyNamer.Runtime.Hidden_Strings.Get(53516)))
                 {
-                    num = Convert.ToDouble(htmlNode.Attributes[Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(53530)].Value);
+                    num = Convert.ToDouble(htmlNode.Attributes[EasyNamer.Runtime.Hidden_Strings.Get(53530)].Value);
                     this._Allow_Adv_DaySpan = num / 24.0;
                 }
             }
@@ -146,7 +146,7 @@ namespace EasyNamer.Adv
         {
             try
             {
-                string filename = Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(66838);
+                string filename = EasyNamer.Runtime.Hidden_Strings.Get(66838);
                 string arguments = url;
                 // Arguments is the URL as given, with no quoting.
                 ProcessStartInfo startInfo = new ProcessStartInfo(filename)
@@ -213,7 +213,7 @@ namespace EasyNamer.Adv
                 DateTime dateTime;
                 try
                 {
-                    FileInfo fileInfo = new FileInfo(System.Windows.Forms.Application.StartupPath + Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(53540));
+                    FileInfo fileInfo = new FileInfo(System.Windows.Forms.Application.StartupPath + EasyNamer.Runtime.Hidden_Strings.Get(53540));
                     DateTime lastWriteTime = fileInfo.LastWriteTime;
                     dateTime = lastWriteTime.ToLocalTime();
                     // The seed is written with Format_LogTime, the layout Parse_LogTime reads back.
@@ -338,7 +338,7 @@ namespace EasyNamer.Adv
             string str4 = dtCmdNow.Hour.ToString();
             string str5 = dtCmdNow.Minute.ToString();
             string str6 = dtCmdNow.Second.ToString();
-            return str + Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(53572) + str2 + Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(53572) + str3 + Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(53578) + str4 + Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(17894) + str5 + Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(17894) + str6;
+            return str + EasyNamer.Runtime.Hidden_Strings.Get(53572) + str2 + EasyNamer.Runtime.Hidden_Strings.Get(53572) + str3 + EasyNamer.Runtime.Hidden_Strings.Get(53578) + str4 + EasyNamer.Runtime.Hidden_Strings.Get(17894) + str5 + EasyNamer.Runtime.Hidden_Strings.Get(17894) + str6;
         }
 
         public double Curr_DaySpan;

@@ -216,7 +216,7 @@ namespace EasyNamer.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ALSADEX_FileInfo()
         {
-            Dr5vOlNsqSpNC9bBgL.WwwuHuHw0oDrbpwYDi.uwIkwlEzuu8l6();
+            EasyNamer.Runtime.Constructor_Hook.Enter();
         }
 
         private string _Ori_Pure_Filename;

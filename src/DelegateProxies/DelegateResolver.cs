@@ -26,13 +26,13 @@ namespace DelegateProxies
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DelegateResolver()
 		{
-			Dr5vOlNsqSpNC9bBgL.WwwuHuHw0oDrbpwYDi.uwIkwlEzuu8l6();
+			EasyNamer.Runtime.Constructor_Hook.Enter();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static DelegateResolver()
 		{
-			Dr5vOlNsqSpNC9bBgL.WwwuHuHw0oDrbpwYDi.uwIkwlEzuu8l6();
+			EasyNamer.Runtime.Constructor_Hook.Enter();
 			DelegateResolver._Module = typeof(DelegateResolver).Assembly.ManifestModule;
 		}
 

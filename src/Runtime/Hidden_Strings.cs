@@ -1,24 +1,24 @@
-namespace Dr5vOlNsqSpNC9bBgL
+namespace EasyNamer.Runtime
 {
 	/// <summary>
 	/// Called at the start of constructors; it does nothing.
 	/// </summary>
-	internal class WwwuHuHw0oDrbpwYDi
+	internal class Constructor_Hook
 	{
-		public static void uwIkwlEzuu8l6()
+		public static void Enter()
 		{
 		}
 	}
 }
 
-namespace Fs91Loiev7c3Gh1JhB
+namespace EasyNamer.Runtime
 {
 	/// <summary>
 	/// Hidden strings: every id gives an empty string, nothing is decoded.
 	/// </summary>
-	internal class MB8wqsWNjbIleTSQ4e
+	internal class Hidden_Strings
 	{
-		public static string uCAqWA5Eeo(int id)
+		public static string Get(int id)
 		{
 			return string.Empty;
 		}

@@ -38,7 +38,7 @@ namespace EasyNamer.Data.Excel
         [MethodImpl(MethodImplOptions.NoInlining)]
         public One_Excel_Filename()
         {
-            Dr5vOlNsqSpNC9bBgL.WwwuHuHw0oDrbpwYDi.uwIkwlEzuu8l6();
+            EasyNamer.Runtime.Constructor_Hook.Enter();
             // Both names start empty rather than null, so an unfilled pair can be compared or
             // trimmed without null checks.
             this._Src_Filename = "";

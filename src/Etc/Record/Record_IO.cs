@@ -25,7 +25,7 @@ namespace EasyNamer.Etc.Record
                         // compares unequal and returns false.
                         str = reader.ReadLine();
                     }
-                    if (str == Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56062))
+                    if (str == EasyNamer.Runtime.Hidden_Strings.Get(56062))
                     {
                         return true;
                     }
@@ -35,7 +35,7 @@ namespace EasyNamer.Etc.Record
             }
             catch (Exception exception)
             {
-                MessageBox.Show(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56072) + exception.ToString());
+                MessageBox.Show(EasyNamer.Runtime.Hidden_Strings.Get(56072) + exception.ToString());
                 return false;
             }
         }
@@ -51,12 +51,12 @@ namespace EasyNamer.Etc.Record
                 {
                     // The header written here must match the value Check_Version_OfRecordFile
                     // compares against, or a freshly saved file will fail its own version check.
-                    writer.WriteLine(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56062));
+                    writer.WriteLine(EasyNamer.Runtime.Hidden_Strings.Get(56062));
                     // Each record is preceded by a fixed separator line; the loader skips exactly
                     // one line before each record, so the separator must stay a single line.
                     for (int j = 0; j < record_data._Record_List.Count; j++)
                     {
-                        writer.WriteLine(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56134));
+                        writer.WriteLine(EasyNamer.Runtime.Hidden_Strings.Get(56134));
                         this.Write_OneRecord(record_data, j, writer);
                     }
                     return true;
@@ -64,7 +64,7 @@ namespace EasyNamer.Etc.Record
             }
             catch (Exception exception)
             {
-                MessageBox.Show(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56166) + exception.ToString());
+                MessageBox.Show(EasyNamer.Runtime.Hidden_Strings.Get(56166) + exception.ToString());
                 return false;
             }
         }
@@ -103,7 +103,7 @@ namespace EasyNamer.Etc.Record
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56214) + exception.ToString());
+                    MessageBox.Show(EasyNamer.Runtime.Hidden_Strings.Get(56214) + exception.ToString());
                     return false;
                 }
             }
@@ -122,7 +122,7 @@ namespace EasyNamer.Etc.Record
                     {
                         str = reader.ReadLine();
                     }
-                    if (str == Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56270))
+                    if (str == EasyNamer.Runtime.Hidden_Strings.Get(56270))
                     {
                         return true;
                     }
@@ -132,7 +132,7 @@ namespace EasyNamer.Etc.Record
             }
             catch (Exception exception)
             {
-                MessageBox.Show(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56278) + exception.ToString());
+                MessageBox.Show(EasyNamer.Runtime.Hidden_Strings.Get(56278) + exception.ToString());
                 return false;
             }
         }
@@ -147,7 +147,7 @@ namespace EasyNamer.Etc.Record
                     // The recent-file list uses its own header, separate from the record-file
                     // header, so the two file types are not mistaken for each other by the version
                     // checks.
-                    writer.WriteLine(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56270));
+                    writer.WriteLine(EasyNamer.Runtime.Hidden_Strings.Get(56270));
                     for (int j = 0; j < record_data._RecentRecordFile_List.Count; j++)
                     {
                         // One path per line; a Text containing a line break would split into two
@@ -159,7 +159,7 @@ namespace EasyNamer.Etc.Record
             }
             catch (Exception exception)
             {
-                MessageBox.Show(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56354) + exception.ToString());
+                MessageBox.Show(EasyNamer.Runtime.Hidden_Strings.Get(56354) + exception.ToString());
                 return false;
             }
         }
@@ -190,7 +190,7 @@ namespace EasyNamer.Etc.Record
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show(Fs91Loiev7c3Gh1JhB.MB8wqsWNjbIleTSQ4e.uCAqWA5Eeo(56414) + exception.ToString());
+                    MessageBox.Show(EasyNamer.Runtime.Hidden_Strings.Get(56414) + exception.ToString());
                     return false;
                 }
             }
