@@ -584,7 +584,7 @@ namespace EasyNamer
 
         #region ■■■■■ [자주 쓰는 폴더 버튼] ■■■■■ 
 
-        private void btThread_face_1(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_1(object sender, RoutedEventArgs e)
         {
             // The favourite list is 0-based. Button n replays entry n-1 and does nothing when
             // fewer than n entries exist.
@@ -601,7 +601,7 @@ namespace EasyNamer
         }
 
 
-        private void btThread_face_2(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_2(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 2) { return; }
 
@@ -612,7 +612,7 @@ namespace EasyNamer
         }
 
 
-        private void btThread_face_3(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_3(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 3) { return; }
 
@@ -622,7 +622,7 @@ namespace EasyNamer
             playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
-        private void btThread_face_4(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_4(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 4) { return; }
 
@@ -632,7 +632,7 @@ namespace EasyNamer
             playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
-        private void btThread_face_5(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_5(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 5) { return; }
 
@@ -643,7 +643,7 @@ namespace EasyNamer
         }
 
 
-        private void btThread_face_6(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_6(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 6) { return; }
 
@@ -653,7 +653,7 @@ namespace EasyNamer
             playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
-        private void btThread_face_7(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_7(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 7) { return; }
 
@@ -664,7 +664,7 @@ namespace EasyNamer
         }
 
 
-        private void btThread_face_8(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_8(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 8) { return; }
 
@@ -674,7 +674,7 @@ namespace EasyNamer
             playback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
 
-        private void btThread_face_9(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_9(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 9) { return; }
 
@@ -685,7 +685,7 @@ namespace EasyNamer
         }
 
 
-        private void btThread_face_10(object sender, RoutedEventArgs e)
+        private void Playback_Faverite_10(object sender, RoutedEventArgs e)
         {
             if (Faverite_Data._Faverite_PathFilename_List.Count < 10) { return; }
 

@@ -761,16 +761,16 @@ namespace EasyNamer
         private void AddFolder_3_Executed(object sender, ExecutedRoutedEventArgs e) { btAddFolder3_Click(sender, e); }
         private void btNum_ToDigitNum_Executed(object sender, ExecutedRoutedEventArgs e) { btNum_ToDigitNum_Click(sender, e); }
         private void btMove_String_Executed(object sender, ExecutedRoutedEventArgs e) { btMove_String_Click(sender, e); }
-        private void Faverite_1_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_1(sender, e); }
-        private void Faverite_2_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_2(sender, e); }
-        private void Faverite_3_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_3(sender, e); }
-        private void Faverite_4_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_4(sender, e); }
-        private void Faverite_5_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_5(sender, e); }
-        private void Faverite_6_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_6(sender, e); }
-        private void Faverite_7_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_7(sender, e); }
-        private void Faverite_8_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_8(sender, e); }
-        private void Faverite_9_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_9(sender, e); }
-        private void Faverite_10_Executed(object sender, ExecutedRoutedEventArgs e) { btThread_face_10(sender, e); }
+        private void Faverite_1_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_1(sender, e); }
+        private void Faverite_2_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_2(sender, e); }
+        private void Faverite_3_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_3(sender, e); }
+        private void Faverite_4_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_4(sender, e); }
+        private void Faverite_5_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_5(sender, e); }
+        private void Faverite_6_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_6(sender, e); }
+        private void Faverite_7_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_7(sender, e); }
+        private void Faverite_8_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_8(sender, e); }
+        private void Faverite_9_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_9(sender, e); }
+        private void Faverite_10_Executed(object sender, ExecutedRoutedEventArgs e) { Playback_Faverite_10(sender, e); }
         private void btIncrease_Number_Executed(object sender, ExecutedRoutedEventArgs e) { btIncrease_Number_Click(sender, e); }
         private void btProcess_Space_Executed(object sender, ExecutedRoutedEventArgs e) { btProcess_Space_Click(sender, e); }
         private void btRegular_Expression_Executed(object sender, ExecutedRoutedEventArgs e) { btRegularExpression_Click(sender, e); }
