@@ -478,7 +478,7 @@ namespace EasyNamer
 
 
 
-        private void btRenameFolder_Click(object sender, RoutedEventArgs e)
+        private void btRun_MouseWiggler_Click(object sender, RoutedEventArgs e)
         {
             // A helper program is launched only if it sits next to the executable. Otherwise the
             // user is told where to place it.
@@ -494,7 +494,7 @@ namespace EasyNamer
             }
         }
 
-        private void btCreate_Folder_Click(object sender, RoutedEventArgs e)
+        private void btRun_MapkeyToMouse_Click(object sender, RoutedEventArgs e)
         {
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\mapkeyToMouse.exe"))
             {
@@ -509,7 +509,7 @@ namespace EasyNamer
         }
 
 
-        private void btRename_MP3_Click(object sender, RoutedEventArgs e)
+        private void btRun_MapkeyToKeybd_Click(object sender, RoutedEventArgs e)
         {
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\mapkeyToKeybd.exe"))
             {
@@ -523,7 +523,7 @@ namespace EasyNamer
             }
         }
 
-        private void btRename_Photo_Click(object sender, RoutedEventArgs e)
+        private void btRun_MapkeyToCombin_Click(object sender, RoutedEventArgs e)
         {
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\mapkeyToCombin.exe"))
             {
