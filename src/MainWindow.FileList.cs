@@ -415,13 +415,13 @@ namespace EasyNamer
         #region ■■■■■ [Ribbon 알고리즘 버튼] ■■■■■
 
         /// <summary>
-        /// Disables every editing command at once. Enable_Controls_Off reverses this.
+        /// Disables every editing command at once. Enable_Controls reverses this.
         /// </summary>
-        private void Disable_Controls_On()
+        private void Disable_Controls()
         {
             btSort.IsEnabled = false;
             btOriginally.IsEnabled = false;
-            // Undo and redo are turned off here, but Enable_Controls_Off does not turn them back
+            // Undo and redo are turned off here, but Enable_Controls does not turn them back
             // on, so their enabling depends on other code.
             btUndo.IsEnabled = false;
             btRedo.IsEnabled = false;
@@ -472,7 +472,7 @@ namespace EasyNamer
         /// <summary>
         /// Re-enables the editing commands except btUndo and btRedo.
         /// </summary>
-        public void Enable_Controls_Off()
+        public void Enable_Controls()
         {
             btSort.IsEnabled = true;
             btOriginally.IsEnabled = true;

@@ -417,7 +417,7 @@ namespace EasyNamer
 
                 //SelectionChanged가 일어났을 때 컨트롤 활성화하면 다시 원복되기 때문에
                 //BtExecuteModify_Click 실행 후 SelectionChanged에서 컨트롤 Off 상태를 실행시킴.
-                Enable_Controls_Off();
+                Enable_Controls();
 
 
 

@@ -435,7 +435,7 @@ namespace EasyNamer
                 Add_NewFileInfo_ToList(Sources);
 
                 // 버튼 On
-                Enable_Controls_Off();
+                Enable_Controls();
 
                 // 목록 출력
                 lvName.Items.Refresh();
@@ -483,7 +483,7 @@ namespace EasyNamer
             Data.Program_Setting.Src_File_Path = Path.GetDirectoryName(dlgFile.FileNames[0]);
 
             // 버튼 On/Off
-            Enable_Controls_Off();
+            Enable_Controls();
 
             // 목록 출력
             lvName.Items.Refresh();
@@ -534,7 +534,7 @@ namespace EasyNamer
                 Data.Program_Setting.Src_Folder_Path = dlgFolder_Src.SelectedPath;
 
                 // 버튼 On/Off
-                Enable_Controls_Off();
+                Enable_Controls();
 
                 // 목록 출력
                 lvName.Items.Refresh();
@@ -596,7 +596,7 @@ namespace EasyNamer
                 }
 
                 // 버튼 On/Off
-                Enable_Controls_Off();
+                Enable_Controls();
 
                 // 목록 출력
                 lvName.Items.Refresh();
@@ -652,7 +652,7 @@ namespace EasyNamer
                 Add_NewFileInfo_ToList(folderDlg._Selected__PathFilename_Arr);
 
                 // 버튼 On/Off
-                Enable_Controls_Off();
+                Enable_Controls();
 
                 // 목록 출력
                 lvName.Items.Refresh();

@@ -318,11 +318,11 @@ namespace EasyNamer
         {
             if (_Work_State == Work_State.Null)
             {
-                Disable_Controls_On();
+                Disable_Controls();
             }
             else
             {
-                Enable_Controls_Off();
+                Enable_Controls();
             }
         }
         /// <summary>

@@ -693,7 +693,7 @@ namespace EasyNamer.Etc.Record
             }
 
             // 메인윈도우 >> 작업 좀 했음
-            _Main_Window.Enable_Controls_Off();
+            _Main_Window.Enable_Controls();
             // The view is refreshed after all folders are added, so the list redraws once.
             _Main_Window.lvName.Items.Refresh();
 
