@@ -161,7 +161,7 @@ namespace EasyNamer
                 {
                     // The key string is converted before the switch, so every enabled index pays
                     // for the conversion, including indices that fall through to default.
-                    var keyUsed = Get_PreKey_Of_KeyTwins(Hot_Key._NormalKey_List[i]);
+                    var keyUsed = Get_Key_Of_NormalKey(Hot_Key._NormalKey_List[i]);
                     // The modifier is looked up by slot index, not by key string. The modifier
                     // setting for slot i must stay paired with key string i.
                     var modifierKey = Get_ModifierKey_Combi(i);

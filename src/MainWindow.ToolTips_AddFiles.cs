@@ -233,7 +233,7 @@ namespace EasyNamer
         /// Maps the app's own key enum onto the WPF Key enum. Number_0 to Number_9 become the
         /// top-row keys D0–D9, not the numeric keypad keys.
         /// </summary>
-        private Key Get_PreKey_Of_KeyTwins(EasyNamer.Etc.ShortCutKey.NormalKey key_Enum)
+        private Key Get_Key_Of_NormalKey(EasyNamer.Etc.ShortCutKey.NormalKey key_Enum)
         {
             // Any enum value without a case falls back to Key.A, so a newly added NormalKey member
             // quietly binds to A until a case is written for it.
