@@ -8,6 +8,7 @@ using System.Windows.Threading;
 using System.Windows.Interop;
 using System.Windows.Automation.Peers;
 using EasyNamer.Etc;
+using EasyNamer.Etc.ShortCutKey;
 using System.Linq;
 
 //=========================================================================================
@@ -46,151 +47,151 @@ namespace EasyNamer
                 // only the hotkey text as their whole tooltip.
                 switch (keyNum)
                 {
-                    case 0:
+                    case (int)ShortCutKeyType.Shortcut_AddFile:
                         this.btAddFile.ToolTipTitle = "파일 추가" + txtHotkey + " ";
                         this.btAddFile.ToolTipDescription = "파일을 선택해 작업 파일목록에 추가한다.";
                         break;
-                    case 1:
+                    case (int)ShortCutKeyType.Shortcut_AddFolder:
                         this.btAddFolder1.ToolTipTitle = "폴더 추가" + txtHotkey + " ";
                         this.btAddFolder1.ToolTipDescription = "한개의 대상폴더를 선택해  \r\n" +
                                                                "작업 파일목록에 추가한다.";
                         break;
-                    case 2:
+                    case (int)ShortCutKeyType.Shortcut_Undo:
                         this.btUndo.ToolTipTitle = "취소하기" + txtHotkey + " ";
                         this.btUndo.ToolTipDescription = "각 변경 단계를 거슬러 되돌린다.";
                         break;
-                    case 3:
+                    case (int)ShortCutKeyType.Shortcut_Redo:
                         this.btRedo.ToolTipTitle = "다시하기" + txtHotkey + " ";
                         this.btRedo.ToolTipDescription = "각 변경 단계를 다시 진행한다.";
                         break;
-                    case 4:
+                    case (int)ShortCutKeyType.Shortcut_Up:
                         this.btUp.ToolTipTitle = "위로 이동" + txtHotkey + " ";
                         this.btUp.ToolTipDescription = "선택한 파일/폴더를 한 칸 위로 이동한다.";
                         break;
-                    case 5:
+                    case (int)ShortCutKeyType.Shortcut_Down:
                         this.btDown.ToolTipTitle = "아래로 이동" + txtHotkey + " ";
                         this.btDown.ToolTipDescription = "선택한 파일/폴더를 한 칸 아래으로 이동한다.";
                         break;
-                    case 6:
+                    case (int)ShortCutKeyType.Shortcut_SortList:
                         this.btSort.ToolTipTitle = "리스트 정렬" + txtHotkey + " ";
                         this.btSort.ToolTipDescription = "오름차순/내림차순으로 리스트를 정렬한다.\n" +
                                                          "제일 왼쪽부터 차례대로 정렬한다.";
                         break;
-                    case 7:
+                    case (int)ShortCutKeyType.Shortcut_SelectedDelete:
                         this.btDeleteOne.ToolTipTitle = "목록에서 제외" + txtHotkey + " ";
                         this.btDeleteOne.ToolTipDescription = "선택한 파일/폴더를 목록에서 제외시킨다.";
                         break;
-                    case 8:
+                    case (int)ShortCutKeyType.Shortcut_AllDelete:
                         this.btDeleteAll.ToolTipTitle = "전부 제거" + txtHotkey + " ";
                         this.btDeleteAll.ToolTipDescription = "리스트의 파일/폴더를 전부 제거한다.";
                         break;
-                    case 9:
+                    case (int)ShortCutKeyType.Shortcut_OpenSavingFolder:
                         this.btOpen_SavingFolder.ToolTipTitle = "폴더 열기" + txtHotkey + " ";
                         this.btOpen_SavingFolder.ToolTipDescription = "작업 파일이 있는 폴더를 윈도우 탐색기로 연다.";
                         break;
-                    case 10:
+                    case (int)ShortCutKeyType.Shortcut_Run:
                         this.btExecuteModify.ToolTipTitle = "변경 저장" + txtHotkey + " ";
                         this.btExecuteModify.ToolTipDescription = "대상화일의 변경된 이름을 실제로 저장한다.\n" +
                                                                   "단축키: Ctrl + S";
                         break;
-                    case 11:
+                    case (int)ShortCutKeyType.Shortcut_Exit:
                         this.btExit.ToolTipTitle = "나가기" + txtHotkey + " ";
                         this.btExit.ToolTipDescription = "프로그램을 마침";
                         break;
-                    case 12:
+                    case (int)ShortCutKeyType.Shortcut_BtReplace_String:
                        this.btReplace_String.ToolTip = txtHotkey;
                        break;
-                    case 13:
+                    case (int)ShortCutKeyType.Shortcut_BtAdd_Start_String:
                         this.btAdd_Start_String.ToolTip = txtHotkey;
                         break;
-                    case 14:
+                    case (int)ShortCutKeyType.Shortcut_BtAdd_Last_String:
                         this.btAdd_Last_String.ToolTip = txtHotkey;
                         break;
-                    case 15:
+                    case (int)ShortCutKeyType.Shortcut_BtDelete_All_String:
                         this.btDelete_String.ToolTip = txtHotkey;
                         break;
-                    case 16:
+                    case (int)ShortCutKeyType.Shortcut_BtDelete_Range_String1:
                         this.btDelete_Range_String1.ToolTip = txtHotkey;
                         break;
-                    case 17:
+                    case (int)ShortCutKeyType.Shortcut_BtDelete_Range_String2:
                         this.btDelete_Range_String2.ToolTip = txtHotkey;
                         break;
-                    case 18:
+                    case (int)ShortCutKeyType.Shortcut_BtSplit_String:
                         this.btSplit_String.ToolTip = txtHotkey;
                         break;
-                    case 19:
+                    case (int)ShortCutKeyType.Shortcut_BtAdd_Number:
                         this.btAdd_Number.ToolTip = txtHotkey;
                         break;
-                    case 20:
+                    case (int)ShortCutKeyType.Shortcut_BtChangeUpperLowerCase:
                         this.btChangeUpperLowerCase.ToolTip = txtHotkey;
                         break;
-                    case 21:
+                    case (int)ShortCutKeyType.Shortcut_BtChangeLocation:
                         this.btChangeLocation.ToolTip = txtHotkey;
                         break;
-                    case 22:
+                    case (int)ShortCutKeyType.Shortcut_BtLanguage_Translate:
                         this.btLnaguage_Translatie.ToolTip = txtHotkey;
                         break;
-                    case 23:
+                    case (int)ShortCutKeyType.Shortcut_BtTitleToFilename:
                         this.btTitleToFilename.ToolTip = txtHotkey;
                         break;
-                    case 24:
+                    case (int)ShortCutKeyType.Shortcut_BtAdd_Folder_Before:
                         this.btAdd_Folder_Before.ToolTip = txtHotkey;
                         break;
-                    case 25:
+                    case (int)ShortCutKeyType.Shortcut_BtAdd_Folder_After:
                         this.btAdd_Folder_After.ToolTip = txtHotkey;
                         break;
-                    case 26:
+                    case (int)ShortCutKeyType.Shortcut_BtAdd_Extension:
                         this.btAdd_Extension.ToolTip = txtHotkey;
                         break;
-                    case 27:
+                    case (int)ShortCutKeyType.Shortcut_BtModify_Extension:
                         this.btModify_Extension.ToolTip = txtHotkey;
                         break;
-                    case 28:
+                    case (int)ShortCutKeyType.Shortcut_BtDelete_Extension:
                         this.btDelete_Extension.ToolTip = txtHotkey;
                         break;
-                    case 29:
+                    case (int)ShortCutKeyType.Shortcut_BtModify_Direct:
                         this.btModify_Direct.ToolTip = txtHotkey;
                         break;
-                    case 30:
+                    case (int)ShortCutKeyType.Shortcut_BtLoadFromExcel:
                         this.btLoadFromExcel.ToolTip = txtHotkey;
                         break;
-                    case 31:
+                    case (int)ShortCutKeyType.Shortcut_BtLoadFromTxt:
                         this.btLoadFromTxt.ToolTip = txtHotkey;
                         break;
-                    case 32:
+                    case (int)ShortCutKeyType.Shortcut_btInsert_String:
                         this.btInsert_String.ToolTip = txtHotkey;
                         break;
-                    case 33:
+                    case (int)ShortCutKeyType.Shortcut_btDateTime_ToFilename:
                         this.btDateTime_ToFilename.ToolTip = txtHotkey;
                         break;
-                    case 34:
+                    case (int)ShortCutKeyType.Shortcut_AddFolder_2:
                         this.btAddFolder2.ToolTipTitle = "하부 폴더" + txtHotkey + " ";
                         this.btAddFolder2.ToolTipDescription = "대상폴더의 하부폴더 목록을 한번의 대화상자로  " +
                                                                "작업 파일목록에 추가한다.";
                         break;
-                    case 35:
+                    case (int)ShortCutKeyType.Shortcut_AddFolder_3:
                         this.btAddFolder3.ToolTipTitle = "폴더 다중지정" + txtHotkey +  " ";
                         this.btAddFolder3.ToolTipDescription = "대상 폴더를 다중으로 선택해  \r\n" +
                                                                "작업 파일목록에 추가한다.";
                         break;
-                    case 36:
+                    case (int)ShortCutKeyType.Shortcut_btNum_ToDigitNum:
                         this.btNum_ToDigitNum.ToolTip = txtHotkey;
                         break;
-                    case 37:
+                    case (int)ShortCutKeyType.Shortcut_btMove_String:
                         this.btMove_String.ToolTip = txtHotkey;
                         break;
                     // Slots 38–47 and any slot past 51 have no case and fall to default, so they
                     // leave the button's design-time tooltip untouched.
-                    case 48:
+                    case (int)ShortCutKeyType.Shortcut_btIncrease_Number:
                         this.btIncrease_Number.ToolTip = txtHotkey;
                         break;
-                    case 49:
+                    case (int)ShortCutKeyType.Shortcut_btProcess_Space:
                         this.btProcess_Space.ToolTip = txtHotkey;
                         break;
-                    case 50:
+                    case (int)ShortCutKeyType.Shortcut_btRegular_Expression:
                         this.btRegularExpression.ToolTip = txtHotkey;
                         break;
-                    case 51:
+                    case (int)ShortCutKeyType.Shortcut_BtModify_Direct_2:
                         this.btModify_Direct_2.ToolTip = txtHotkey;
                         break;
                     // 나머지는 디자인 시 툴박스에서 직접 설정한다.
