@@ -21,10 +21,10 @@ namespace EasyNamer.Data
             // All four probes run before any branch is taken, so every probe location is created
             // and written to even when the first one wins. Each probe's folder other than the
             // chosen data folder is then removed again through Delete_WritbleTest_FolderFile.
-            bool chk_1 = Is_WritableLocation4();
-            bool chk_2 = Is_WritableBasicDocuLocation2();
-            bool chk_3 = Is_WritableBasicDocuLocation1();
-            bool chk_4 = Is_WritableLocation3();
+            bool chk_1 = Is_Writable_DDriveLocation();
+            bool chk_2 = Is_Writable_LocalAppDataLocation();
+            bool chk_3 = Is_Writable_PersonalLocation();
+            bool chk_4 = Is_Writable_CDriveLocation();
 
             // The order of preference is D:\SollaVex, then LocalApplicationData\SollaVex, then
             // Personal\SollaVex, then C:\SollaVex. If no probe succeeds, C:\SollaVex is still used
@@ -69,7 +69,7 @@ namespace EasyNamer.Data
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool Is_WritableBasicDocuLocation1()
+        private bool Is_Writable_PersonalLocation()
         {
             string doc_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\SollaVex";
             string test_file_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + @"\Program_Setting.Locationtest.txt";
@@ -166,7 +166,7 @@ namespace EasyNamer.Data
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool Is_WritableBasicDocuLocation2()
+        private bool Is_Writable_LocalAppDataLocation()
         {
             string doc_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\SollaVex";
             // Here too the test file sits directly under LocalApplicationData, outside the probe
@@ -257,7 +257,7 @@ namespace EasyNamer.Data
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool Is_WritableLocation3()
+        private bool Is_Writable_CDriveLocation()
         {
             string location_path = @"C:\SollaVex";
             // For the drive-root probes, the test file lies inside the probe folder, so the
@@ -348,7 +348,7 @@ namespace EasyNamer.Data
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool Is_WritableLocation4()
+        private bool Is_Writable_DDriveLocation()
         {
             string location_path = @"D:\SollaVex";
             string test_file_path = @"D:\SollaVex\Program_Setting.Locationtest.txt";
