@@ -133,17 +133,17 @@ namespace EasyNamer.Precess_File
             Etc.Modify_History.OneModifyHistory w_tmpData2 = new Etc.Modify_History.OneModifyHistory();
             // The history entry is saved even when work recording is off. Only the replay record
             // depends on _Work_Record_OnOff.
-            w_tmpData2._Kind = EasyNamer.Data.Language_Str._Member2_Modify_History_Popup_Member6;
-            w_tmpData2._Title = EasyNamer.Data.Language_Str._FileInfo_Functions_String23;
+            w_tmpData2._Kind = EasyNamer.Data.Language_Str._ModifyHistory_Kind_Rename;
+            w_tmpData2._Title = EasyNamer.Data.Language_Str._FileTimeToFilename_Title;
             // The description follows the same mode that chose the translation above, so the
             // history text matches the time that was written.
             if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode ==Data.FileTimeToFilenameMode.Creation_DateTime)
             {
-                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileInfo_Functions_String16;
+                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileTimeToFilename_CreationTime_Contents;
             }
             else if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode == Data.FileTimeToFilenameMode.Modify_DateTime)
             {
-                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileInfo_Functions_String20;
+                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileTimeToFilename_LastWriteTime_Contents;
             }
 
             this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(w_tmpData2);
@@ -209,7 +209,7 @@ namespace EasyNamer.Precess_File
             // discarded rather than just the bad character.
             if ( Filename_IlledCharacters( txtPrefix_Index.Text) == true)
             {
-                MessageBox.Show(EasyNamer.Data.Language_Str._String03, EasyNamer.Data.Language_Str._String04, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show(EasyNamer.Data.Language_Str._Filename_IllegalChar_Message, EasyNamer.Data.Language_Str._Notice_Caption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 // Clearing the text raises TextChanged again. An empty string holds none of the
                 // characters, so the handler stops there.
                 txtPrefix_Index.Text = "";
@@ -348,11 +348,11 @@ namespace EasyNamer.Precess_File
             // The item order fixes the indexes: 0 maps to creation time and 1 to last-write time
             // in cbDateTime_Kind_SelectionChanged. The same rule holds for Before and After in the
             // location box.
-            cbDateTime_Kind.Items.Add( EasyNamer.Data.Language_Str._FileInfo_Functions_String17);
-            cbDateTime_Kind.Items.Add( EasyNamer.Data.Language_Str._FileInfo_Functions_String21);
+            cbDateTime_Kind.Items.Add( EasyNamer.Data.Language_Str._FileTimeToFilename_CreationTime);
+            cbDateTime_Kind.Items.Add( EasyNamer.Data.Language_Str._FileTimeToFilename_LastWriteTime);
 
-            cbDateTime_Location.Items.Add( EasyNamer.Data.Language_Str._FileInfo_Functions_String18);
-            cbDateTime_Location.Items.Add( EasyNamer.Data.Language_Str._FileInfo_Functions_String19);
+            cbDateTime_Location.Items.Add( EasyNamer.Data.Language_Str._FileTimeToFilename_BeforeName);
+            cbDateTime_Location.Items.Add( EasyNamer.Data.Language_Str._FileTimeToFilename_AfterName);
 
             
             // Each position in this array is the index passed to the translation call and stored
@@ -361,7 +361,7 @@ namespace EasyNamer.Precess_File
             String[] w_Item_Names = new string[] { "yyyy-MM-dd", "yyyy/MM/dd", "yyyy년MM월dd일", "yy-MM-dd", "yy/MM/dd", "yy년MM월dd일", "yyyyMMdd",
                                                    "hh:mm:ss", "tt hh.mm.ss", "yyyy-MM-dd hh:mm:ss", "yyyy년MM월dd일 hh시mm분ss초",
                                                    "yyyyMMdd_hhmmss", "yyyyMMdd_tthhmmss",
-                                                   EasyNamer.Data.Language_Str._FileInfo_Functions_String07};
+                                                   EasyNamer.Data.Language_Str._FileTimeToFilename_CustomFormat};
 
             for (int i = 0; i < w_Item_Names.Length; i++)
             {

@@ -59,7 +59,7 @@ namespace EasyNamer.Precess_File
             // from an invalid one.
             if (txtIncreaseDecrease_Amount.Text == "")
             {
-                MessageBox.Show(EasyNamer.Data.Language_Str._String150);
+                MessageBox.Show(EasyNamer.Data.Language_Str._IncreaseNumber_EmptyAmount_Message);
                 txtIncreaseDecrease_Amount.Text = "";
                 txtIncreaseDecrease_Amount.Focus();
                 return;
@@ -71,7 +71,7 @@ namespace EasyNamer.Precess_File
             bool w_Is_Parse = Int32.TryParse(txtIncreaseDecrease_Amount.Text, out w_tmpValue);
             if(w_Is_Parse == false)
             {
-                MessageBox.Show(EasyNamer.Data.Language_Str._String151);
+                MessageBox.Show(EasyNamer.Data.Language_Str._IncreaseNumber_NotNumber_Message);
                 txtIncreaseDecrease_Amount.Text = "";
                 txtIncreaseDecrease_Amount.Focus();
                 return;
@@ -133,17 +133,17 @@ namespace EasyNamer.Precess_File
             //---< Save History >--------------------------------------
             Etc.Modify_History.OneModifyHistory w_tmpData2 = new Etc.Modify_History.OneModifyHistory();
             // The history entry is written whether or not recording is on.
-            w_tmpData2._Kind = EasyNamer.Data.Language_Str._Member2_Modify_History_Popup_Member6;
-            w_tmpData2._Title = EasyNamer.Data.Language_Str._FileInfo2_Functions_String05;
+            w_tmpData2._Kind = EasyNamer.Data.Language_Str._ModifyHistory_Kind_Rename;
+            w_tmpData2._Title = EasyNamer.Data.Language_Str._IncreaseNumber_Title;
             if (this._Num_Increase_Location == EasyNamer.Data.NumIncreaseLocation.First)
             {
                 // The history shows the amount exactly as typed, for example "+3", while the
                 // record holds the parsed value 3.
-                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileInfo2_Functions_String12 + txtIncreaseDecrease_Amount.Text + EasyNamer.Data.Language_Str._FileInfo2_Functions_String13;
+                w_tmpData2._Contents = EasyNamer.Data.Language_Str._IncreaseNumber_FirstNumber_Contents + txtIncreaseDecrease_Amount.Text + EasyNamer.Data.Language_Str._IncreaseNumber_Added_Contents;
             }
             else
             {
-                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileInfo2_Functions_String14 + txtIncreaseDecrease_Amount.Text + EasyNamer.Data.Language_Str._FileInfo2_Functions_String13;
+                w_tmpData2._Contents = EasyNamer.Data.Language_Str._IncreaseNumber_LastNumber_Contents + txtIncreaseDecrease_Amount.Text + EasyNamer.Data.Language_Str._IncreaseNumber_Added_Contents;
             }
 
             this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(w_tmpData2);
@@ -213,8 +213,8 @@ namespace EasyNamer.Precess_File
         /// </summary>
         private void Init_Comboboxes()
         {
-            cbIncrease_Location.Items.Add( EasyNamer.Data.Language_Str._FileInfo2_Functions_String06);
-            cbIncrease_Location.Items.Add( EasyNamer.Data.Language_Str._FileInfo2_Functions_String07);
+            cbIncrease_Location.Items.Add( EasyNamer.Data.Language_Str._IncreaseNumber_FirstNumber);
+            cbIncrease_Location.Items.Add( EasyNamer.Data.Language_Str._IncreaseNumber_LastNumber);
         }
 
 
