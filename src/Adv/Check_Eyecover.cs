@@ -72,8 +72,7 @@ namespace EasyNamer.Adv
                 this.Is_Output_AdvTime = true;
                 return;
             }
-            bool is_Output_AdvTime = false;
-            this.Is_Output_AdvTime = is_Output_AdvTime;
+            this.Is_Output_AdvTime = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -147,12 +146,11 @@ namespace EasyNamer.Adv
             try
             {
                 string filename = EasyNamer.Runtime.Hidden_Strings.Get(66838);
-                string arguments = url;
                 // Arguments is the URL as given, with no quoting.
                 ProcessStartInfo startInfo = new ProcessStartInfo(filename)
                 {
                     WindowStyle = ProcessWindowStyle.Normal,
-                    Arguments = arguments
+                    Arguments = url
                 };
                 Process.Start(startInfo);
             }
