@@ -14,6 +14,6 @@ namespace EasyNamer.Data
         /// <summary>
         /// The meaning of 11 is not defined here.
         /// </summary>
-        public static int DateDisplay_Meth0d = 11;
+        public static int DateDisplay_Method = 11;
     }
 }
