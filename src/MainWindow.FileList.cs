@@ -65,7 +65,7 @@ namespace EasyNamer
 
         #region ■■■■■ [대화 상자 초기 상황 설정] ■■■■■
 
-        private bool Is_All_New_Folder()
+        private bool Is_DataFolder_Exists()
         {
             return Directory.Exists(Program_Setting.Basic_DataFolder_Path);
         }
