@@ -764,7 +764,7 @@ namespace EasyNamer
         /// 재생창을 숨기면 재생 실패 항목의 리스트박스에 바로 표시할 수 가 없음.
         /// 재생창 안의 리스트박스에는 재생실패 확인하여 항목 색상을 바꾸는 코드가 들어있음.
         /// </summary>
-        private void mnuRecentRecord_2_SelectionChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        private void mnuRecentRecord_Gallery_SelectionChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
             // The window is shown before it is filled in, so failures can be coloured in its list
             // while playback runs.
