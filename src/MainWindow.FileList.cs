@@ -218,9 +218,9 @@ namespace EasyNamer
         /// </summary>
         private void Initialize_of_Column_Width()
         { 
-            if (Curr_State._Is_Setting_CreationTime == false) { gvcColumn4.Width = 0; }
-            if (Curr_State._Is_Setting_LastWriteTime == false) { gvcColumn5.Width = 0; }
-            if (Curr_State._Is_Setting_FileSize == false) { gvcColumn6.Width = 0; }
+            if (Curr_State._Is_Setting_CreationTime == false) { gvcCreationTime.Width = 0; }
+            if (Curr_State._Is_Setting_LastWriteTime == false) { gvcLastWriteTime.Width = 0; }
+            if (Curr_State._Is_Setting_FileSize == false) { gvcFileSize.Width = 0; }
         }
 
         private void Initialize_of_Listview()
