@@ -11,7 +11,7 @@ using Microsoft.Win32;
 namespace EasyNamer.Precess_File
 {
     /// <summary>
-    /// Window_AddString.xaml에 대한 상호 작용 논리
+    /// wndAdd_StartString.xaml에 대한 상호 작용 논리
     /// </summary>
     public partial class wndAdd_StartString : Window
     {

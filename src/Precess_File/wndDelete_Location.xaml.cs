@@ -10,7 +10,7 @@ using EasyNamer.Etc.Record;
 namespace EasyNamer.Precess_File
 {
     /// <summary>
-    /// Window_Delete_Location.xaml에 대한 상호 작용 논리
+    /// wndDelete_Location.xaml에 대한 상호 작용 논리
     /// </summary>
     public partial class wndDelete_Location : Window
     {

@@ -9,7 +9,7 @@ using EasyNamer.Etc.Record;
 namespace EasyNamer.Precess_File
 {
     /// <summary>
-    /// Window_Delete_Sequence.xaml에 대한 상호 작용 논리
+    /// wndDelete_Sequence.xaml에 대한 상호 작용 논리
     /// </summary>
     public partial class wndDelete_Sequence : Window
     {
