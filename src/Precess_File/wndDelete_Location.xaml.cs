@@ -169,11 +169,11 @@ namespace EasyNamer.Precess_File
             this.Close();
         }
 
-        void otcAnchorablepane_Order_2_Click(object sender, RoutedEventArgs e)
+        void Standard_Right_Checked(object sender, RoutedEventArgs e)
         {
             _Standard_Count = StandardCount.Right;
         }
-        void otcAnchorablepane_Order_3_Click(object sender, RoutedEventArgs e)
+        void Standard_Reverse_Checked(object sender, RoutedEventArgs e)
         {
             _Standard_Count = StandardCount.Reverse;
         }
