@@ -82,10 +82,9 @@ namespace EasyNamer.Precess_File
             _Standard_String_Index = Convert.ToInt32(txtStandardChar_Index.Text) - 1;
             //------------
             //함수 호출.
-            char[] _Char_600 = _Standard_String.ToCharArray();
 
             // Only the first character is used, so "ab" behaves the same as "a".
-            _Main_Window.__Function_FileInfo.Exchange_Location(_Char_600[0], _Standard_String_Index, _Main_Window);     //위치 변경 적용.
+            _Main_Window.__Function_FileInfo.Exchange_Location(_Standard_String[0], _Standard_String_Index, _Main_Window);     //위치 변경 적용.
 
 
             if (Curr_State._Work_Record_OnOff == Data.WorkRecordOnOff.On)
