@@ -70,7 +70,7 @@ namespace EasyNamer.Precess_File
             }
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void btSelect_SrcExcel_Click(object sender, RoutedEventArgs e)
         {
             if (ofd_Excel.ShowDialog().Value)
             {
@@ -113,7 +113,7 @@ namespace EasyNamer.Precess_File
             }
         }
 
-        private void Button2_Click(object sender, RoutedEventArgs e)
+        private void btSelect_DestExcel_Click(object sender, RoutedEventArgs e)
         {
             if (ofd_Excel.ShowDialog().Value)
             {
