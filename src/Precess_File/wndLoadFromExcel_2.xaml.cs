@@ -401,8 +401,8 @@ namespace EasyNamer.Precess_File
 
         private void FindingExtensionFromSrcFiles()
         {
-            bool IsFileExists = true;
-            bool IsExistedDest_File = false;
+            bool HasExtension = true;
+            bool IsFound_File = false;
             string extension = "";
             // When every row was rejected or the sheets are empty, there is no folder to list.
             if (_FileInfo_List._Ori_ALSADEX_FileInfo_List_FromExcel.Count == 0) { return; }
@@ -415,20 +415,20 @@ namespace EasyNamer.Precess_File
             {
                 // Only names without an extension are searched for on disk. Names that already
                 // have one are used as written.
-                IsFileExists = CheckExtension(_FileInfo_List._Ori_ALSADEX_FileInfo_List_FromExcel[i].Ori_Filename_Extension);
-                if (!IsFileExists)
+                HasExtension = CheckExtension(_FileInfo_List._Ori_ALSADEX_FileInfo_List_FromExcel[i].Ori_Filename_Extension);
+                if (!HasExtension)
                 {
-                    IsExistedDest_File = false;
+                    IsFound_File = false;
                     //파일 존재유무 체크 dir의 모든 파일들을 for문으로 체크
                     for (int j = 0; j < temp_file_Infos.Length; j++)
                     {
                         if (_FileInfo_List._Ori_ALSADEX_FileInfo_List_FromExcel[i].Ori_Filename_Extension == temp_file_Infos[j].FullName)
                         {
-                            IsExistedDest_File = true;
+                            IsFound_File = true;
                             break;
                         }
                     }
-                    if (!IsExistedDest_File)
+                    if (!IsFound_File)
                     {
                         // The pure name is matched against files in the source folder, and the
                         // extension of the first match is appended to both the source and target
