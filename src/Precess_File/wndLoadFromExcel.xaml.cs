@@ -227,7 +227,7 @@ namespace EasyNamer.Precess_File
             }
         }
 
-        private void Quit_Program(object sender, RoutedEventArgs e)
+        private void btClose_Click(object sender, RoutedEventArgs e)
         {
             this.DialogResult = false;
             this.Close();
@@ -236,7 +236,7 @@ namespace EasyNamer.Precess_File
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Escape)
-                Quit_Program(new Object(), new RoutedEventArgs());
+                btClose_Click(new Object(), new RoutedEventArgs());
         }
 
         private void Hyperlink_RequestNavigate(object sender, System.Windows.Navigation.RequestNavigateEventArgs e)
