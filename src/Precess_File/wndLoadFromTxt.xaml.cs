@@ -47,7 +47,7 @@ namespace EasyNamer.Precess_File
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            Title_Setting();
+            Set_DestPath_Visibility();
         }
 
         private void btSrcPath_Click(object sender, RoutedEventArgs e)
@@ -223,7 +223,7 @@ namespace EasyNamer.Precess_File
         /// When source files are renamed in place, the target-folder row is hidden because the
         /// target path is not asked for.
         /// </summary>
-        private void Title_Setting()
+        private void Set_DestPath_Visibility()
         {
             if (Curr_State._Is_Rename_SrcFile == IsRenameSrcFile.No)
             {
