@@ -64,7 +64,7 @@ namespace EasyNamer.Precess_File
             Initial_cbReplaceKind();
             // Must run after the items are added: selecting index 0 fires SelectionChanged, which
             // moves the tab to match.
-            Search_ComboBox();
+            Select_Default_ReplaceKind();
 
             // Text Box 에 포커스를 준다
             txtSrc_String.Focus();
@@ -227,7 +227,7 @@ namespace EasyNamer.Precess_File
             cbReplaceKind.Items.Add("엑셀에서 불러오기");
         }
 
-        private void Search_ComboBox()
+        private void Select_Default_ReplaceKind()
         {
             // Text replace is the default, matching the initial focus on the source text box.
             cbReplaceKind.SelectedIndex = 0; // "문자 바꾸기"
