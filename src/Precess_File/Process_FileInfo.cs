@@ -687,7 +687,7 @@ namespace EasyNamer.Precess_File
 
             for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
             {
-                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile || _Not_Compared(i, main_window))
+                if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile || Is_Selected(i, main_window))
                     target_index_list.Add(i);
             }
             return target_index_list;
@@ -697,7 +697,7 @@ namespace EasyNamer.Precess_File
         /// True when row idx is selected in lvName: same Ori_Filename_Extension,
         /// Dest_Filename_Extension and Ori_Path as a selected item (as in Process_FileInfo_2).
         /// </summary>
-        bool _Not_Compared(int idx, MainWindow main_window)
+        bool Is_Selected(int idx, MainWindow main_window)
         {
             ALSADEX_FileInfo selectedItem;
 
