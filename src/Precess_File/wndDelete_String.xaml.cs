@@ -18,12 +18,12 @@ namespace EasyNamer.Precess_File
             _main_window = main_window;
         }
 
-        private void Window_Loaded(object e, RoutedEventArgs o)
+        private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             Initialize_rb_And_MessageBlock_Visibility();
         }
 
-        private void btnOK_Click(object e, RoutedEventArgs o)
+        private void btnOK_Click(object sender, RoutedEventArgs e)
         {
             // The branches are tried in order and only the first checked option runs. All the
             // radio buttons share one GroupName across both group boxes, so at most one delete or
@@ -303,7 +303,7 @@ namespace EasyNamer.Precess_File
             Close();
         }
 
-        private void btnCansel_Click(object e, RoutedEventArgs o)
+        private void btnCansel_Click(object sender, RoutedEventArgs e)
         {
             DialogResult = false; // 창 닫음
             Close();
@@ -314,16 +314,16 @@ namespace EasyNamer.Precess_File
         /// key can come from any focused control, including the text box. So Enter applies the
         /// choice even while the user is typing the user string.
         /// </summary>
-        private void WndDeleteLetter_KeyDownUp(object e, KeyEventArgs o)
+        private void WndDeleteLetter_KeyDownUp(object sender, KeyEventArgs e)
         {
             // 키보드 엔터키, esc키 입력시 처리할 것 시작
-            if (o.Key == Key.Return)
+            if (e.Key == Key.Return)
             {
                 // The handlers ignore their arguments, so placeholder sender and event objects are
                 // enough here.
                 btnOK_Click(new object(), new RoutedEventArgs());
             }
-            else if (o.Key == Key.Escape)
+            else if (e.Key == Key.Escape)
             {
                 btnCansel_Click(new object(), new RoutedEventArgs());
             }
@@ -335,7 +335,7 @@ namespace EasyNamer.Precess_File
         /// written separately from NavigateUri in the XAML, so the two must be kept in step by
         /// hand.
         /// </summary>
-        private void LinkHowTo_Click(object e, RequestNavigateEventArgs o)
+        private void LinkHowTo_Click(object sender, RequestNavigateEventArgs e)
         {
             System.Diagnostics.Process.Start("https://howto.example/25");
         }
@@ -345,7 +345,7 @@ namespace EasyNamer.Precess_File
         /// to the text box so the user can type straight away. The remain variant does not move
         /// focus.
         /// </summary>
-        private void rbDelete_UserString_Only_Checked(object e, RoutedEventArgs o)
+        private void rbDelete_UserString_Only_Checked(object sender, RoutedEventArgs e)
         {
             tbMessage1.Visibility = Visibility.Visible;
             txtUserString.Visibility = Visibility.Visible;
@@ -356,19 +356,19 @@ namespace EasyNamer.Precess_File
         /// Moving between the two user-string options raises Unchecked on the old one and Checked
         /// on the new one. Since both touch the same controls, the input ends up visible.
         /// </summary>
-        private void rbDelete_UserString_Only_Unchecked(object e, RoutedEventArgs o)
+        private void rbDelete_UserString_Only_Unchecked(object sender, RoutedEventArgs e)
         {
             tbMessage1.Visibility = Visibility.Collapsed;
             txtUserString.Visibility = Visibility.Collapsed;
         }
 
-        private void rbRemain_UserString_Only_Checked(object e, RoutedEventArgs o)
+        private void rbRemain_UserString_Only_Checked(object sender, RoutedEventArgs e)
         {
             tbMessage1.Visibility = Visibility.Visible;
             txtUserString.Visibility = Visibility.Visible;
         }
 
-        private void rbRemain_UserString_Only_Unchecked(object e, RoutedEventArgs o)
+        private void rbRemain_UserString_Only_Unchecked(object sender, RoutedEventArgs e)
         {
             tbMessage1.Visibility = Visibility.Collapsed;
             txtUserString.Visibility = Visibility.Collapsed;

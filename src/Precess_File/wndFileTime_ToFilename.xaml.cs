@@ -41,9 +41,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Loaded event of the Window control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
-        private void Window_Loaded(object e, RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             Init_Comboboxes();
             Init_String_Controllers();
@@ -62,9 +62,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Click event of the btCreate control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
-        private void btCreate_Click(object e, RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void btCreate_Click(object sender, RoutedEventArgs e)
         {
             // The mode is set by cbDateTime_Kind whenever its selection changes, including the
             // default set on load. Each branch then reads the matching time: creation time for
@@ -171,9 +171,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Click event of the btCancel control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
-        private void btCancel_Click(object e, RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void btCancel_Click(object sender, RoutedEventArgs e)
         {
             this.DialogResult = false;
             this.Close();
@@ -187,9 +187,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Click event of the btCreateOutputFormat control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
-        private void btCreateOutputFormat_Click(object e, RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void btCreateOutputFormat_Click(object sender, RoutedEventArgs e)
         {
             Etc.Date_OutputFormat.wndDateTime_OutputFormat wndDateTime_OutputFormat = new Etc.Date_OutputFormat.wndDateTime_OutputFormat();
             wndDateTime_OutputFormat.ShowDialog();
@@ -201,9 +201,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the TextChanged event of the txtPrefix_Index control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="TextChangedEventArgs"/> instance containing the event data.</param>
-        private void txtPrefix_Index_TextChanged(object e, TextChangedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="TextChangedEventArgs"/> instance containing the event data.</param>
+        private void txtPrefix_Index_TextChanged(object sender, TextChangedEventArgs e)
         {
             // The characters checked here cannot appear in a Windows file name. The whole text is
             // discarded rather than just the bad character.
@@ -223,18 +223,18 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the KeyDown event of the Window control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="KeyEventArgs"/> instance containing the event data.</param>
-        private void Window_KeyUp(object e, KeyEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="KeyEventArgs"/> instance containing the event data.</param>
+        private void Window_KeyUp(object sender, KeyEventArgs e)
         {
-            if (o.Key == Key.Return)
+            if (e.Key == Key.Return)
             {
                 // Enter anywhere in the window runs the same path as the OK button, record and
                 // history included.
                 btCreate_Click(new object(), new RoutedEventArgs());
             }
 
-            if (o.Key == Key.Escape)
+            if (e.Key == Key.Escape)
             {
                 btCancel_Click(new object(), new RoutedEventArgs());
             }//if
@@ -246,9 +246,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the RequestNavigate event of the linkHowTo control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RequestNavigateEventArgs"/> instance containing the event data.</param>
-        private void linkHowTo_RequestNavigate(object e, RequestNavigateEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RequestNavigateEventArgs"/> instance containing the event data.</param>
+        private void linkHowTo_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             System.Diagnostics.Process.Start("https://howto.example/221565529816");
         }
@@ -259,9 +259,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the SelectionChanged event of the cbDateTime_Kind control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
-        private void cbDateTime_Kind_SelectionChanged(object e, SelectionChangedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
+        private void cbDateTime_Kind_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (cbDateTime_Kind.SelectedIndex == 0)
             {
@@ -278,9 +278,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the SelectionChanged event of the cbDateTime_Location control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
-        private void cbDateTime_Location_SelectionChanged(object e, SelectionChangedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
+        private void cbDateTime_Location_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (cbDateTime_Location.SelectedIndex == 0)
             {
@@ -296,9 +296,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the SelectionChanged event of the cbDate_OutputFormat control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
-        private void cbDate_OutputFormat_SelectionChanged(object e, SelectionChangedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
+        private void cbDate_OutputFormat_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Index 13 is the last entry, the language-string item added after the fixed formats.
             // The extra button shows only for it, so the item must stay at that position.
@@ -318,9 +318,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Checked event of the chkDisplay_Filename control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
-        private void chkDisplay_Filename_Checked(object e, RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void chkDisplay_Filename_Checked(object sender, RoutedEventArgs e)
         {
             this._Is_Display_Filename = true;
             SetGui();
@@ -329,9 +329,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Unchecked event of the chkDisplay_Filename control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
-        private void chkDisplay_Filename_Unchecked(object e, RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void chkDisplay_Filename_Unchecked(object sender, RoutedEventArgs e)
         {
             this._Is_Display_Filename = false;
             SetGui();

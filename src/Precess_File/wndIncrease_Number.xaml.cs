@@ -37,9 +37,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Loaded event of the Window control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
-        private void Window_Loaded(object e, RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             Init_Comboboxes();
             Init_String_Controllers();
@@ -51,9 +51,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Click event of the btCreate control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
-        private void btCreate_Click(object e, System.Windows.RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
+        private void btCreate_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // Empty input gets its own message before parsing, so users can tell a blank field
             // from an invalid one.
@@ -161,9 +161,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the Click event of the btCancel control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
-        private void btCancel_Click(object e, System.Windows.RoutedEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
+        private void btCancel_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             this.DialogResult = false;
             this.Close();
@@ -175,18 +175,18 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the KeyDown event of the Window control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="System.Windows.Input.KeyEventArgs"/> instance containing the event data.</param>
-        private void Window_KeyUp(object e, KeyEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="System.Windows.Input.KeyEventArgs"/> instance containing the event data.</param>
+        private void Window_KeyUp(object sender, KeyEventArgs e)
         {
-            if (o.Key == Key.Return)
+            if (e.Key == Key.Return)
             {
                 // Enter runs OK, including the validation, so a bad amount shows its message
                 // instead of closing.
                 btCreate_Click(new object(), new RoutedEventArgs());
             }
 
-            if (o.Key == Key.Escape)
+            if (e.Key == Key.Escape)
             {
                 btCancel_Click(new object(), new RoutedEventArgs());
             }//if
@@ -198,9 +198,9 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// Handles the RequestNavigate event of the linkHowTo control.
         /// </summary>
-        /// <param name="e">The <see cref="object"/> instance containing the event data.</param>
-        /// <param name="o">The <see cref="RequestNavigateEventArgs"/> instance containing the event data.</param>
-        private void linkHowTo_RequestNavigate(object e, RequestNavigateEventArgs o)
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RequestNavigateEventArgs"/> instance containing the event data.</param>
+        private void linkHowTo_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             System.Diagnostics.Process.Start("https://howto.example/221536346887");
         }
