@@ -84,7 +84,7 @@ namespace EasyNamer.Precess_File
         //=============================================================
 
         //Keyboard
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter runs the same checks as the button, so an empty or rejected entry shows the
             // message and keeps the dialog open.

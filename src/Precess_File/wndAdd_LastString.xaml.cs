@@ -113,7 +113,7 @@ namespace EasyNamer.Precess_File
         //=========================================================================
 
         //Keyboard
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
             {

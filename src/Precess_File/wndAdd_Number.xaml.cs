@@ -227,7 +227,7 @@ namespace EasyNamer.Precess_File
 
         // Wired to KeyDown, so the release of the Enter that closes a message box does not
         // press OK again.
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
             {

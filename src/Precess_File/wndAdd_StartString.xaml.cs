@@ -120,7 +120,7 @@ namespace EasyNamer.Precess_File
         /// Enter and Escape go through the same handlers as the buttons, so keyboard and mouse
         /// paths share all validation.
         /// </summary>
-        void This_Window_Key_Up(object sender, KeyEventArgs e)
+        void This_Window_Key_Down(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Enter)
             { Button_Yes_Click(new Object(), new RoutedEventArgs()); }

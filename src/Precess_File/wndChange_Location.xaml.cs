@@ -128,7 +128,7 @@ namespace EasyNamer.Precess_File
 
         //------------
         //Enter, Esc 처리.
-        void eWnd_KeyUp(object sender, KeyEventArgs e)
+        void eWnd_KeyDown(object sender, KeyEventArgs e)
         {
             //확인 버튼 클릭.
             if (e.Key == Key.Enter) eBtn_Yes_Click(new object(), new RoutedEventArgs());

@@ -179,7 +179,7 @@ namespace EasyNamer.Precess_File
         }
         
         
-        void This_Window_Key_Up(object sender, KeyEventArgs e)
+        void This_Window_Key_Down(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Enter)
             { Button_Yes_Click(new Object(), new RoutedEventArgs()); }

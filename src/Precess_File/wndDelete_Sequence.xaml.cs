@@ -113,7 +113,7 @@ namespace EasyNamer.Precess_File
 
         // Wired to KeyDown, so the release of the Enter that closes a message box does not
         // confirm again.
-        void This_Window_Key_Up(object sender, KeyEventArgs e)
+        void This_Window_Key_Down(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Enter)
             { Button_Yes_Click(new Object(), new RoutedEventArgs()); }

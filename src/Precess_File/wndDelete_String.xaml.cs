@@ -314,7 +314,7 @@ namespace EasyNamer.Precess_File
         /// key can come from any focused control, including the text box. So Enter applies the
         /// choice even while the user is typing the user string.
         /// </summary>
-        private void WndDeleteLetter_KeyDownUp(object sender, KeyEventArgs e)
+        private void Window_KeyUp(object sender, KeyEventArgs e)
         {
             // 키보드 엔터키, esc키 입력시 처리할 것 시작
             if (e.Key == Key.Return)

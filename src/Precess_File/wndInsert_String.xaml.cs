@@ -154,7 +154,7 @@ namespace EasyNamer.Precess_File
         /// Enter and Escape act like the OK and Cancel buttons. The handlers never read sender or
         /// the event args, so placeholders are passed.
         /// </summary>
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
             {

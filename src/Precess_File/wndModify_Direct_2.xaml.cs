@@ -39,7 +39,7 @@ namespace EasyNamer.Precess_File
             txtEditor.Focus();
         }
 
-        private void txtEditor_KeyUp(object sender, KeyEventArgs e)
+        private void txtEditor_PreviewKeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
             {

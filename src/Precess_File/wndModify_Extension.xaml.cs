@@ -126,7 +126,7 @@ namespace EasyNamer.Precess_File
 
         #region 기본 함수 - PreviewKeyDown
         // 키보드 이벤트 - 엔터키, ESC 키 처리
-        private void wndMain_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Enter)
             {
