@@ -106,22 +106,22 @@ namespace EasyNamer.Precess_File
             //---< Record >------------------------------------------
             if(EasyNamer.Data.Curr_State._Work_Record_OnOff == EasyNamer.Data.WorkRecordOnOff.On)
             {
-                EasyNamer.Etc.Record.OneRecord w_tmpData = new Etc.Record.OneRecord();
-                w_tmpData._Record_Kind = EasyNamer.Data.RecordKind.FileTime_ToFilename;
-                w_tmpData.Is_Display_Filename = _Is_Display_Filename;
-                w_tmpData._FileTime_ToFilename_Mode = EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode;
+                EasyNamer.Etc.Record.OneRecord w_Record = new Etc.Record.OneRecord();
+                w_Record._Record_Kind = EasyNamer.Data.RecordKind.FileTime_ToFilename;
+                w_Record.Is_Display_Filename = _Is_Display_Filename;
+                w_Record._FileTime_ToFilename_Mode = EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode;
                 // The location comes from shared state set by cbDateTime_Location, not from this
                 // dialog's own fields.
-                w_tmpData._FileTime_ToFilename_Location = EasyNamer.Data.Curr_State._FileTimeToFilename_Location;
+                w_Record._FileTime_ToFilename_Location = EasyNamer.Data.Curr_State._FileTimeToFilename_Location;
                 // Replay reads these strings by position: the date-time prefix goes first and the
                 // index prefix second. Swapping the two Adds swaps them on replay.
-                w_tmpData._String_List.Add(_Prefix_String_DateTime);
-                w_tmpData._String_List.Add(_Prefix_String_Index);
+                w_Record._String_List.Add(_Prefix_String_DateTime);
+                w_Record._String_List.Add(_Prefix_String_Index);
                 // Only the index is recorded, so inserting or reordering entries in the format
                 // list changes what an old record replays.
-                w_tmpData._Int_List.Add(cbDateTime_OutputFormat.SelectedIndex);
+                w_Record._Int_List.Add(cbDateTime_OutputFormat.SelectedIndex);
 
-                this._Main_Window.__Record_Data._Record_List.Add(w_tmpData);
+                this._Main_Window.__Record_Data._Record_List.Add(w_Record);
             }
 
 
@@ -130,23 +130,23 @@ namespace EasyNamer.Precess_File
 
 
             //---< Save History >--------------------------------------
-            Etc.Modify_History.OneModifyHistory w_tmpData2 = new Etc.Modify_History.OneModifyHistory();
+            Etc.Modify_History.OneModifyHistory w_History = new Etc.Modify_History.OneModifyHistory();
             // The history entry is saved even when work recording is off. Only the replay record
             // depends on _Work_Record_OnOff.
-            w_tmpData2._Kind = EasyNamer.Data.Language_Str._ModifyHistory_Kind_Rename;
-            w_tmpData2._Title = EasyNamer.Data.Language_Str._FileTimeToFilename_Title;
+            w_History._Kind = EasyNamer.Data.Language_Str._ModifyHistory_Kind_Rename;
+            w_History._Title = EasyNamer.Data.Language_Str._FileTimeToFilename_Title;
             // The description follows the same mode that chose the translation above, so the
             // history text matches the time that was written.
             if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode ==Data.FileTimeToFilenameMode.Creation_DateTime)
             {
-                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileTimeToFilename_CreationTime_Contents;
+                w_History._Contents = EasyNamer.Data.Language_Str._FileTimeToFilename_CreationTime_Contents;
             }
             else if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode == Data.FileTimeToFilenameMode.Modify_DateTime)
             {
-                w_tmpData2._Contents = EasyNamer.Data.Language_Str._FileTimeToFilename_LastWriteTime_Contents;
+                w_History._Contents = EasyNamer.Data.Language_Str._FileTimeToFilename_LastWriteTime_Contents;
             }
 
-            this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(w_tmpData2);
+            this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(w_History);
             this._Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
 

@@ -114,15 +114,15 @@ namespace EasyNamer.Precess_File
             //---< Record >------------------------------------------
             if (EasyNamer.Data.Curr_State._Work_Record_OnOff == EasyNamer.Data.WorkRecordOnOff.On)
             {
-                EasyNamer.Etc.Record.OneRecord w_tmpData = new Etc.Record.OneRecord();
-                w_tmpData._Record_Kind = EasyNamer.Data.RecordKind.Increase_Number;
-                w_tmpData._Num_Increase_Location = this._Num_Increase_Location;
+                EasyNamer.Etc.Record.OneRecord w_Record = new Etc.Record.OneRecord();
+                w_Record._Record_Kind = EasyNamer.Data.RecordKind.Increase_Number;
+                w_Record._Num_Increase_Location = this._Num_Increase_Location;
                 // Replay reads the amount from the first integer slot and the position from
                 // _Num_Increase_Location.
-                w_tmpData._Int_List.Add(this._Num_Increase_Amount);
+                w_Record._Int_List.Add(this._Num_Increase_Amount);
 
 
-                this._Main_Window.__Record_Data._Record_List.Add(w_tmpData);
+                this._Main_Window.__Record_Data._Record_List.Add(w_Record);
             }
 
 
@@ -131,22 +131,22 @@ namespace EasyNamer.Precess_File
 
 
             //---< Save History >--------------------------------------
-            Etc.Modify_History.OneModifyHistory w_tmpData2 = new Etc.Modify_History.OneModifyHistory();
+            Etc.Modify_History.OneModifyHistory w_History = new Etc.Modify_History.OneModifyHistory();
             // The history entry is written whether or not recording is on.
-            w_tmpData2._Kind = EasyNamer.Data.Language_Str._ModifyHistory_Kind_Rename;
-            w_tmpData2._Title = EasyNamer.Data.Language_Str._IncreaseNumber_Title;
+            w_History._Kind = EasyNamer.Data.Language_Str._ModifyHistory_Kind_Rename;
+            w_History._Title = EasyNamer.Data.Language_Str._IncreaseNumber_Title;
             if (this._Num_Increase_Location == EasyNamer.Data.NumIncreaseLocation.First)
             {
                 // The history shows the amount exactly as typed, for example "+3", while the
                 // record holds the parsed value 3.
-                w_tmpData2._Contents = EasyNamer.Data.Language_Str._IncreaseNumber_FirstNumber_Contents + txtIncreaseDecrease_Amount.Text + EasyNamer.Data.Language_Str._IncreaseNumber_Added_Contents;
+                w_History._Contents = EasyNamer.Data.Language_Str._IncreaseNumber_FirstNumber_Contents + txtIncreaseDecrease_Amount.Text + EasyNamer.Data.Language_Str._IncreaseNumber_Added_Contents;
             }
             else
             {
-                w_tmpData2._Contents = EasyNamer.Data.Language_Str._IncreaseNumber_LastNumber_Contents + txtIncreaseDecrease_Amount.Text + EasyNamer.Data.Language_Str._IncreaseNumber_Added_Contents;
+                w_History._Contents = EasyNamer.Data.Language_Str._IncreaseNumber_LastNumber_Contents + txtIncreaseDecrease_Amount.Text + EasyNamer.Data.Language_Str._IncreaseNumber_Added_Contents;
             }
 
-            this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(w_tmpData2);
+            this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(w_History);
             this._Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
 
