@@ -80,25 +80,25 @@ namespace EasyNamer.Precess_File
             {
                 // Recorded only while recording is on; the stored string is the extension as
                 // typed, so a replay applies the same text.
-                EasyNamer.Etc.Record.OneRecord _one_info = new EasyNamer.Etc.Record.OneRecord();
-                _one_info._Record_Kind = EasyNamer.Data.RecordKind.Modify_Extension; ;
-                _one_info._String_List.Add(_New_Extension);
+                EasyNamer.Etc.Record.OneRecord _one_record = new EasyNamer.Etc.Record.OneRecord();
+                _one_record._Record_Kind = EasyNamer.Data.RecordKind.Modify_Extension; ;
+                _one_record._String_List.Add(_New_Extension);
 
                 // The record is added after the extension has already been applied to the list,
                 // keeping record order the same as apply order.
-                _Main_Window.__Record_Data._Record_List.Add(_one_info);
+                _Main_Window.__Record_Data._Record_List.Add(_one_record);
             }
             // ====================================================================================================
 
 
             // ====================================================================================================
             // List Box 에 입력하게 한다
-            EasyNamer.Etc.Modify_History.OneModifyHistory _one_info2 = new EasyNamer.Etc.Modify_History.OneModifyHistory();
+            EasyNamer.Etc.Modify_History.OneModifyHistory _one_history = new EasyNamer.Etc.Modify_History.OneModifyHistory();
             // The history entry is added whether or not recording is on.
-            _one_info2._Kind = "확장자";
-            _one_info2._Title = "결과";
-            _one_info2._Contents = "새로운 확장자를 " + _New_Extension + " 으로 적용 완료\n";
-            _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_one_info2);
+            _one_history._Kind = "확장자";
+            _one_history._Title = "결과";
+            _one_history._Contents = "새로운 확장자를 " + _New_Extension + " 으로 적용 완료\n";
+            _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_one_history);
             _Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
             // ====================================================================================================
 

@@ -122,23 +122,23 @@ namespace EasyNamer.Precess_File
                 {
                     // The record keeps source then replacement in that order; a replay reads them
                     // by position.
-                    EasyNamer.Etc.Record.OneRecord _one_info = new EasyNamer.Etc.Record.OneRecord();
-                    _one_info._Record_Kind = EasyNamer.Data.RecordKind.Replace_FileName_String; ;
-                    _one_info._String_List.Add(_Src_String);
-                    _one_info._String_List.Add(_Dest_String);
+                    EasyNamer.Etc.Record.OneRecord _one_record = new EasyNamer.Etc.Record.OneRecord();
+                    _one_record._Record_Kind = EasyNamer.Data.RecordKind.Replace_FileName_String; ;
+                    _one_record._String_List.Add(_Src_String);
+                    _one_record._String_List.Add(_Dest_String);
 
-                    _Main_Window.__Record_Data._Record_List.Add(_one_info);
+                    _Main_Window.__Record_Data._Record_List.Add(_one_record);
                 }
                 // ====================================================================================================
 
 
                 // ====================================================================================================
                 // List Box 에 입력하게 한다
-                EasyNamer.Etc.Modify_History.OneModifyHistory _one_info2 = new EasyNamer.Etc.Modify_History.OneModifyHistory();
-                _one_info2._Kind = "변 경";
-                _one_info2._Title = "결과";
-                _one_info2._Contents = _Src_String + " -> " + _Dest_String + "\n";
-                _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_one_info2);
+                EasyNamer.Etc.Modify_History.OneModifyHistory _one_history = new EasyNamer.Etc.Modify_History.OneModifyHistory();
+                _one_history._Kind = "변 경";
+                _one_history._Title = "결과";
+                _one_history._Contents = _Src_String + " -> " + _Dest_String + "\n";
+                _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_one_history);
                 _Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
                 // ====================================================================================================
 
