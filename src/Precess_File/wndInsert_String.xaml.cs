@@ -101,11 +101,11 @@ namespace EasyNamer.Precess_File
             }
 
             // The history entry is added whether or not work recording is on.
-            OneModifyHistory _TMP = new OneModifyHistory();
-            _TMP._Kind = "INFO_MESSAGE";
-            _TMP._Title = "문자 삽입";
-            _TMP._Contents = txtInserting_String.Text + " 삽입";
-            _Wnd_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(_TMP);
+            OneModifyHistory _History = new OneModifyHistory();
+            _History._Kind = "INFO_MESSAGE";
+            _History._Title = "문자 삽입";
+            _History._Contents = txtInserting_String.Text + " 삽입";
+            _Wnd_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(_History);
             _Wnd_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
             // DialogResult true tells the caller that the insert and history entry were applied.
