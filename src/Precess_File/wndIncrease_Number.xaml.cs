@@ -68,8 +68,7 @@ namespace EasyNamer.Precess_File
             Int32 w_tmpValue = 0;
             // TryParse fails for non-numeric text and for values outside the Int32 range. Negative
             // values pass and lower the number, so "-2" decreases each file's number by 2.
-            bool w_Is_Parse = Int32.TryParse(txtIncreaseDecrease_Amount.Text, out w_tmpValue);
-            if(w_Is_Parse == false)
+            if(!Int32.TryParse(txtIncreaseDecrease_Amount.Text, out w_tmpValue))
             {
                 MessageBox.Show(EasyNamer.Data.Language_Str._IncreaseNumber_NotNumber_Message);
                 txtIncreaseDecrease_Amount.Text = "";
