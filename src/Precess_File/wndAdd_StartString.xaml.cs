@@ -135,7 +135,7 @@ namespace EasyNamer.Precess_File
         #endregion
 
         #region 컨트롤 이벤트
-        private void INPUT_DIRECT_CHECKED(object sender, RoutedEventArgs e)
+        private void Input_Direct_Checked(object sender, RoutedEventArgs e)
         {
             this.tbAddString.Visibility = Visibility.Visible;
 
