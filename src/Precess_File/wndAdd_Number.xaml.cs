@@ -476,7 +476,7 @@ namespace EasyNamer.Precess_File
             // 파일이 100개, 시작 번호가 100, 간격이 5일 때.
             // 가장 마지막에 생성될 숫자는 595(100 + 99 x 5)이므로 세 자리.
             int _FileCount = 0, _StartNum = 0;
-            int _FileCountDigit = 0, _EndFileNumDigit = 0;
+            int _LastFile_Step = 0, _EndFileNumDigit = 0;
 
             if (Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
             {
@@ -489,7 +489,7 @@ namespace EasyNamer.Precess_File
 
             // The index equals the digit count because index 0 is "auto" and the indexes 1 to 30
             // hold the numbers 1 to 30 in order.
-            int _Number = cbDigit_Count.SelectedIndex;
+            int _User_Digit = cbDigit_Count.SelectedIndex;
 
             // If the text does not parse, TryParse leaves the start at 0, so a blank or bad start
             // still gives a usable check.
@@ -498,14 +498,14 @@ namespace EasyNamer.Precess_File
 
             // The last file gets the start plus (count - 1) steps; _Get_Digit scales the steps by
             // the kind and adds the start.
-            _FileCountDigit = _FileCount - 1;
+            _LastFile_Step = _FileCount - 1;
 
             // 사용자 지정 간격은 상자에서 읽는다.
             int.TryParse(txtNumber_Interval.Text, out _Number_Interval);
 
-            _EndFileNumDigit = _Get_Digit(_FileCountDigit, _StartNum);
+            _EndFileNumDigit = _Get_Digit(_LastFile_Step, _StartNum);
 
-            if (_Number < _EndFileNumDigit)
+            if (_User_Digit < _EndFileNumDigit)
             {
                 // 설정한 것이 늘어나는 숫자보다 작은 때는 false.
                 return false;
