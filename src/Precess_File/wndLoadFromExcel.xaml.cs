@@ -55,7 +55,7 @@ namespace EasyNamer.Precess_File
         {
             // The destination controls are shown or hidden once, on load, from the current rename
             // mode. A mode change made while the window is open is not reflected.
-            Is_RenameSrcFile_Change();
+            Set_DestPath_Visibility();
         }
 
         private void btSelect_SrcPath_Click(object sender, RoutedEventArgs e)
@@ -320,7 +320,7 @@ namespace EasyNamer.Precess_File
         /// <summary>
         /// 根據是否更名原始檔選項進行UI控制
         /// </summary>
-        private void Is_RenameSrcFile_Change()
+        private void Set_DestPath_Visibility()
         {
             if (Curr_State._Is_Rename_SrcFile == IsRenameSrcFile.No)
             {

@@ -43,7 +43,7 @@ namespace EasyNamer.Precess_File
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            CheckRenamingState();
+            Set_DestPath_Visibility();
         }
 
         private void btSelect_SrcPath_Click(object sender, RoutedEventArgs e)
@@ -367,7 +367,7 @@ namespace EasyNamer.Precess_File
         /// Called once the window has loaded. The target folder controls are shown only when files
         /// are copied rather than renamed in place.
         /// </summary>
-        private void CheckRenamingState()
+        private void Set_DestPath_Visibility()
         {
             if (Curr_State._Is_Rename_SrcFile == IsRenameSrcFile.No)
             {
