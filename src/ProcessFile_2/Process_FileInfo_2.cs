@@ -59,7 +59,7 @@ namespace EasyNamer.ProcessFile_2
                 {
                     for(int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
-                        if(_Not_Compared(i, main_window))
+                        if(Is_Selected(i, main_window))
                         {
                             sb.Append(main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Filename_Extension);
                             // The separator test uses the index in the full list, not among
@@ -106,7 +106,7 @@ namespace EasyNamer.ProcessFile_2
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
-                        if (_Not_Compared(i, main_window))
+                        if (Is_Selected(i, main_window))
                         {
                             sb.Append(main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension);
                             if (i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count - 1)
@@ -150,7 +150,7 @@ namespace EasyNamer.ProcessFile_2
                 {
                     for(int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
-                        if(_Not_Compared(i, main_window))
+                        if(Is_Selected(i, main_window))
                         {
                             sb.Append(main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Path_Filename);
                             if (i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count - 1)
@@ -200,7 +200,7 @@ namespace EasyNamer.ProcessFile_2
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
-                        if (_Not_Compared(i, main_window))
+                        if (Is_Selected(i, main_window))
                         {
                             dest_path_filename = main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Path + "\\" + main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
 
@@ -271,7 +271,7 @@ namespace EasyNamer.ProcessFile_2
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
-                        if (_Not_Compared(i, main_window))
+                        if (Is_Selected(i, main_window))
                         {
                             dest_path_filename = main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Path + "\\" + main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
                             dest_filename = Path.GetFileNameWithoutExtension(dest_path_filename);
@@ -346,7 +346,7 @@ namespace EasyNamer.ProcessFile_2
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
-                        if (_Not_Compared(i, main_window))
+                        if (Is_Selected(i, main_window))
                         {
                             dest_path_filename = main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Path + "\\" + main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
                             dest_filename = Path.GetFileNameWithoutExtension(dest_path_filename);
@@ -404,7 +404,7 @@ namespace EasyNamer.ProcessFile_2
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
-                        if (_Not_Compared(i, main_window))
+                        if (Is_Selected(i, main_window))
                         {
                             dest_path_filename = main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Path + "\\" + main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
                             dest_filename = Path.GetFileNameWithoutExtension(dest_path_filename);
@@ -451,7 +451,7 @@ namespace EasyNamer.ProcessFile_2
                 {
                     for (int i = 0; i < main_window._FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
-                        if (_Not_Compared(i, main_window))
+                        if (Is_Selected(i, main_window))
                         {
                             dest_path_filename = main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Path + "\\" + main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
                             string dest_filename = Path.GetFileNameWithoutExtension(dest_path_filename);
@@ -475,7 +475,7 @@ namespace EasyNamer.ProcessFile_2
             비교는 Orifilename, DestFilename, OriPath가 모두 같으면 동일파일 판별임
             _Modify_Mode == ModifyMode.Modify_RegionFile 에서만 사용됨
         */
-        bool _Not_Compared(int idx, MainWindow main_window)
+        bool Is_Selected(int idx, MainWindow main_window)
         {
             EasyNamer.Data.ALSADEX_FileInfo selectedItem;
 
