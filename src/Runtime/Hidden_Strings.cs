@@ -9,10 +9,7 @@ namespace EasyNamer.Runtime
 		{
 		}
 	}
-}
 
-namespace EasyNamer.Runtime
-{
 	/// <summary>
 	/// Hidden strings: every id gives an empty string, nothing is decoded.
 	/// </summary>
