@@ -384,6 +384,7 @@ namespace EasyNamer.ProcessFile_2
                 string dest_filename = "";
                 string right_side_filename = "";
                 string new_filename = "";
+                int failed_count = 0;
 
                 if(Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
@@ -395,6 +396,7 @@ namespace EasyNamer.ProcessFile_2
                         new_filename = Translate_Text(main_window, dest_filename, src_lang_string, dest_lang_string, client_id, client_secret);
                         // "Error" is the failure sentinel from Translate_Text. A name whose real
                         // translation is exactly "Error" is therefore also kept as the original.
+                        failed_count += new_filename == "Error" ? 1 : 0;
                         new_filename = new_filename == "Error" ? dest_filename : new_filename;
                         right_side_filename = Path.GetExtension(dest_path_filename);
                         main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension = new_filename + right_side_filename;
@@ -409,12 +411,16 @@ namespace EasyNamer.ProcessFile_2
                             dest_path_filename = main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Path + "\\" + main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
                             dest_filename = Path.GetFileNameWithoutExtension(dest_path_filename);
                             new_filename = Translate_Text(main_window, dest_filename, src_lang_string, dest_lang_string, client_id, client_secret);
+                            failed_count += new_filename == "Error" ? 1 : 0;
                             new_filename = new_filename == "Error" ? dest_filename : new_filename;
                             right_side_filename = Path.GetExtension(dest_path_filename);
                             main_window._FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension = new_filename + right_side_filename;
                         }
                     }
                 }
+
+                if (failed_count > 0)
+                    MessageBox.Show("번역하지 못한 파일 " + failed_count + "개는 이름을 그대로 두었습니다.");
             }
             catch
             {
@@ -515,20 +521,15 @@ namespace EasyNamer.ProcessFile_2
                 request.ContentLength = requestTextData.Length;
 
                 // API로 요청 파일명 보냄
-                Stream requestTextStream = request.GetRequestStream();
-                requestTextStream.Write(requestTextData, 0, requestTextData.Length);
-                requestTextStream.Close();
+                using (Stream requestTextStream = request.GetRequestStream())
+                    requestTextStream.Write(requestTextData, 0, requestTextData.Length);
 
                 // Request App Result
-                HttpWebResponse responseText = (HttpWebResponse)request.GetResponse();
-                Stream receiveTextStream = responseText.GetResponseStream();
-                StreamReader readerText = new StreamReader(receiveTextStream, Encoding.UTF8);
-
-                string resultText = readerText.ReadToEnd();
-
-                receiveTextStream.Close();
-                responseText.Close();
-                readerText.Close();
+                string resultText;
+                using (HttpWebResponse responseText = (HttpWebResponse)request.GetResponse())
+                using (Stream receiveTextStream = responseText.GetResponseStream())
+                using (StreamReader readerText = new StreamReader(receiveTextStream, Encoding.UTF8))
+                    resultText = readerText.ReadToEnd();
 
                 // This expects the reply JSON at message.result.translatedText. Any other shape
                 // throws and is turned into "Error" below.
