@@ -735,6 +735,14 @@ namespace EasyNamer
             }
 
 
+            // 수정히스토리 출력 - Undo/Redo가 이력도 한 단계씩 옮기므로 함께 남김
+            Etc.Modify_History.OneModifyHistory tempHistory = new Etc.Modify_History.OneModifyHistory();
+            tempHistory._Kind = "IN_SORT";
+            tempHistory._Title = "파일 정렬하기";
+            tempHistory._Contents = "목록의 " + Str + " 열 머리글을 눌러 정렬하였습니다.";
+            _Wnd_Modify_History.Save_OneModifyHistory_ToList(tempHistory);
+            _Wnd_Modify_History.Output_ModifyHistory_ToListbox();
+
             // Sorting changes the list order, so it becomes its own undo step.
             Refresh_Listview_Data();
             _UndoRedo_Manager.Save_CurrWork(_FileInfo_List);        /// 호출 위치가 중요함
