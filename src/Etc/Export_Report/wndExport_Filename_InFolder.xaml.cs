@@ -108,7 +108,7 @@ namespace EasyNamer.Etc.Export_Report
         /// Enter runs the export but leaves the window open; Escape closes it with DialogResult
         /// false.
         /// </summary>
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
             {
