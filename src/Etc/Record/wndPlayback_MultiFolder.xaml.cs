@@ -203,6 +203,9 @@ namespace EasyNamer.Etc.Record
                             this.mWndPlayback._Main_Window.__Function_FileInfo.Add_Start_String(
                                                 this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._String_List[0],
                                                 this.mWndPlayback._Main_Window);
+                            // 엑셀에 있는 문자열을 추가하는 경우, 목록 재생과 같이 엑셀 파일에서 가져옴
+                            if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Add_String_Method == AddStringMethod.Load_FromExcel)
+                                this.mWndPlayback._Main_Window.__Function_FileInfo.Add_Start_String_FromExcel(this.mWndPlayback._Main_Window, this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._String_List[1]);
                             break;
                         }
 
@@ -212,6 +215,9 @@ namespace EasyNamer.Etc.Record
                             this.mWndPlayback._Main_Window.__Function_FileInfo.Add_Last_String(
                                                 this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._String_List[0],
                                                 this.mWndPlayback._Main_Window);
+                            // 엑셀에 있는 문자열을 추가하는 경우, 목록 재생과 같이 엑셀 파일에서 가져옴
+                            if (this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._Add_String_Method == AddStringMethod.Load_FromExcel)
+                                this.mWndPlayback._Main_Window.__Function_FileInfo.Add_Last_String_FromExcel(this.mWndPlayback._Main_Window, this.mWndPlayback._Main_Window.__Record_Data._Record_List[i]._String_List[1]);
                             break;
                         }
 
