@@ -167,6 +167,13 @@ namespace EasyNamer.Precess_File
                     return;
                 }
 
+                // Check_Excel_List reads columns 0 and 1 of every row.
+                if (_dt.Columns.Count < 2)
+                {
+                    System.Windows.MessageBox.Show("Excel工作表須有原檔名與新檔名兩欄");
+                    return;
+                }
+
                 Check_Excel_List();
 
                 // A bad old or new name raises this prompt; the rows it lists are dropped.
@@ -205,6 +212,13 @@ namespace EasyNamer.Precess_File
                 if (cbSheet.Items.Count <= 0)
                 {
                     System.Windows.MessageBox.Show("未讀入Excel檔");
+                    return;
+                }
+
+                // Check_Excel_List reads columns 0 and 1 of every row.
+                if (_dt.Columns.Count < 2)
+                {
+                    System.Windows.MessageBox.Show("Excel工作表須有原檔名與新檔名兩欄");
                     return;
                 }
 
