@@ -80,6 +80,8 @@ namespace EasyNamer.Etc
             progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List.Count;
             progressBar1.Value = 0.0;
             double progress = 0;
+            // 이번 작업에서 복사한 대상 - 같은 이름의 다음 항목은 덮어쓰지 않고 실패로 남김
+            HashSet<string> copied_set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
             // The delegate lets progress updates go through Dispatcher.Invoke while the loop runs
             // on the UI thread.
@@ -117,15 +119,17 @@ namespace EasyNamer.Etc
                     }
                     else if(bReadonly)
                     {
-                        // This clears every attribute on the source, not only read-only, and the
-                        // source is never restored afterwards.
+                        // This clears every attribute on the source, not only read-only; read-only
+                        // alone is set on the source again after the copy.
                         SetFileAttribute_ToNormal(_FileInfo_List._ALSADEX_FileInfo_List[mnI].Ori_Path_Filename);
                     }
 
-                    // With overwrite set, an existing file at the destination is replaced without
-                    // any prompt. A read-only copy left by an earlier run is made writable first.
+                    // A file left at the destination by an earlier run is replaced without any
+                    // prompt; one this run already copied is not, and the item fails. A read-only
+                    // copy left by an earlier run is made writable first.
                     if (Curr_State._Is_Rename_ReadonlyFile && File.Exists(_One_Dest_PathFilename) && IsReadOnlyFile(_One_Dest_PathFilename)) SetFileAttribute_ToNormal(_One_Dest_PathFilename);
-                    File.Copy(_FileInfo_List._ALSADEX_FileInfo_List[mnI].Ori_Path_Filename, _One_Dest_PathFilename, true);
+                    File.Copy(_FileInfo_List._ALSADEX_FileInfo_List[mnI].Ori_Path_Filename, _One_Dest_PathFilename, !copied_set.Contains(_One_Dest_PathFilename));
+                    copied_set.Add(_One_Dest_PathFilename);
 
                     //대상 파일 읽기전용 속성 복원
                     if (bReadonly)
@@ -133,6 +137,7 @@ namespace EasyNamer.Etc
                         // This sets ReadOnly alone on the copy, so other attributes copied from
                         // the source are dropped. The flag is reset so the next item starts clean.
                         SetFileAttribute_ToReadOnly(_One_Dest_PathFilename);
+                        SetFileAttribute_ToReadOnly(_FileInfo_List._ALSADEX_FileInfo_List[mnI].Ori_Path_Filename);
                         bReadonly = false;
                     }
 
@@ -181,6 +186,8 @@ namespace EasyNamer.Etc
             progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
             progressBar1.Value = 0.0;
             double progress = 0;
+            // 이번 작업에서 복사한 대상 - 같은 이름의 다음 항목은 덮어쓰지 않고 실패로 남김
+            HashSet<string> copied_set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
             ControlDelegate moUpdator = new ControlDelegate(this.progressBar1.SetValue);
 
@@ -216,12 +223,14 @@ namespace EasyNamer.Etc
                     }
 
                     if (Curr_State._Is_Rename_ReadonlyFile && File.Exists(_One_Dest_PathFilename) && IsReadOnlyFile(_One_Dest_PathFilename)) SetFileAttribute_ToNormal(_One_Dest_PathFilename);
-                    File.Copy(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename, _One_Dest_PathFilename, true);
+                    File.Copy(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename, _One_Dest_PathFilename, !copied_set.Contains(_One_Dest_PathFilename));
+                    copied_set.Add(_One_Dest_PathFilename);
 
                     //대상 파일 읽기전용 속성 복원
                     if (bReadonly)
                     {
                         SetFileAttribute_ToReadOnly(_One_Dest_PathFilename);
+                        SetFileAttribute_ToReadOnly(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename);
                         bReadonly = false;
                     }
 
@@ -261,6 +270,8 @@ namespace EasyNamer.Etc
             progressBar1.Maximum = _FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
             progressBar1.Value = 0.0;
             double progress = 0;
+            // 이번 작업에서 복사한 대상 - 같은 이름의 다음 항목은 덮어쓰지 않고 실패로 남김
+            HashSet<string> copied_set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
             ControlDelegate moUpdator = new ControlDelegate(this.progressBar1.SetValue);
 
@@ -303,12 +314,14 @@ namespace EasyNamer.Etc
                     }
 
                     if (Curr_State._Is_Rename_ReadonlyFile && File.Exists(_One_Dest_PathFilename) && IsReadOnlyFile(_One_Dest_PathFilename)) SetFileAttribute_ToNormal(_One_Dest_PathFilename);
-                    File.Copy(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename, _One_Dest_PathFilename, true);
+                    File.Copy(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename, _One_Dest_PathFilename, !copied_set.Contains(_One_Dest_PathFilename));
+                    copied_set.Add(_One_Dest_PathFilename);
 
                     //대상 파일 읽기전용 속성 복원
                     if (bReadonly)
                     {
                         SetFileAttribute_ToReadOnly(_One_Dest_PathFilename);
+                        SetFileAttribute_ToReadOnly(_FileInfo_List._ALSADEX_FileInfo_List_FromExcel[mnI].Ori_Path_Filename);
                         bReadonly = false;
                     }
 
@@ -340,7 +353,8 @@ namespace EasyNamer.Etc
         private void btClose_Click(object sender, RoutedEventArgs e)
         {
             // DialogResult is set to true on every close path, including the keys and auto-close,
-            // whether or not any item failed.
+            // whether or not any item failed. A window already closed mid-run takes no result.
+            if (!this.IsVisible) return;
             this.DialogResult = true;
             this.Close();
         }

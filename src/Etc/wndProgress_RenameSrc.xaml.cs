@@ -359,6 +359,8 @@ namespace EasyNamer.Etc
         /// </summary>
         void btClose_Click(object sender, RoutedEventArgs e)
         {
+            // A window already closed mid-run, e.g. from its title bar, takes no result.
+            if (!this.IsVisible) return;
             this.DialogResult = true;
             this.Close();
         }
@@ -597,7 +599,7 @@ namespace EasyNamer.Etc
                 wndError_List dialog = new wndError_List(_Overlaped_Dest_PathFilename);
                 dialog.ShowDialog();
 
-                this.DialogResult = false;
+                if (this.IsVisible) this.DialogResult = false;
                 this.Close();
                 return false;
             }
@@ -742,7 +744,7 @@ namespace EasyNamer.Etc
                 wndError_List dialog = new wndError_List(_Overlaped_Dest_PathFilename);
                 dialog.ShowDialog();
 
-                this.DialogResult = false;
+                if (this.IsVisible) this.DialogResult = false;
                 this.Close();
                 return false;
             }
