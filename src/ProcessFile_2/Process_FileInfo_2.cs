@@ -18,7 +18,7 @@ namespace EasyNamer.ProcessFile_2
         /* -------------------------- int */
         int charIdx;  // Used for Loop
         int pdLen;      // Padding Lenth
-        long numDecInc; // Number Decrease Increase 증감값
+        System.Numerics.BigInteger numDecInc; // Number Decrease Increase 증감값
         int padCnt;     // Padding 반복 횟수
 
         /* ------------------------- bool */
@@ -583,7 +583,7 @@ namespace EasyNamer.ProcessFile_2
 
             for (int i = 0; i < src.Length; i++)
             {
-                // Only ASCII 0-9 count, the digits Convert.ToInt64 later parses. Other Unicode
+                // Only ASCII 0-9 count, the digits BigInteger.Parse later parses. Other Unicode
                 // digits, such as full-width ones, stay part of the text.
                 if ('0' <= src[i] && src[i] <= '9')
                 {
@@ -638,9 +638,9 @@ namespace EasyNamer.ProcessFile_2
             else
                 needPadding = false;    // Padding 처리안해도됨
 
-            // The number is read as a long, so a digit run up to 18 digits, such as a date-time
-            // stamp "20230615123045", is changed instead of stopping the pass.
-            numDecInc = Convert.ToInt64(num_string);    // string -> long 변환
+            // The number is read as a BigInteger, so a digit run of any length, such as a date-time
+            // stamp "20230615123045123456", is changed instead of stopping the pass.
+            numDecInc = System.Numerics.BigInteger.Parse(num_string);    // string -> BigInteger 변환
             numDecInc += inc;   // 증가값 또는 감소값 계산
             if (needPadding == false)    // 처음index 숫자가 0이 아니면
                 resultNum = numDecInc.ToString();  // 처리결과 문자열을 resultNum변수에 저장함
