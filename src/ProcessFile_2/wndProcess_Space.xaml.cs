@@ -17,13 +17,13 @@ namespace EasyNamer.ProcessFile_2
         #region 사용자 정의 함수 =================================================
         /// <summary>
         /// Items are matched by position in btOk_Click's switch, which maps 0 to front, 1 to back
-        /// and 2 to both ends. New items must keep this order.
+        /// and 2 to all spaces. New items must keep this order.
         /// </summary>
         private void Add_Compo_Space_ProcessKind()
         {
             cbSpace_Kind.Items.Add("앞에 있는 공백");
             cbSpace_Kind.Items.Add("뒤에 있는 공백");
-            cbSpace_Kind.Items.Add("양쪽에 있는 공백");
+            cbSpace_Kind.Items.Add("모든 공백");
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace EasyNamer.ProcessFile_2
                     modify_history._Contents = "찾기 방식 : 뒤쪽에 공백 있으면 제거";
                     break;
                 case data.SpaceProcess.Remove_All:
-                    modify_history._Contents = "찾기 방식 : 앞 또는 뒤에 공백 있으면 제거";
+                    modify_history._Contents = "찾기 방식 : 모든 공백 제거";
                     break;
             }
 
