@@ -1,3 +1,4 @@
+using System.Linq;
 using EasyNamer.Etc.ShortCutKey;
 using Xunit;
 
@@ -27,6 +28,8 @@ namespace EasyNamer.Tests
 
             Assert.Equal(52, Hot_Key._Enable_List.Count);
             Assert.Equal(52, Hot_Key._Name_List.Count);
+            // Each slot's name finds only that slot.
+            Assert.Equal(52, Hot_Key._Name_List.Distinct().Count());
             Assert.Equal(52, Hot_Key._NormalKey_List.Count);
             Assert.Equal("Ctrl+Insert", Hot_Key.Get_Hotkey_WithKeyNum((int)ShortCutKeyType.Shortcut_AddFile));
             Assert.Equal("Delete", Hot_Key.Get_Hotkey_WithKeyNum((int)ShortCutKeyType.Shortcut_SelectedDelete));
