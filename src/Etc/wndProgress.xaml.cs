@@ -363,7 +363,7 @@ namespace EasyNamer.Etc
         /// Enter, Space and Escape all close the window. These keys work only once the close
         /// button is enabled, so a key handled during the copy loop cannot close the window mid-run.
         /// </summary>
-        private void wndProgress_KeyUp(object sender, KeyEventArgs e)
+        private void wndProgress_KeyDown(object sender, KeyEventArgs e)
         {
             if (!btClose.IsEnabled) return;
             if (e.Key == Key.Enter)

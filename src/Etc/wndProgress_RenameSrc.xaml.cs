@@ -369,7 +369,7 @@ namespace EasyNamer.Etc
         /// Enter, Space and Escape all close the window, but only once btClose is enabled, so a key
         /// handled during the renaming loop cannot close the window mid-batch.
         /// </summary>
-        private void wndProgress_RenameSrc_KeyUp(object sender, KeyEventArgs e)
+        private void wndProgress_RenameSrc_KeyDown(object sender, KeyEventArgs e)
         {
             if (!btClose.IsEnabled) return;
             if (e.Key == Key.Return)
