@@ -155,6 +155,11 @@ namespace EasyNamer.Precess_File
         private void HowTo_Link_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             // The file is looked for in the folder of the executable.
+            if (!System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + @"\검색기능_소개.pptx"))
+            {
+                MessageBox.Show("검색기능_소개.pptx 파일을 찾지 못했습니다.", Curr_State._APP_NAME);
+                return;
+            }
             System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + @"\검색기능_소개.pptx");
         }
     }

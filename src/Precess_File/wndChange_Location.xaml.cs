@@ -139,6 +139,11 @@ namespace EasyNamer.Precess_File
         //How to 링크.
         private void HowTo_Link_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
+            if (!System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + @"\검색기능_소개.pptx"))
+            {
+                MessageBox.Show("검색기능_소개.pptx 파일을 찾지 못했습니다.", Curr_State._APP_NAME);
+                return;
+            }
             System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + @"\검색기능_소개.pptx");
         }
     }
