@@ -34,7 +34,7 @@ namespace EasyNamer
         private void chkSideMenu_Visible_Checked(object sender, RoutedEventArgs e)
         {
             // Does nothing until _Is_Setting_Read_Success holds a non-default value.
-            if (_Is_Setting_Read_Success == default)
+            if (_Is_Setting_Read_Success == false)
             {
                 return;
             }
@@ -50,7 +50,7 @@ namespace EasyNamer
 
         private void chkSideMenu_Visible_Unchecked(object sender, RoutedEventArgs e)
         {
-            if (_Is_Setting_Read_Success == default)
+            if (_Is_Setting_Read_Success == false)
             {
                 return;
             }
