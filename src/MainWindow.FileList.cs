@@ -403,11 +403,11 @@ namespace EasyNamer
         /// <summary>
         /// Formats a byte count as whole kilobytes with a "KB" suffix, using 1 KB = 1024 bytes.
         /// </summary>
-        private string Size_TypeChange(long filesize_oN7)
+        private string Size_TypeChange(long fileSize)
         {
             // Integer division truncates toward zero. For example, 1023 bytes shows "0KB" and 2047
             // bytes shows "1KB".
-            return ((filesize_oN7 / 1024).ToString() + "KB");
+            return (fileSize / 1024).ToString() + "KB";
         }
 
         #endregion ■■■■■ [선택한 파일 목록 정보 READ -> 파일 정보 리스트에 추가] ■■■■■
