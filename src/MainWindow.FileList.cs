@@ -264,14 +264,14 @@ namespace EasyNamer
             DateTime d5 = System.DateTime.Now;
             DateTime d6 = System.DateTime.Now;
 
-            bool IsFlag_OK = false;
+            bool isFile = false;
 
 
             for (Int32 i = 0; i < ori_path_filenames.Length; i++)
             {
-                IsFlag_OK = Is_Not_Folder(ori_path_filenames[i]);
+                isFile = Is_Not_Folder(ori_path_filenames[i]);
 
-                if (IsFlag_OK)
+                if (isFile)
                 {
                     o4 = ori_path_filenames[i];
                     o3 = Path.GetDirectoryName(o4); //경로만 뽑아오기
@@ -333,7 +333,7 @@ namespace EasyNamer
                         Dest_LastWriteTime_Time = d6
                     });
                 }
-                else if(!IsFlag_OK)
+                else if(!isFile)
                 {
                     // Only the folder's own top-level files are added. GetFiles() without a search
                     // option does not descend into subfolders, and the subfolders themselves are
