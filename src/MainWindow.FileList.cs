@@ -538,9 +538,9 @@ namespace EasyNamer
         /// <summary>
         /// Returns false only for an existing directory. A missing path counts as a file.
         /// </summary>
-        private bool Is_Not_Folder(string ori_path_filenames)
+        private bool Is_Not_Folder(string ori_path_filename)
         {
-            if (Directory.Exists(ori_path_filenames))
+            if (Directory.Exists(ori_path_filename))
             {
                 return false;
             }
