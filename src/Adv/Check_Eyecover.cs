@@ -35,7 +35,6 @@ namespace EasyNamer.Adv
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Get_TimeSpanAllowAdv_FromServer()
         {
-            double num = 24.0;
             try
             {
                 string html = new WebClient
@@ -50,8 +49,7 @@ namespace EasyNamer.Adv
                 // unchanged.
                 foreach (HtmlNode htmlNode in htmlDocument.DocumentNode.SelectNodes(EasyNamer.Runtime.Hidden_Strings.Get(53516)))
                 {
-                    num = Convert.ToDouble(htmlNode.Attributes[EasyNamer.Runtime.Hidden_Strings.Get(53530)].Value);
-                    this._Allow_Adv_DaySpan = num / 24.0;
+                    this._Allow_Adv_DaySpan = Convert.ToDouble(htmlNode.Attributes[EasyNamer.Runtime.Hidden_Strings.Get(53530)].Value) / 24.0;
                 }
             }
             catch
@@ -65,8 +63,7 @@ namespace EasyNamer.Adv
             DateTime dt = this.Get_Last_AdvTime();
             // A saved time in the future gives a negative span, so nothing is due until that time
             // has passed.
-            TimeSpan value = DateTime.Now - dt;
-            this.Curr_DaySpan = value.TotalDays;
+            this.Curr_DaySpan = (DateTime.Now - dt).TotalDays;
             if (this.Curr_DaySpan >= this._Allow_Adv_DaySpan)
             {
                 this.Is_Output_AdvTime = true;
@@ -107,8 +104,7 @@ namespace EasyNamer.Adv
         public bool Is_OutputHomepageTime()
         {
             DateTime dt = this.Get_Last_HomepageTime();
-            TimeSpan value = DateTime.Now - dt;
-            this.Curr_DaySpan = value.TotalDays;
+            this.Curr_DaySpan = (DateTime.Now - dt).TotalDays;
             return this.Curr_DaySpan >= this._Allow_Homepage_DaySpan;
         }
 
@@ -215,8 +211,7 @@ namespace EasyNamer.Adv
                     DateTime lastWriteTime = fileInfo.LastWriteTime;
                     dateTime = lastWriteTime.ToLocalTime();
                     // The seed is written with Format_LogTime, the layout Parse_LogTime reads back.
-                    string contents = this.Format_LogTime(dateTime);
-                    File.WriteAllText(this._Last_AdvTime_PathFilename, contents);
+                    File.WriteAllText(this._Last_AdvTime_PathFilename, this.Format_LogTime(dateTime));
                     dateTime = lastWriteTime;
                 }
                 catch
@@ -237,11 +232,9 @@ namespace EasyNamer.Adv
                 }
                 return dateTime;
             }
-            DateTime result2;
             try
             {
-                string text = File.ReadAllText(this._Last_AdvTime_PathFilename);
-                result2 = this.Parse_LogTime(text);
+                return this.Parse_LogTime(File.ReadAllText(this._Last_AdvTime_PathFilename));
             }
             catch
             {
@@ -259,7 +252,6 @@ namespace EasyNamer.Adv
                 }
                 return new DateTime(2019, 7, 1, 1, 10, 10);
             }
-            return result2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
