@@ -322,13 +322,13 @@ namespace EasyNamer.Adv
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string Format_LogTime(DateTime dtCmdNow)
         {
-            string str = dtCmdNow.Year.ToString();
-            string str2 = dtCmdNow.Month.ToString();
-            string str3 = dtCmdNow.Day.ToString();
-            string str4 = dtCmdNow.Hour.ToString();
-            string str5 = dtCmdNow.Minute.ToString();
-            string str6 = dtCmdNow.Second.ToString();
-            return str + EasyNamer.Runtime.Hidden_Strings.Get(53572) + str2 + EasyNamer.Runtime.Hidden_Strings.Get(53572) + str3 + EasyNamer.Runtime.Hidden_Strings.Get(53578) + str4 + EasyNamer.Runtime.Hidden_Strings.Get(17894) + str5 + EasyNamer.Runtime.Hidden_Strings.Get(17894) + str6;
+            string year = dtCmdNow.Year.ToString();
+            string month = dtCmdNow.Month.ToString();
+            string day = dtCmdNow.Day.ToString();
+            string hour = dtCmdNow.Hour.ToString();
+            string minute = dtCmdNow.Minute.ToString();
+            string second = dtCmdNow.Second.ToString();
+            return year + EasyNamer.Runtime.Hidden_Strings.Get(53572) + month + EasyNamer.Runtime.Hidden_Strings.Get(53572) + day + EasyNamer.Runtime.Hidden_Strings.Get(53578) + hour + EasyNamer.Runtime.Hidden_Strings.Get(17894) + minute + EasyNamer.Runtime.Hidden_Strings.Get(17894) + second;
         }
 
         public double Curr_DaySpan;
