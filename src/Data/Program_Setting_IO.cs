@@ -21,22 +21,22 @@ namespace EasyNamer.Data
             // All four probes run before any branch is taken, so every probe location is created
             // and written to even when the first one wins. Each probe's folder other than the
             // chosen data folder is then removed again through Delete_WritbleTest_FolderFile.
-            bool chk_1 = Is_Writable_DDriveLocation();
-            bool chk_2 = Is_Writable_LocalAppDataLocation();
-            bool chk_3 = Is_Writable_PersonalLocation();
-            bool chk_4 = Is_Writable_CDriveLocation();
+            bool dDrive_Writable = Is_Writable_DDriveLocation();
+            bool localAppData_Writable = Is_Writable_LocalAppDataLocation();
+            bool personal_Writable = Is_Writable_PersonalLocation();
+            bool cDrive_Writable = Is_Writable_CDriveLocation();
 
             // The order of preference is D:\SollaVex, then LocalApplicationData\SollaVex, then
             // Personal\SollaVex, then C:\SollaVex. If no probe succeeds, C:\SollaVex is still used
             // as the path.
-            if (chk_1)
+            if (dDrive_Writable)
             {
                 Program_Setting.Basic_DataFolder_Path = @"D:\SollaVex\";
                 Delete_WritbleTest_FolderFile();
             }
             else
             {
-                if (chk_2)
+                if (localAppData_Writable)
                 {
                     // The probe checked LocalApplicationData\SollaVex, but the path stored here
                     // ends in SollaVex with a trailing backslash. Every file name in
@@ -46,14 +46,14 @@ namespace EasyNamer.Data
                 }
                 else
                 {
-                    if (chk_3)
+                    if (personal_Writable)
                     {
                         Program_Setting.Basic_DataFolder_Path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + @"\CenterM6\";
                         Delete_WritbleTest_FolderFile();
                     }
                     else
                     {
-                        if (chk_4)
+                        if (cDrive_Writable)
                         {
                             Program_Setting.Basic_DataFolder_Path = @"C:\SollaVex\";
                             Delete_WritbleTest_FolderFile();
