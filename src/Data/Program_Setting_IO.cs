@@ -168,7 +168,7 @@ namespace EasyNamer.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool Is_Writable_LocalAppDataLocation()
         {
-            string doc_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\SollaVex";
+            string location_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\SollaVex";
             // Here too the test file sits directly under LocalApplicationData, outside the probe
             // folder that is deleted later.
             string test_file_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Program_Setting.Locationtest.txt";
@@ -176,14 +176,14 @@ namespace EasyNamer.Data
             bool chk_1 = false; // 폴더 생성 확인용.
             bool chk_2 = false; // 파일 생성 확인용.
 
-            if (Directory.Exists(doc_path))
+            if (Directory.Exists(location_path))
             {
                 try
                 {
-                    DirectoryInfo di = new DirectoryInfo(doc_path);
+                    DirectoryInfo di = new DirectoryInfo(location_path);
                     di.Delete(true);
 
-                    Directory.CreateDirectory(doc_path);
+                    Directory.CreateDirectory(location_path);
 
                     chk_1 = true;
                 }
@@ -192,12 +192,12 @@ namespace EasyNamer.Data
                     chk_1 = false;
                 }
             }
-            else if (!Directory.Exists(doc_path))
+            else if (!Directory.Exists(location_path))
             {
                 // 폴더 생성
                 try
                 {
-                    Directory.CreateDirectory(doc_path);
+                    Directory.CreateDirectory(location_path);
                     chk_1 = true;
                 }
                 catch
