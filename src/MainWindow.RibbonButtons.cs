@@ -774,9 +774,9 @@ namespace EasyNamer
             var rg = e.OriginalSource as System.Windows.Controls.Ribbon.RibbonGallery;
             // This expects the gallery item to be a TextBlock holding a path. Any other item type
             // yields null here.
-            var alltsb = rg.SelectedItem as TextBlock;
+            var selectedItem = rg.SelectedItem as TextBlock;
 
-            wndPlayback.txtPlayback_PathFilename.Text = alltsb.Text;
+            wndPlayback.txtPlayback_PathFilename.Text = selectedItem.Text;
             // Playback starts at once with the chosen path, as if its button had been pressed.
             wndPlayback.btPlayback_Click(new object(), new RoutedEventArgs());
         }
