@@ -651,9 +651,9 @@ namespace EasyNamer
                 return;
 
             /// 어떠한 종류를 어떠한 방식으로 정렬할지 결정하기
-            string Str = ViewColumHeader.Column.Header as string;
+            string header = ViewColumHeader.Column.Header as string;
 
-            switch (Str)
+            switch (header)
             {
                 #region << Sorting Filter >>
 
@@ -701,7 +701,7 @@ namespace EasyNamer
             }
 
 
-            switch (Str)
+            switch (header)
             {
                 #region << Folder Indexing Sorting >>
                 /// 파일명으로 정렬하기
@@ -739,7 +739,7 @@ namespace EasyNamer
             Etc.Modify_History.OneModifyHistory tempHistory = new Etc.Modify_History.OneModifyHistory();
             tempHistory._Kind = "IN_SORT";
             tempHistory._Title = "파일 정렬하기";
-            tempHistory._Contents = "목록의 " + Str + " 열 머리글을 눌러 정렬하였습니다.";
+            tempHistory._Contents = "목록의 " + header + " 열 머리글을 눌러 정렬하였습니다.";
             _Wnd_Modify_History.Save_OneModifyHistory_ToList(tempHistory);
             _Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
