@@ -35,7 +35,7 @@ namespace EasyNamer
         public FileInfo_List _FileInfo_List;
 
         /// <summary>ListView에서 선택된 것의 Index를 기록</summary>
-        public int _SelectedIndex_OfListview = new int();
+        public int _SelectedIndex_OfListview = 0;
 
         #region 메서드 포인터 변수
         /// <summary>Eyecover 체크 클래스에 대한 포인터</summary>

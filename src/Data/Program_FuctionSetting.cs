@@ -8,8 +8,8 @@ namespace EasyNamer.Data
     public class Program_FuctionSetting
     {
         public static bool IsChecked_DateToFile_SrcFilename = false;
-        public static int DateToFile_ComboBox_1 = new int();
-        public static int DateToFile_ComboBox_2 = new int();
+        public static int DateToFile_ComboBox_1 = 0;
+        public static int DateToFile_ComboBox_2 = 0;
         public static string Adding_String = "";
         /// <summary>
         /// The meaning of 11 is not defined here.
