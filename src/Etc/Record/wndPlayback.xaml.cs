@@ -582,7 +582,7 @@ namespace EasyNamer.Etc.Record
         }
 
         // 사이트 들어가는 링크
-        private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs s)
+        private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             System.Diagnostics.Process.Start(MultiLanguageDef.DICT_CM["NE0158"]);
         }
