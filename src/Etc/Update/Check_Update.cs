@@ -189,7 +189,7 @@ namespace EasyNamer.Etc.Update
         }
 
         
-        bool Load_Update_DataFolder()
+        bool Is_DataFolder_Exists()
         {
             return Directory.Exists(EasyNamer.Data.Program_Setting.Basic_DataFolder_Path);
         }
