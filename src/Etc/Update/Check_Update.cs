@@ -129,7 +129,7 @@ namespace EasyNamer.Etc.Update
 
             
 
-            if ( (Is_UpdateVersion) && (Is_OutputTime) != false)
+            if (Is_UpdateVersion && Is_OutputTime)
             {
                 if(_Is_No_UpdateAlarm)
                 {
