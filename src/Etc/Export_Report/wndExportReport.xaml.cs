@@ -185,8 +185,7 @@ namespace EasyNamer.Etc.Export_Report
                 {
                     // The header row lists only the checked columns, in the same order
                     // Get_CurrentRaw_Str uses, so header fields and data fields line up.
-                    string Infomation_text = Create_Col_Information();
-                    sw.WriteLine(Infomation_text);                       //(1) Title Info
+                    sw.WriteLine(Create_Col_Information());              //(1) Title Info
 
                     sw.WriteLine("### " + Lang._Rename_List + " ###");   //(2) Title Block
 
