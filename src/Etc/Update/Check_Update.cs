@@ -113,8 +113,7 @@ namespace EasyNamer.Etc.Update
             bool Is_OutputTime = false;
 
             DateTime Last_UpdateTime = Get_Last_UpdateTimeInformation();
-            TimeSpan Curr_DayTimeSpan = DateTime.Now - Last_UpdateTime;
-            Curr_DaySpan = Curr_DayTimeSpan.TotalDays;
+            Curr_DaySpan = (DateTime.Now - Last_UpdateTime).TotalDays;
             // Equal counts as due, so exactly 3.0 days after the last check the page can show.
             if(Curr_DaySpan >= _TimeSpan_OfUpdateAllow)
             {
