@@ -220,10 +220,8 @@ namespace EasyNamer.Etc.Update
                     // check, so the first reminder waits the allowed span after install.
                     FileInfo exe_file_info = new FileInfo(System.Windows.Forms.Application.StartupPath + @"\EasyNamer.exe");
                     DateTime exe_file_lastwritetime = exe_file_info.LastWriteTime;
-                    DateTime exe_file_local_lastwritetime = exe_file_lastwritetime.ToLocalTime();
-                    string exe_lastwritetime = DateTime_OutputString(exe_file_local_lastwritetime);
 
-                    File.WriteAllText(EasyNamer.Data.Program_Setting._Last_UpdateTime_PathFilename, exe_lastwritetime);
+                    File.WriteAllText(EasyNamer.Data.Program_Setting._Last_UpdateTime_PathFilename, DateTime_OutputString(exe_file_lastwritetime.ToLocalTime()));
                     return exe_file_lastwritetime;
                 }
                 catch
