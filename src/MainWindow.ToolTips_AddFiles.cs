@@ -650,7 +650,7 @@ namespace EasyNamer
             if (folderDlg.ShowDialog() == true)
             {
                 // 리스트에 탐색된 파일정보 추가 -> 정보 초기화(새리스트 보여지는 효과)
-                Add_NewFileInfo_ToList(folderDlg._Selected__PathFilename_Arr);
+                Add_NewFileInfo_ToList(folderDlg._Selected_PathFilename_Arr);
 
                 // 버튼 On/Off
                 Enable_Controls();

@@ -15,7 +15,7 @@ namespace EasyNamer.Etc.FolderBrowser_Checkbox_1
         public UserControl_FolderBrowser_Checkbox _Folder_Browser;
 
         public string[] _Selected_Folder_Path_Arr;
-        public string[] _Selected__PathFilename_Arr;
+        public string[] _Selected_PathFilename_Arr;
 
         MainWindow _main_window;
 
@@ -46,7 +46,7 @@ namespace EasyNamer.Etc.FolderBrowser_Checkbox_1
             // check DialogResult first.
             _Selected_Folder_Path_Arr = _Folder_Browser.shellControlConnector1.SelectionList.ToArray();
             //
-            _Selected__PathFilename_Arr = _Folder_Browser.shellControlConnector1.SelectionList.GetFileEnumerator().ToArray();
+            _Selected_PathFilename_Arr = _Folder_Browser.shellControlConnector1.SelectionList.GetFileEnumerator().ToArray();
 
             this.DialogResult = true;
             this.Close();
