@@ -25,7 +25,7 @@ namespace EasyNamer.Etc.Record
         /// Finish is also the default value, so Next stays inactive until Window_Loaded finds a
         /// second folder to process.
         /// </summary>
-        private MultiMode_State mMulti_State_;
+        private MultiMode_State mMulti_State;
         private FileInfo_List mFileInfo_List;
         private wndPlayback mWndPlayback;
 
@@ -81,21 +81,21 @@ namespace EasyNamer.Etc.Record
                 ++this.mIndex_SelectedFolder;
                 // Executing is what lets the Next button do anything; until it is set, clicks are
                 // ignored.
-                this.mMulti_State_ = MultiMode_State.Executing;
+                this.mMulti_State = MultiMode_State.Executing;
             }
             else
             {
                 // Reached when the folder just processed was the last one, including the case of a
                 // single selected folder.
                 MessageBox.Show(Properties.Resources.DOC_FINISHED_MULTIFOLDERS_BACKUP);
-                this.mMulti_State_ = MultiMode_State.Finish;
+                this.mMulti_State = MultiMode_State.Finish;
             }
         }
         private void btNext_Click(object sender, RoutedEventArgs e)
         {
             // Once every folder has been processed the state is Finish, so further clicks do
             // nothing instead of reprocessing the last folder or indexing past the list.
-            if (this.mMulti_State_ != MultiMode_State.Executing)
+            if (this.mMulti_State != MultiMode_State.Executing)
             {
                 return;
             }
@@ -124,7 +124,7 @@ namespace EasyNamer.Etc.Record
             // Falls through only after the last folder has been renamed; the state change below
             // makes any later Next click a no-op.
             MessageBox.Show(Properties.Resources.DOC_FINISHED_MULTIFOLDERS_BACKUP);
-            this.mMulti_State_ = MultiMode_State.Finish;
+            this.mMulti_State = MultiMode_State.Finish;
         }
         private void btClose_Click(object sender, RoutedEventArgs e)
         {
