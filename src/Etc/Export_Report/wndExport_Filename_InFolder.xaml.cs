@@ -21,7 +21,7 @@ namespace EasyNamer.Etc.Export_Report
         /// Signature matches DependencyObject.SetValue, so the progress bar setter can be passed to
         /// Dispatcher.Invoke as a delegate.
         /// </summary>
-        private delegate void Dispatcher_DoEvents(DependencyProperty dp, object value);
+        private delegate void SetValueDelegate(DependencyProperty dp, object value);
 
         /// <summary>
         /// Chooses the folder where the text files are written; one folder only.
@@ -163,7 +163,7 @@ namespace EasyNamer.Etc.Export_Report
 
                 double progress = 0;
 
-                var WorkProgress = new Dispatcher_DoEvents(progressBar1.SetValue);
+                var setProgress = new SetValueDelegate(progressBar1.SetValue);
 
                 for (int i = 0; i < _ExportFolder_Path_List.Count; i++)
                 {
@@ -189,7 +189,7 @@ namespace EasyNamer.Etc.Export_Report
                     progress++;
                     // Background-priority Invoke lets the UI process pending work so the bar
                     // repaints while the loop runs on the UI thread.
-                    this.Dispatcher.Invoke(WorkProgress, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
+                    this.Dispatcher.Invoke(setProgress, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
                 }
             }
             catch (Exception ex)
