@@ -81,7 +81,7 @@ namespace EasyNamer.Precess_File
                 // Recorded only while recording is on; the stored string is the extension as
                 // typed, so a replay applies the same text.
                 EasyNamer.Etc.Record.OneRecord _one_record = new EasyNamer.Etc.Record.OneRecord();
-                _one_record._Record_Kind = EasyNamer.Data.RecordKind.Modify_Extension; ;
+                _one_record._Record_Kind = EasyNamer.Data.RecordKind.Modify_Extension;
                 _one_record._String_List.Add(_New_Extension);
 
                 // The record is added after the extension has already been applied to the list,

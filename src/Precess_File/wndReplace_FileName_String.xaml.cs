@@ -123,7 +123,7 @@ namespace EasyNamer.Precess_File
                     // The record keeps source then replacement in that order; a replay reads them
                     // by position.
                     EasyNamer.Etc.Record.OneRecord _one_record = new EasyNamer.Etc.Record.OneRecord();
-                    _one_record._Record_Kind = EasyNamer.Data.RecordKind.Replace_FileName_String; ;
+                    _one_record._Record_Kind = EasyNamer.Data.RecordKind.Replace_FileName_String;
                     _one_record._String_List.Add(_Src_String);
                     _one_record._String_List.Add(_Dest_String);
 
