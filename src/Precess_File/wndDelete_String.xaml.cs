@@ -335,7 +335,7 @@ namespace EasyNamer.Precess_File
         /// written separately from NavigateUri in the XAML, so the two must be kept in step by
         /// hand.
         /// </summary>
-        private void LinkHowTo_Click(object sender, RequestNavigateEventArgs e)
+        private void linkHowTo_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             System.Diagnostics.Process.Start("https://howto.example/25");
         }
