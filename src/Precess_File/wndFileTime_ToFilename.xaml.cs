@@ -294,11 +294,11 @@ namespace EasyNamer.Precess_File
             }
         }
         /// <summary>
-        /// Handles the SelectionChanged event of the cbDate_OutputFormat control.
+        /// Handles the SelectionChanged event of the cbDateTime_OutputFormat control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="SelectionChangedEventArgs"/> instance containing the event data.</param>
-        private void cbDate_OutputFormat_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void cbDateTime_OutputFormat_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Index 13 is the last entry, the language-string item added after the fixed formats.
             // The extra button shows only for it, so the item must stay at that position.
