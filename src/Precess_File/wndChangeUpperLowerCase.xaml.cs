@@ -133,7 +133,7 @@ namespace EasyNamer.Precess_File
         }
 
         //스페이스 기준으로 다른 특수 문자 포함 단어별(스페이스 구분.) 1번째 대문자 선택.
-        void eRadioBtn_Word_FirstUpper_2(object sender, RoutedEventArgs e)
+        void eRadioBtn_Word_FirstUpper_EtcNot(object sender, RoutedEventArgs e)
         {
             // This writes a shared value, so the last box checked stays in Curr_State after the
             // dialog closes.
