@@ -72,7 +72,6 @@ namespace EasyNamer.Precess_File
             if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode == Data.FileTimeToFilenameMode.Creation_DateTime )
             {
                 //---< Data >--------------------------------------------------------
-                EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode = Data.FileTimeToFilenameMode.Creation_DateTime;
                 // Both prefixes are read from the text boxes at click time. The date-time prefix
                 // is read even when its box is collapsed, so a value typed earlier still travels
                 // into the call and the record.
@@ -90,7 +89,6 @@ namespace EasyNamer.Precess_File
             else if (EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode == Data.FileTimeToFilenameMode.Modify_DateTime)
             {
                 //---< Data >--------------------------------------------------------
-                EasyNamer.Data.Curr_State._FileTime_ToFilename_Mode = Data.FileTimeToFilenameMode.Modify_DateTime;
                 this._Prefix_String_DateTime = txtPrefix_DateTime.Text;
                 this._Prefix_String_Index = txtPrefix_Index.Text;
 
