@@ -71,7 +71,7 @@ namespace EasyNamer.Precess_File
         }
 
 
-        private void btCVS_Load_Click(object sender, RoutedEventArgs e)
+        private void btCSV_Load_Click(object sender, RoutedEventArgs e)
         {
             // Rows from any earlier load are dropped before the dialog opens, so cancelling the
             // dialog also leaves the grid empty.
