@@ -187,12 +187,12 @@ namespace EasyNamer.Precess_File
             { Button_No_Click(new Object(), new RoutedEventArgs()); }
         }
 
-        private void HowTo_RequestNavigate(object sender, RequestNavigateEventArgs e)
+        private void linkCalcStringNum_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             Process.Start("https://help.example/Doc/5.2.md");
         }
 
-        private void HowTo_RequestNavigate_1(object sender, RequestNavigateEventArgs e)
+        private void linkHowTo_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             Process.Start("https://help.example/Doc/5.md");
         }
