@@ -99,16 +99,14 @@ namespace EasyNamer.Precess_File
             _Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
             DialogResult = true;
-            if (this != null)
-            { this.Close(); }
+            this.Close();
         }
 
         void Button_No_Click(object sender, RoutedEventArgs e)
         {
             DialogResult = false;
 
-            if(this != null)
-            { this.Close(); }
+            this.Close();
         }
 
         // Wired to KeyDown, so the release of the Enter that closes a message box does not
