@@ -213,7 +213,7 @@ namespace EasyNamer.Precess_File
                     return;
                 }
 
-                SimpleWorkForFileSelection();
+                Check_Excel_List();
                 // A source-path or target-name error triggers the prompt and the error display.
                 // Choosing OK continues with the rejected rows left out.
                 if (List_Path_Error_Filename.Count > 0 || List_Dest_Filename_Error_Filename.Count > 0)
@@ -264,7 +264,7 @@ namespace EasyNamer.Precess_File
 
                 // With the target path empty, Path.Combine returns the target cell unchanged, so
                 // target paths here are bare names.
-                SimpleWorkForFileSelection();
+                Check_Excel_List();
                 if (List_Path_Error_Filename.Count > 0 || List_Dest_Filename_Error_Filename.Count > 0)
                 {
                     this.Height = 670;
@@ -313,7 +313,7 @@ namespace EasyNamer.Precess_File
         /// All error lists and both file lists are cleared first, so pressing run again rebuilds
         /// them rather than appending to the previous run.
         /// </summary>
-        private void SimpleWorkForFileSelection()
+        private void Check_Excel_List()
         {
             bool IsError_Ori = false;
             bool IsError_Dest = false;
@@ -336,8 +336,8 @@ namespace EasyNamer.Precess_File
                 // Row i of the source sheet is paired with row i of the target sheet by position
                 // alone, so rows past the end of the shorter sheet have no pair and are left out.
                 // A banned character in either cell drops the whole pair.
-                IsError_Ori = SpecialTextCheck_1_Path(tbl_Src_Filename.Rows[i][0].ToString(), i);
-                IsError_Dest = SpecialTextCheck_2_Filename(tbl_Dest_Filename.Rows[i][0].ToString(), i);
+                IsError_Ori = Is_SpecialText_Ori(tbl_Src_Filename.Rows[i][0].ToString(), i);
+                IsError_Dest = Is_SpecialText_Dest(tbl_Dest_Filename.Rows[i][0].ToString(), i);
                 if (!IsError_Ori && !IsError_Dest)
                 {
                     path_filename_Ori = System.IO.Path.Combine(txtSrcPath.Text, tbl_Src_Filename.Rows[i][0].ToString());
@@ -475,7 +475,7 @@ namespace EasyNamer.Precess_File
 
 
 
-        private bool SpecialTextCheck_1_Path(string checking_string, int _i)
+        private bool Is_SpecialText_Ori(string checking_string, int _i)
         {
 
             if (Is_SpecialText(checking_string))
@@ -489,7 +489,7 @@ namespace EasyNamer.Precess_File
 
             return false;
         }
-        private bool SpecialTextCheck_2_Filename(string checking_string, int _i)
+        private bool Is_SpecialText_Dest(string checking_string, int _i)
         {
 
             if (Is_SpecialText(checking_string))
