@@ -100,14 +100,14 @@ namespace EasyNamer.Precess_File
 
                 // ====================================================================================================
                 // List Box 에 입력하게 한다
-                EasyNamer.Etc.Modify_History.OneModifyHistory _one_info = new EasyNamer.Etc.Modify_History.OneModifyHistory();
+                EasyNamer.Etc.Modify_History.OneModifyHistory _one_history = new EasyNamer.Etc.Modify_History.OneModifyHistory();
                 // The history entry is written only after the rename call, so it records a change
                 // that has already been applied.
-                _one_info._Kind = "변 경";
-                _one_info._Title = "결과";
+                _one_history._Kind = "변 경";
+                _one_history._Title = "결과";
                 // Captured before the change so the entry reads old -> new, e.g. "a.txt -> b.txt".
-                _one_info._Contents = _src_modify_value + " -> " + _Modify_String + "\n";
-                _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_one_info);
+                _one_history._Contents = _src_modify_value + " -> " + _Modify_String + "\n";
+                _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_one_history);
                 _Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
                 // ====================================================================================================
             }
@@ -119,13 +119,13 @@ namespace EasyNamer.Precess_File
 
                 // ====================================================================================================
                 // List Box 에 입력하게 한다
-                EasyNamer.Etc.Modify_History.OneModifyHistory _one_info = new EasyNamer.Etc.Modify_History.OneModifyHistory();
+                EasyNamer.Etc.Modify_History.OneModifyHistory _one_history = new EasyNamer.Etc.Modify_History.OneModifyHistory();
                 // With "apply all" checked every target name becomes the same text; the entry
                 // lists only the new text because there is no single previous value.
-                _one_info._Kind = "변 경";
-                _one_info._Title = "결과";
-                _one_info._Contents = "전체 목록을 아래 내용으로 대체 완료\n" + _Modify_String + "\n";
-                _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_one_info);
+                _one_history._Kind = "변 경";
+                _one_history._Title = "결과";
+                _one_history._Contents = "전체 목록을 아래 내용으로 대체 완료\n" + _Modify_String + "\n";
+                _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_one_history);
                 _Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
                 // ====================================================================================================
             }
