@@ -50,8 +50,7 @@ namespace EasyNamer.Precess_File
         /// </summary>
         public static bool Is_Mini_ForOne(string checking_string)
         {
-            int number = 0;
-            number = Convert.ToInt32(checking_string);
+            int number = Convert.ToInt32(checking_string);
 
             if (number < 1)
             {

@@ -41,11 +41,10 @@ namespace EasyNamer.Precess_File
             //------------
             //함수 호출.
             //------------
-            int _Digit_Count = 1;                    //자리수.
 
             // Items are added as 1 to 30 in order, so a zero-based index plus one equals the
             // chosen count; index 4 gives 5 digits.
-            _Digit_Count = cbDigit_Count.SelectedIndex + 1;
+            int _Digit_Count = cbDigit_Count.SelectedIndex + 1;                    //자리수.
 
             // Applies the padding first; the record and history entry are added only after this
             // call returns.
