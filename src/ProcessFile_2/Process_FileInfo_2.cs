@@ -483,17 +483,17 @@ namespace EasyNamer.ProcessFile_2
         */
         bool Is_Selected(int idx, MainWindow main_window)
         {
-            EasyNamer.Data.ALSADEX_FileInfo selectedItem;
+            ALSADEX_FileInfo selectedItem;
 
             // It scans the selection for every list entry, so the work grows as files times
             // selected items.
             for (int i = 0; i < main_window.lvName.SelectedItems.Count; i++)
             {
-                selectedItem = ((EasyNamer.Data.ALSADEX_FileInfo)main_window.lvName.SelectedItems[i]);
+                selectedItem = (ALSADEX_FileInfo)main_window.lvName.SelectedItems[i];
 
-                if ((selectedItem).Ori_Filename_Extension == main_window._FileInfo_List._ALSADEX_FileInfo_List[idx].Ori_Filename_Extension &&
-                    (selectedItem).Dest_Filename_Extension == main_window._FileInfo_List._ALSADEX_FileInfo_List[idx].Dest_Filename_Extension &&
-                    (selectedItem).Ori_Path == main_window._FileInfo_List._ALSADEX_FileInfo_List[idx].Ori_Path)
+                if (selectedItem.Ori_Filename_Extension == main_window._FileInfo_List._ALSADEX_FileInfo_List[idx].Ori_Filename_Extension &&
+                    selectedItem.Dest_Filename_Extension == main_window._FileInfo_List._ALSADEX_FileInfo_List[idx].Dest_Filename_Extension &&
+                    selectedItem.Ori_Path == main_window._FileInfo_List._ALSADEX_FileInfo_List[idx].Ori_Path)
                     return true;
             }
             return false;
