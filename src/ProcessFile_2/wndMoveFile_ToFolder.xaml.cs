@@ -184,8 +184,8 @@ namespace EasyNamer.ProcessFile_2
 				// files, so the bar jumps to full after the loop.
 				progressBar1.Maximum = fis.Length;
 				progressBar1.Value = 0;
-				double i = 0;
-				ThreadHandler setprogress = new ThreadHandler(progressBar1.SetValue);
+				double value = 0;
+				SetValueDelegate setProgress = new SetValueDelegate(progressBar1.SetValue);
 
 				for(int j = 0; j < fis.Length; j++)
 				{
@@ -209,10 +209,10 @@ namespace EasyNamer.ProcessFile_2
 						System.IO.File.Move(fis[j].FullName, NewFolderPath + @"\" + fis[j].Name);
 
 						// ProgressBar
-						i++;
+						value++;
 						// Invoking at Background priority lets pending layout and render work run,
 						// so the bar can redraw during this loop on the UI thread.
-						this.Dispatcher.Invoke(setprogress, DispatcherPriority.Background, new object[] { ProgressBar.ValueProperty, i });
+						this.Dispatcher.Invoke(setProgress, DispatcherPriority.Background, new object[] { ProgressBar.ValueProperty, value });
 					}
 				}
 
@@ -227,6 +227,6 @@ namespace EasyNamer.ProcessFile_2
 			}
 		}
 
-		private delegate void ThreadHandler(System.Windows.DependencyProperty dp, object value);
+		private delegate void SetValueDelegate(DependencyProperty dp, object value);
 	}
 }
