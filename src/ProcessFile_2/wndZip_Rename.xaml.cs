@@ -215,7 +215,7 @@ namespace EasyNamer.ProcessFile_2
             progressBar1.Minimum = 0;
             progressBar1.Maximum = arFileName_SrcZip_Auto.Count;
             progressBar1.Value = 0;
-            double dDisp_value = 0f;
+            double dDisp_value = 0;
             var update = new SetValueDelegate(progressBar1.SetValue);
 
             //リスト初期化
