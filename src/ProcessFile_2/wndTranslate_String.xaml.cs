@@ -80,14 +80,14 @@ namespace EasyNamer.ProcessFile_2
 			this._Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(oneModifyHistory);
 			this._Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 			// Setting DialogResult is only allowed when the window was opened with ShowDialog.
-			base.DialogResult = true;
-			base.Close();
+			DialogResult = true;
+			Close();
 		}
 
 		private void btnCancel_Click(object sender, RoutedEventArgs e)
 		{
-			base.DialogResult = false;
-			base.Close();
+			DialogResult = false;
+			Close();
 		}
 
 		private void Window_KeyDown(object sender, KeyEventArgs e)
