@@ -112,7 +112,7 @@ namespace EasyNamer.ProcessFile_2
             if (lbDest_Folder.Items.Count <= 0)
             {
                 System.Windows.MessageBox.Show("目的地沒有加入!!!");
-                BtFolder_Add.Focus();
+                btFolder_Add.Focus();
                 return;
             }
 
