@@ -6,7 +6,6 @@ using System.Windows.Navigation;
 
 using data = EasyNamer.Data;
 using precess_file = EasyNamer.Precess_File;
-using process_file_before_2 = EasyNamer.ProcessFile_2;
 
 namespace EasyNamer.ProcessFile_2
 {

@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using data = EasyNamer.Data;
-using precess_file = EasyNamer.Precess_File;
-using process_file_before_2 = EasyNamer.ProcessFile_2;
 
 namespace EasyNamer.ProcessFile_2
 {
