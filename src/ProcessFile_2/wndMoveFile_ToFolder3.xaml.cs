@@ -126,7 +126,7 @@ namespace EasyNamer.ProcessFile_2
         }
 
         //來源目錄的選取
-        private void btSelectSourcePath_Click(object sender, RoutedEventArgs e)
+        private void btSelect_SrcFolder_Path_Click(object sender, RoutedEventArgs e)
         {
             FolderDialog.SelectedPath = @"";//設定以此為初始值
             if (FolderDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
