@@ -207,7 +207,7 @@ namespace EasyNamer.ProcessFile_2
                 return;
             }
 
-            List<string> listTmp = new List<string>();
+            List<string> entryNames = new List<string>();
             string strNewFilename = "";
             string strExt = "";
             string strPath = "";
@@ -225,7 +225,7 @@ namespace EasyNamer.ProcessFile_2
             for (int iCntZip = 0; iCntZip < arFileName_SrcZip_Auto.Count; iCntZip++)
             {
                 //順序リスト初期化
-                listTmp.Clear();
+                entryNames.Clear();
 
                 try
                 {
@@ -242,7 +242,7 @@ namespace EasyNamer.ProcessFile_2
                                 continue;
                             }
 
-                            listTmp.Add(m_strZipEntryName);
+                            entryNames.Add(m_strZipEntryName);
                         }
                     }
                 }
@@ -255,45 +255,45 @@ namespace EasyNamer.ProcessFile_2
                 }
 
                 //ファイルが存在すれば処理
-                if (listTmp.Count > 0)
+                if (entryNames.Count > 0)
                 {
-                    for (int iCnt = 0; iCnt < listTmp.Count; iCnt++)
+                    for (int iCnt = 0; iCnt < entryNames.Count; iCnt++)
                     {
-                        listTmp[iCnt] = System.IO.Path.GetFileNameWithoutExtension(listTmp[iCnt]);
+                        entryNames[iCnt] = System.IO.Path.GetFileNameWithoutExtension(entryNames[iCnt]);
                     }
 
                     // Default string ordering for the current culture, compared after extensions
                     // are removed. Example: "b.txt" and "a.jpg" become "a", "b"; Up picks "a" and
                     // Down picks "b".
-                    listTmp.Sort();
+                    entryNames.Sort();
 
                     //並び順：UP
                     if (m_sortKind == enmSortKind.Up)
                     {
-                        for (int iCnt = 0; iCnt < listTmp.Count; iCnt++)
+                        for (int iCnt = 0; iCnt < entryNames.Count; iCnt++)
                         {
                             // A name that is only an extension, such as ".txt", becomes an empty
                             // string and is passed over, so the next name in sort order is used.
-                            if (listTmp[iCnt]=="")
+                            if (entryNames[iCnt]=="")
                             {
                                 continue;
                             }
 
-                            strNewFilename = listTmp[iCnt];
+                            strNewFilename = entryNames[iCnt];
                             break;
                         }
                     }
                     //並び順:Down
                     else if (m_sortKind == enmSortKind.Down)
                     {
-                        for (int iCnt = listTmp.Count - 1; iCnt >= 0; iCnt--)
+                        for (int iCnt = entryNames.Count - 1; iCnt >= 0; iCnt--)
                         {
-                            if (listTmp[iCnt]=="")
+                            if (entryNames[iCnt]=="")
                             {
                                 continue;
                             }
 
-                            strNewFilename = listTmp[iCnt];
+                            strNewFilename = entryNames[iCnt];
                             break;
                         }
                     }
